@@ -1,0 +1,32 @@
+using ClientEngine.APIRequest2;
+using ClientEngine.DataStructure;
+
+namespace ClientEngine.APIRequestDataStrucDefine.CBaseICDGroup
+{
+    /// <summary>
+    /// ICD 그룹 로그아웃 요구
+    /// </summary>
+    public class SReqICDGroupLogout : IBaseReqInterface
+    {
+        public string orgCallNumber, icdGroupDialNumber;
+        #region Implementation of IBaseReqInterface
+        /// <summary>
+        /// CSTA로 ICD 그룹 로그아웃 요구 메세지 전송
+        /// </summary>
+        /// <returns>True: Operation success, False: Operation Failure</returns>
+        public bool MakeCSTACall()
+        {
+            CClientEngICDGroup clientAPI = new CClientEngICDGroup();
+
+            bool bResult;
+
+            bResult = clientAPI.ICDGroupLogout(orgCallNumber, icdGroupDialNumber);
+
+            clientAPI = null;
+
+            return (bResult);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,31 @@
+using ClientEngine.APIRequest2;
+using ClientEngine.DataStructure;
+
+namespace ClientEngine.APIRequestDataStrucDefine.CBaseICDGroup
+{
+    /// <summary>
+    /// ICD 그룹 모니터링 시작에 대한 요구
+    /// </summary>
+    public class SReqStartMonitorICDGroup : IBaseReqInterface
+    {
+        public string icdGroupDialNumber;
+        #region Implementation of IBaseReqInterface
+        /// <summary>
+        /// CSTA로 ICD 그룹 모니터링 시작에 대한 요구 메세지 전송
+        /// </summary>
+        /// <returns>True: Operation success, False: Operation Failure</returns>
+        public bool MakeCSTACall()
+        {
+            CClientEngICDGroup clientAPI = new CClientEngICDGroup();
+
+            bool bResult;
+            bResult = clientAPI.StartMonitorICDGroup(icdGroupDialNumber);
+
+            clientAPI = null;
+
+            return (bResult);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,31 @@
+using ClientEngine.APIRequest2;
+using ClientEngine.DataStructure;
+using ClientEngine.Controller;
+
+namespace ClientEngine.APIRequestDataStrucDefine.CBaseServerInfor
+{
+    /// <summary>
+    /// CA서버 시스템 알람 요청
+    /// </summary>
+    public class SReqGetCAServerSystemAlarm : IBaseReqInterface
+    {
+        public int ascId;
+        #region Implementation of IBaseReqInterface
+
+        /// <summary>
+        /// CSTA로 CA서버 시스템 알람 요청 메세지 전송
+        /// </summary>
+        /// <returns>True: Operation success, False: Operation Failure</returns>
+        public bool MakeCSTACall()
+        {
+            CClientEngServerInfor clientAPI = new CClientEngServerInfor();
+           
+            bool bResult = clientAPI.GetCAServerSystemAlarm(ascId);
+
+            clientAPI = null;
+            return (bResult);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,29 @@
+using ClientEngine.APIRequest2;
+using ClientEngine.DataStructure;
+using ClientEngine.Controller;
+
+
+namespace ClientEngine.APIRequestDataStrucDefine.GetListMember
+{
+    public class SReqGetSystemSpeedDialWithTenant : IBaseReqInterface
+    {
+        public int startSerialNo;
+        public int getNumber;
+        public int tenantNo;        
+        #region Implementation of IBaseReqInterface
+
+        public bool MakeCSTACall()
+        {
+            CClientEngGetListMember clientAPI = new CClientEngGetListMember();
+
+            bool bResult;
+            bResult = clientAPI.GetSystemSpeedDial(startSerialNo, getNumber, tenantNo);
+
+            clientAPI = null;
+
+            return (bResult);
+        }
+
+        #endregion
+    }
+}
