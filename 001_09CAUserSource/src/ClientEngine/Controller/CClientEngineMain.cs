@@ -2,12 +2,10 @@ namespace ClientEngine.Controller
 {
     using ClientEngine.APICallBack;
     using ClientEngine.DataStructure;
-    using ClientEngine.DataStructure.Group;
     using KXCstaAPI;
     using System;
     using System.Runtime.InteropServices;
     using LoggerIF;
-    using ClientEngine.DataStructure.Miscellaneous;
 
     internal class CClientEngineMain
     {

@@ -223,6 +223,7 @@ namespace ClientEngine.DataStructure
             GetNetworkInterfaceDeviceList,              //139
             GetExchangeScheduleKeywordResult,           //140
             SetExchangeScheduleKeywordResult,           //141         
+            BatchFeatureControl,                        //142
 
             //For API Error
             Error = -1

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ClientEngine.LoggerIF;
+using CBaseServerInfor = ClientEngine.APIRequestDataStrucDefine.CBaseServerInfor;
 using ClientEngine.Controller;
 using KXCstaAPI;
 using ClientEngine.DataStructure;

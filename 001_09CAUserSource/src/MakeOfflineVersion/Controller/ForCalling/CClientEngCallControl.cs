@@ -1,5 +1,4 @@
 using ClientEngine.Controller;
-using ClientEngine.BaseComponent;
 using ClientEngine.DataStructure;
 using KXCstaAPI;
 

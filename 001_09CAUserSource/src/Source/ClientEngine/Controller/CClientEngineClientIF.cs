@@ -3,6 +3,11 @@ using System.Collections.Generic;
 using ClientEngine.DataStructure;
 using ClientEngine.APIRequest;
 using ClientEngine.APIRequest2;
+using CClientEngPBXControl = ClientEngine.APIRequest2.CClientEngPBXControl;
+using CClientEngCallControl = ClientEngine.APIRequest.CClientEngCallControl;
+using CClientEngGetListMember = ClientEngine.APIRequest2.CClientEngGetListMember;
+using CClientEngICDGroup = ClientEngine.APIRequest2.CClientEngICDGroup;
+using CClientEngServerInfor = ClientEngine.APIRequest2.CClientEngServerInfor;
 using System.Runtime.CompilerServices;
 
 namespace ClientEngine.Controller

@@ -2,9 +2,9 @@ namespace ClientEngine.APICallBack
 {
     using ClientEngine.Controller;
     using ClientEngine.DataStructure;
-    using ClientEngine.DataStructure.CDataStrucPBXControl;
-    using ClientEngine.DataStructure.CDataStrucPBXEvent;
-    using ClientEngine.DataStructure.CDataStructGetListMember;
+    using static ClientEngine.DataStructure.CDataStrucPBXControl;
+    using DeviceLineStatusEvent = ClientEngine.DataStructure.CDataStrucPBXEvent.DeviceLineStatusEvent;
+    using static ClientEngine.DataStructure.CDataStructGetListMember;
     using KXCstaAPI;
     using LoggerIF;
     using System;
@@ -48,9 +48,9 @@ namespace ClientEngine.APICallBack
                 foreach (KXCstaAPI.CALoginState state2 in ((GetCALoginStateResult)absReply).listCALoginState)
                 {
                     item = new ClientEngine.DataStructure.CDataStrucPBXControl.CALoginState();
-                    item.kmeExtNumber = state2.kmeExtNumber;
+                    item.solbetorExtNumber = state2.kmeExtNumber;
                     CEngineLog.writeInfo("[APIResponse][GetCALoginState_CallBack] kmeExtNumber: " + state2.kmeExtNumber);
-                    item.kmeCaType = state2.kmeCaType;
+                    item.solbetorCaType = state2.kmeCaType;
                     CEngineLog.writeInfo("[APIResponse][GetCALoginState_CallBack] kmeCaType: " + state2.kmeCaType);
                     getCALoginState.listCALoginState.Add(item);
                 }

@@ -3,7 +3,6 @@ using KXCstaAPI;
 using ClientEngine.DataStructure;
 using ClientEngine.Controller;
 using LoggerIF;
-using ClientEngine.Model;
 
 namespace ClientEngine.APICallBack
 {
@@ -146,8 +145,8 @@ namespace ClientEngine.APICallBack
                 ConnectionClearedEvent.releasingDevice = callStatusStruc.subjectDevice1;
                 CEngineLog.writeInfo("[APIResponse][CallStatusConnectionClearedEvent] releasingDevice: " + ConnectionClearedEvent.releasingDevice);
 
-                ConnectionClearedEvent.kmeAdditionalPrivateDataCallId = callStatusStruc.kmeAdditionalDataPrivateCallId;
-                CEngineLog.writeInfo("[APIResponse][CallStatusConnectionClearedEvent] kmeAdditionalPrivateDataCallId: " + ConnectionClearedEvent.kmeAdditionalPrivateDataCallId);
+                ConnectionClearedEvent.solbetorAdditionalPrivateDataCallId = callStatusStruc.kmeAdditionalDataPrivateCallId;
+                CEngineLog.writeInfo("[APIResponse][CallStatusConnectionClearedEvent] kmeAdditionalPrivateDataCallId: " + ConnectionClearedEvent.solbetorAdditionalPrivateDataCallId);
             }
 
             if (callStatusStruc != null && CClientEngineClientIF.strRequestCallID == callStatusStruc.connectionID1.callID)

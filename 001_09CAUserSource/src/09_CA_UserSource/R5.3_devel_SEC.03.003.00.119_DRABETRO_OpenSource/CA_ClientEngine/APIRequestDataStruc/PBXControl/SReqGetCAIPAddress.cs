@@ -1,6 +1,5 @@
 using ClientEngine.APIRequest2;
 using ClientEngine.DataStructure;
-using DataStructLib;
 
 namespace ClientEngine.APIRequestDataStrucDefine.PBXControl
 {

@@ -1,5 +1,4 @@
 using ClientEngine.APIRequest2;
-using DataStructLib;
 using ClientEngine.DataStructure;
 
 

@@ -904,7 +904,7 @@ namespace ClientEngine.APICallBack
         /// </summary>
         public void GetSystemSpeedDial_Process(int reqID, ClientEngine.DataStructure.CDataStrucMain.RequestCommonResult reqResult, CClsAbstractReply clsAbsReply)
         {
-            CDataStrucMain.APIFunctonList functionName = CDataStrucMain.APIFunctonList.None;
+            CDataStrucMain.APIFunctonList functionName = CDataStrucMain.APIFunctonList.Error;
 
             /*Base On Request ID, Get Function Name From Request ID Collection*/
             functionName = CRequestIdController.GetFunctionName(reqID);

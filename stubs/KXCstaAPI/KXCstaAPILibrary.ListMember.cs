@@ -1,0 +1,829 @@
+// Stand-in for the vendor library KXCstaAPI (KXCstaAPILibrary), which talks to the PBX / CA server and is not rebuilt:
+// the list requests (ClientEngine.APIRequest2.CClientEngGetListMember). Instead of asking a PBX they read the groups,
+// devices and extension data of KXCstaPBX.xml (as changed in memory by Set* requests) and answer each request, after
+// it returned, by its linked reply.
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using ClientEngine.DataStructure;
+
+namespace KXCstaAPI
+{
+    public static partial class KXCstaAPILibrary
+    {
+        #region Extension data builders (also used by the CA server requests)
+        private static GetAbsentMessageResult AbsentMessageOf(XmlElement ext)
+        {
+            GetAbsentMessageResult absent = new GetAbsentMessageResult();
+            absent.extNumber = Str(ext, "number");
+            XmlElement stored = ext["AbsentMessage"];
+            if (stored != null)
+            {
+                absent.absentMessage = Str(stored, "text");
+                absent.umPresenceNo = Int(stored, "umPresenceNo");
+            }
+            return absent;
+        }
+
+        private static GetFwdDndResult FwdDndOf(XmlElement ext)
+        {
+            GetFwdDndResult fwdDnd = new GetFwdDndResult();
+            fwdDnd.extNumber = Str(ext, "number");
+            fwdDnd.intType = CDataStrucMain.IntFwdDNDType.NoData;
+            fwdDnd.extType = CDataStrucMain.ExtFwdDNDType.NoData;
+            XmlElement stored = ext["FwdDnd"];
+            if (stored != null)
+            {
+                fwdDnd.intType = EnumOf<CDataStrucMain.IntFwdDNDType>(stored, "intType");
+                fwdDnd.intFwdDiallingNo = Str(stored, "intNumber");
+                fwdDnd.intFwdStatus = Bool(stored, "intOn");
+                fwdDnd.extType = EnumOf<CDataStrucMain.ExtFwdDNDType>(stored, "extType");
+                fwdDnd.extFwdDiallingNo = Str(stored, "extNumber");
+                fwdDnd.extFwdStatus = Bool(stored, "extOn");
+            }
+            return fwdDnd;
+        }
+
+        private static GetSystemDataInfoWakeUp WakeUpOf(XmlElement ext)
+        {
+            GetSystemDataInfoWakeUp wakeUp = new GetSystemDataInfoWakeUp();
+            wakeUp.extNumber = Str(ext, "number");
+            XmlElement stored = ext["WakeUp"];
+            if (stored != null)
+            {
+                wakeUp.bltime = Bool(stored, "time");
+                wakeUp.hour = (short)Int(stored, "hour");
+                wakeUp.minute = (short)Int(stored, "minute");
+                wakeUp.schedule = Int(stored, "schedule");
+            }
+            return wakeUp;
+        }
+
+        private static GetSystemDataInfoCallLockLog CallLogLockOf(XmlElement ext)
+        {
+            GetSystemDataInfoCallLockLog callLogLock = new GetSystemDataInfoCallLockLog();
+            callLogLock.extNumber = Str(ext, "number");
+            callLogLock.iLock = Int(ext, "callLogLock");
+            return callLogLock;
+        }
+
+        private static GetSystemDataInfoRemoteLock RemoteLockOf(XmlElement ext)
+        {
+            GetSystemDataInfoRemoteLock remoteLock = new GetSystemDataInfoRemoteLock();
+            remoteLock.extNumber = Str(ext, "number");
+            remoteLock.iLock = Int(ext, "lock");
+            return remoteLock;
+        }
+
+        private static List<MessageWaiting> MessageWaitingOf(XmlElement ext)
+        {
+            List<MessageWaiting> list = new List<MessageWaiting>();
+            foreach (XmlElement stored in Items(ext, "MessageWaiting"))
+            {
+                MessageWaiting messageWaiting = new MessageWaiting();
+                messageWaiting.diallingNumber = Str(stored, "from");
+                list.Add(messageWaiting);
+            }
+            return list;
+        }
+
+        // speed dials of a tenant with serial numbers from startSerialNo on, at most getNumber of them
+        private static ErrorCode SpeedDials(int startSerialNo, int getNumber, XmlElement tenant, int iReqId)
+        {
+            if (tenant == null || startSerialNo < 0 || getNumber <= 0)
+            {
+                return ErrorCode.InvalidParameter;
+            }
+            GetSystemSpeedDialResult reply = new GetSystemSpeedDialResult();
+            foreach (XmlElement stored in Items(tenant, "SpeedDial"))
+            {
+                int serial = Int(stored, "serial");
+                if (serial >= startSerialNo && serial < startSerialNo + getNumber)
+                {
+                    SystemSpeedDial speedDial = new SystemSpeedDial();
+                    speedDial.serialNumber = serial;
+                    speedDial.registeredDigits = Str(stored, "digits");
+                    speedDial.speedDialName = Str(stored, "name");
+                    reply.listSystemSpeedDial.Add(speedDial);
+                }
+            }
+            return Reply(iReqId, ReplyType.GetSystemSpeedDialReply, reply);
+        }
+        #endregion
+
+        #region System lists
+        public static ErrorCode GetFeatureList(int funcID, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetFeatureListResult reply = new GetFeatureListResult();
+                foreach (XmlElement item in Items("Features/Feature"))
+                {
+                    FeatureList feature = new FeatureList();
+                    feature.featureNo = Int(item, "no");
+                    feature.featureDigits = Str(item, "digits");
+                    feature.flg = Bool(item, "on");
+                    reply.listFeatureList.Add(feature);
+                }
+                return Reply(funcID, ReplyType.GetFeatureListReply, reply);
+            }
+        }
+
+        // system speed dials of the tenant of the logged-in extension
+        public static ErrorCode GetSystemSpeedDial(int startSerialNo, int getNumber, int iReqId)
+        {
+            lock (m_Lock)
+            {
+                CStubSession session = Session(OwnAssociation);
+                if (session == null)
+                {
+                    foreach (CStubSession other in m_Sessions.Values)
+                    {
+                        session = other;
+                    }
+                }
+                if (session == null)
+                {
+                    return ErrorCode.NotLoggedIn;
+                }
+                XmlElement ext = Extension(session.Extension);
+                XmlElement tenant = ext != null ? ItemBy("Tenants/Tenant", "no", Int(ext, "tenant")) : Item("Tenants/Tenant");
+                return SpeedDials(startSerialNo, getNumber, tenant, iReqId);
+            }
+        }
+
+        public static ErrorCode GetSystemSpeedDialWithTenantNo(int startSerialNo, int getNumber, int tenantNo, int iReqId)
+        {
+            lock (m_Lock)
+            {
+                if (!IsLoggedIn)
+                {
+                    return ErrorCode.NotLoggedIn;
+                }
+                return SpeedDials(startSerialNo, getNumber, ItemBy("Tenants/Tenant", "no", tenantNo), iReqId);
+            }
+        }
+
+        public static ErrorCode GetTrunkGroupList(int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetTrunkGroupListResult reply = new GetTrunkGroupListResult();
+                foreach (XmlElement item in Items("TrunkGroups/TrunkGroup"))
+                {
+                    TrunkGroupList group = new TrunkGroupList();
+                    group.trunkGroupNo = Int(item, "no");
+                    group.trunkGroupName = Str(item, "name");
+                    group.tenantNo = Int(item, "tenant");
+                    reply.listTrunkGroupList.Add(group);
+                }
+                return Reply(iReqId, ReplyType.GetTrunkGroupListReply, reply);
+            }
+        }
+
+        public static ErrorCode GetTrunkGroupMember(int trunkGroupNo, int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                XmlElement group = ItemBy("TrunkGroups/TrunkGroup", "no", trunkGroupNo);
+                if (group == null)
+                {
+                    return ErrorCode.InvalidParameter;
+                }
+                GetTrunkGroupMemberResult reply = new GetTrunkGroupMemberResult();
+                foreach (XmlElement item in Items(group, "Member"))
+                {
+                    TrunkGroupMember member = new TrunkGroupMember();
+                    member.trunkGroupNo = trunkGroupNo;
+                    member.coNo = Str(item, "coNo");
+                    member.deviceNumber = Int(item, "device");
+                    member.memberName = Str(item, "name");
+                    reply.listTrunkGroupMember.Add(member);
+                }
+                return Reply(iReqId, ReplyType.GetTrunkGroupMemberReply, reply);
+            }
+        }
+
+        public static ErrorCode GetExtensionGroupList(int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetExtensionGroupListResult reply = new GetExtensionGroupListResult();
+                foreach (XmlElement item in Items("ExtensionGroups/ExtensionGroup"))
+                {
+                    ExtensionGroupList group = new ExtensionGroupList();
+                    group.extGroupNo = Int(item, "no");
+                    group.extGroupName = Str(item, "name");
+                    group.tenantNo = Int(item, "tenant");
+                    reply.listExtensionGroupList.Add(group);
+                }
+                return Reply(iReqId, ReplyType.GetExtensionGroupListReply, reply);
+            }
+        }
+
+        // the extensions whose extension group is extGroupNo
+        public static ErrorCode GetExtensionGroupMember(int extGroupNo, int funcID, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                if (ItemBy("ExtensionGroups/ExtensionGroup", "no", extGroupNo) == null)
+                {
+                    return ErrorCode.InvalidParameter;
+                }
+                GetExtensionGroupMemberResult reply = new GetExtensionGroupMemberResult();
+                foreach (XmlElement ext in Items("Extensions/Extension"))
+                {
+                    if (Int(ext, "extGroup") == extGroupNo)
+                    {
+                        ExtensionGroupMember member = new ExtensionGroupMember();
+                        member.extGroupNo = extGroupNo;
+                        member.deviceNo = Int(ext, "device");
+                        member.deviceNumber = Str(ext, "number");
+                        member.memberName = Str(ext, "name");
+                        member.numberOfBch = Int(ext, "bChannels");
+                        member.psNo = Str(ext, "psNo");
+                        reply.listExtensionGroupMemberList.Add(member);
+                    }
+                }
+                return Reply(funcID, ReplyType.GetExtensionGroupMemberReply, reply);
+            }
+        }
+
+        public static ErrorCode GetIncomingGroupList(int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetIncomingGroupListResult reply = new GetIncomingGroupListResult();
+                foreach (XmlElement item in Items("IncomingGroups/IncomingGroup"))
+                {
+                    IncomingGroupList group = new IncomingGroupList();
+                    group.incomingGroupNo = Int(item, "no");
+                    group.groupDeviceNumber = Int(item, "device");
+                    group.extNumber = Str(item, "number");
+                    group.incomingGroupName = Str(item, "name");
+                    group.groupType = Int(item, "type");
+                    group.acdMode = Str(item, "acdMode").Length > 0 ? Str(item, "acdMode")[0] : ' ';
+                    reply.listIncomingGroupList.Add(group);
+                }
+                return Reply(iReqId, ReplyType.GetIncomingGroupListReply, reply);
+            }
+        }
+
+        // members of the incoming group with the device number incomingGroupDevNo
+        public static ErrorCode GetIncomingGroupMember(int incomingGroupDevNo, int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                XmlElement group = ItemBy("IncomingGroups/IncomingGroup", "device", incomingGroupDevNo);
+                if (group == null)
+                {
+                    return ErrorCode.NoSuchDevice;
+                }
+                GetIncomingGroupMemberResult reply = new GetIncomingGroupMemberResult();
+                foreach (XmlElement item in Items(group, "Member"))
+                {
+                    IncomingGroupMember member = new IncomingGroupMember();
+                    member.extNumber = Str(item, "number");
+                    member.groupDeviceNumber = Str(group, "device");
+                    reply.listIncomingGroupMember.Add(member);
+                }
+                return Reply(iReqId, ReplyType.GetIncomingGroupMemberReply, reply);
+            }
+        }
+
+        public static ErrorCode GetICDGroupLoginLogoutState(string icdGroupDialNumber, int iReqId)
+        {
+            lock (m_Lock)
+            {
+                if (!IsLoggedIn)
+                {
+                    return ErrorCode.NotLoggedIn;
+                }
+                XmlElement group = ItemBy("IncomingGroups/IncomingGroup", "number", icdGroupDialNumber);
+                if (group == null)
+                {
+                    return ErrorCode.NoSuchDevice;
+                }
+                GetICDGroupLoginLogoutStateResult reply = new GetICDGroupLoginLogoutStateResult();
+                foreach (XmlElement item in Items(group, "Member"))
+                {
+                    ICDGroupLoginLogoutState state = new ICDGroupLoginLogoutState();
+                    state.extNumber = Str(item, "number");
+                    state.loginState = Bool(item, "loggedIn");
+                    reply.listICDGroupLoginLogoutState.Add(state);
+                }
+                return Reply(iReqId, ReplyType.GetICDLoginLogoutStateReply, reply);
+            }
+        }
+
+        public static ErrorCode GetVMGroupList(int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetVMGroupListResult reply = new GetVMGroupListResult();
+                foreach (XmlElement item in Items("VMGroups/VMGroup"))
+                {
+                    VMGroupList group = new VMGroupList();
+                    group.diallingNumber = Str(item, "number");
+                    group.memberName = Str(item, "name");
+                    group.vmType = Int(item, "type");
+                    reply.listVMGroupList.Add(group);
+                }
+                return Reply(iReqId, ReplyType.GetVMGroupListReply, reply);
+            }
+        }
+
+        public static ErrorCode GetVMGroupMember(string vmGroupDialNo, int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                XmlElement group = ItemBy("VMGroups/VMGroup", "number", vmGroupDialNo);
+                if (group == null)
+                {
+                    return ErrorCode.NoSuchDevice;
+                }
+                GetVMGroupMemberResult reply = new GetVMGroupMemberResult();
+                foreach (XmlElement item in Items(group, "Member"))
+                {
+                    VMGroupMember member = new VMGroupMember();
+                    member.dialingNumber = Str(item, "number");
+                    member.grpDiallingNumber = vmGroupDialNo;
+                    reply.listVMGroupMember.Add(member);
+                }
+                return Reply(iReqId, ReplyType.GetVMGroupMemberReply, reply);
+            }
+        }
+
+        public static ErrorCode GetUMGroupList(int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetUMGroupListResult reply = new GetUMGroupListResult();
+                foreach (XmlElement item in Items("UMGroups/UMGroup"))
+                {
+                    UMGroup group = new UMGroup();
+                    group.diallingNumber = Str(item, "number");
+                    group.memberName = Str(item, "name");
+                    reply.listUmGroupList.Add(group);
+                }
+                return Reply(iReqId, ReplyType.GetUmGroupListReply, reply);
+            }
+        }
+
+        public static ErrorCode GetUMGroupMember(string umGroupDialNo, int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                XmlElement group = ItemBy("UMGroups/UMGroup", "number", umGroupDialNo);
+                if (group == null)
+                {
+                    return ErrorCode.NoSuchDevice;
+                }
+                GetUMGroupMemberResult reply = new GetUMGroupMemberResult();
+                foreach (XmlElement item in Items(group, "Member"))
+                {
+                    UMGroupMember member = new UMGroupMember();
+                    member.dialingNumber = Str(item, "number");
+                    member.grpDiallingNumber = umGroupDialNo;
+                    reply.listUMGroupMember.Add(member);
+                }
+                return Reply(iReqId, ReplyType.GetUmGroupMemberListReply, reply);
+            }
+        }
+
+        public static ErrorCode GetBroadcastGroupList(int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetBroadcastGroupListResult reply = new GetBroadcastGroupListResult();
+                foreach (XmlElement item in Items("BroadcastGroups/BroadcastGroup"))
+                {
+                    BroadcastGroupList group = new BroadcastGroupList();
+                    group.broadcastGroupNo = Int(item, "no");
+                    group.broadcastGroupName = Str(item, "name");
+                    reply.listBroadcastGroupList.Add(group);
+                }
+                return Reply(iReqId, ReplyType.GetBroadcastGroupListReply, reply);
+            }
+        }
+
+        public static ErrorCode GetBroadcastGroupMember(int broadcastGroupNo, int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                XmlElement group = ItemBy("BroadcastGroups/BroadcastGroup", "no", broadcastGroupNo);
+                if (group == null)
+                {
+                    return ErrorCode.InvalidParameter;
+                }
+                GetBroadcastGroupMemberResult reply = new GetBroadcastGroupMemberResult();
+                foreach (XmlElement item in Items(group, "Member"))
+                {
+                    BroadcastGroupMember member = new BroadcastGroupMember();
+                    member.groupNo = broadcastGroupNo;
+                    member.dialingNumber = Str(item, "number");
+                    reply.listBroadcastGroupMember.Add(member);
+                }
+                return Reply(iReqId, ReplyType.GetBroadcastGroupMemberReply, reply);
+            }
+        }
+        #endregion
+
+        #region Devices
+        public static ErrorCode GetDoorphoneList(int funcID, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetDoorphoneListResult reply = new GetDoorphoneListResult();
+                foreach (XmlElement item in Items("Doorphones/Doorphone"))
+                {
+                    DoorphoneList doorphone = new DoorphoneList();
+                    doorphone.deviceNumber = Int(item, "device");
+                    doorphone.doorPhoneNo = Str(item, "number");
+                    doorphone.memberName = Str(item, "name");
+                    reply.listDoorphoneList.Add(doorphone);
+                }
+                return Reply(funcID, ReplyType.GetDoorphoneListReply, reply);
+            }
+        }
+
+        public static ErrorCode GetExternalSensorList(int funcID, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetExternalSensorListResult reply = new GetExternalSensorListResult();
+                foreach (XmlElement item in Items("Sensors/Sensor"))
+                {
+                    ExternalSensorList sensor = new ExternalSensorList();
+                    sensor.deviceNumber = Int(item, "device");
+                    sensor.sensorNo = Str(item, "number");
+                    sensor.memberName = Str(item, "name");
+                    reply.listExternalSensorList.Add(sensor);
+                }
+                return Reply(funcID, ReplyType.GetExternalSensorListReply, reply);
+            }
+        }
+
+        public static ErrorCode GetSVMList(int funcID, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetSVMListResult reply = new GetSVMListResult();
+                foreach (XmlElement item in Items("SVMs/SVM"))
+                {
+                    SVMList svm = new SVMList();
+                    svm.diallingNumber = Str(item, "number");
+                    svm.memberName = Str(item, "name");
+                    reply.listSVMList.Add(svm);
+                }
+                return Reply(funcID, ReplyType.GetSVMListReply, reply);
+            }
+        }
+
+        public static ErrorCode GetParkDevice(int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetParkDeviceResult reply = new GetParkDeviceResult();
+                foreach (XmlElement item in Items("ParkDevices/Park"))
+                {
+                    ParkDevice park = new ParkDevice();
+                    park.areaNumber = Int(item, "area");
+                    park.parkDevID = Int(item, "device");
+                    reply.listParkDevice.Add(park);
+                }
+                return Reply(iReqId, ReplyType.GetParkDeviceReply, reply);
+            }
+        }
+
+        public static ErrorCode GetPagingGroup(int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetPagingGroupResult reply = new GetPagingGroupResult();
+                foreach (XmlElement item in Items("PagingGroups/PagingGroup"))
+                {
+                    PagingGroup group = new PagingGroup();
+                    group.deviceNumber = Int(item, "device");
+                    group.status = Bool(item, "status");
+                    reply.listPagingGroup.Add(group);
+                }
+                return Reply(iReqId, ReplyType.GetPagingGroupListReply, reply);
+            }
+        }
+
+        public static ErrorCode GetExternalPager(int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetExternalPagerResult reply = new GetExternalPagerResult();
+                foreach (XmlElement item in Items("ExternalPagers/ExternalPager"))
+                {
+                    ExternalPager pager = new ExternalPager();
+                    pager.deviceNumber = Int(item, "device");
+                    pager.extensionNo = Str(item, "number");
+                    pager.status = Bool(item, "status");
+                    reply.listExternalPager.Add(pager);
+                }
+                return Reply(iReqId, ReplyType.GetExternalPagerListReply, reply);
+            }
+        }
+
+        public static ErrorCode GetNetworkInterfaceDeviceList(int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetNetworkInterfaceDeviceListResult reply = new GetNetworkInterfaceDeviceListResult();
+                foreach (XmlElement item in Items("NetworkInterfaceDevices/NID"))
+                {
+                    NetworkInterfaceDevice device = new NetworkInterfaceDevice();
+                    device.deviceNumber = Int(item, "device");
+                    device.locationID = Int(item, "location");
+                    device.status = Bool(item, "status");
+                    reply.listNetworkInterfaceDevice.Add(device);
+                }
+                return Reply(iReqId, ReplyType.GetNetworkInterfaceDeviceReply, reply);
+            }
+        }
+        #endregion
+
+        #region Extension data
+        public static ErrorCode GetAbsentMessage(string devCallNumber, int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckExtension(ascId, devCallNumber);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                return Reply(iReqId, ReplyType.GetAbsentMessageReply, AbsentMessageOf(Extension(devCallNumber)));
+            }
+        }
+
+        public static ErrorCode GetFwdDnd(string devCallNumber, int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckExtension(ascId, devCallNumber);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                return Reply(iReqId, ReplyType.GetFWDDNDReply, FwdDndOf(Extension(devCallNumber)));
+            }
+        }
+
+        public static ErrorCode GetMessageWaiting(string orgCallNumber, int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckExtension(ascId, orgCallNumber);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetMessageWaitingResult reply = new GetMessageWaitingResult();
+                reply.listMessageWaiting.AddRange(MessageWaitingOf(Extension(orgCallNumber)));
+                return Reply(iReqId, ReplyType.GetMessageWatingReply, reply);
+            }
+        }
+
+        public static ErrorCode GetExtDevData(string orgCallNumber, int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckExtension(ascId, orgCallNumber);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                XmlElement ext = Extension(orgCallNumber);
+                GetExtDevDataResult reply = new GetExtDevDataResult();
+                reply.absentMessage = AbsentMessageOf(ext).absentMessage;
+                reply.ExtensionGroup = Int(ext, "extGroup");
+                reply.FwdDnd = FwdDndOf(ext);
+                reply.PhoneProperty.lcdColumns = Int(ext, "lcdColumns");
+                reply.PhoneProperty.lcdRows = Int(ext, "lcdRows");
+                reply.PhoneProperty.numberOfCokeys = Int(ext, "coKeys");
+                reply.PhoneProperty.numberOfSoftKeys = Int(ext, "softKeys");
+                reply.PhoneProperty.phoneCode = Int(ext, "phoneCode");
+                reply.PhoneProperty.portType = EnumOf<CDataStrucMain.PortType>(ext, "portType");
+                reply.PhoneProperty.spPhone = Bool(ext, "spPhone");
+                foreach (XmlElement group in Items("IncomingGroups/IncomingGroup"))
+                {
+                    foreach (XmlElement member in Items(group, "Member"))
+                    {
+                        if (Str(member, "number") == orgCallNumber)
+                        {
+                            AssocIncomGroup assoc = new AssocIncomGroup();
+                            assoc.assocIncomGroup = Int(group, "no");
+                            reply.listAssocIncomGroup.Add(assoc);
+                        }
+                    }
+                }
+                reply.listMessageWaiting.AddRange(MessageWaitingOf(ext));
+                return Reply(iReqId, ReplyType.GetExtDevDataReply, reply);
+            }
+        }
+
+        // absent messages of all extensions that have one
+        public static ErrorCode GetAllAbsentMessage(int funcID, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetAbsentMessageListResult reply = new GetAbsentMessageListResult();
+                foreach (XmlElement ext in Items("Extensions/Extension"))
+                {
+                    if (ext["AbsentMessage"] != null)
+                    {
+                        reply.AbsentMsgList.Add(AbsentMessageOf(ext));
+                    }
+                }
+                return Reply(funcID, ReplyType.GetAllAbsentMessageReply, reply);
+            }
+        }
+
+        public static ErrorCode GetAllFwdDND(int funcID, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetFwdDNDListResult reply = new GetFwdDNDListResult();
+                foreach (XmlElement ext in Items("Extensions/Extension"))
+                {
+                    reply.FwdDNDList.Add(FwdDndOf(ext));
+                }
+                return Reply(funcID, ReplyType.GetAllFwdDndReply, reply);
+            }
+        }
+
+        // wake-up calls of all extensions that have one set
+        public static ErrorCode GetAllWakeup(int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetWakeUpListResult reply = new GetWakeUpListResult();
+                foreach (XmlElement ext in Items("Extensions/Extension"))
+                {
+                    if (ext["WakeUp"] != null)
+                    {
+                        reply.WakeUpList.Add(WakeUpOf(ext));
+                    }
+                }
+                return Reply(iReqId, ReplyType.GetAllWakeupReply, reply);
+            }
+        }
+
+        public static ErrorCode GetAllCallLockLog(int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetCallLogLockListResult reply = new GetCallLogLockListResult();
+                foreach (XmlElement ext in Items("Extensions/Extension"))
+                {
+                    reply.CallLogLockList.Add(CallLogLockOf(ext));
+                }
+                return Reply(iReqId, ReplyType.GetAllCallLockLogReply, reply);
+            }
+        }
+
+        public static ErrorCode GetAllRemoteLock(int iReqId, int ascId)
+        {
+            lock (m_Lock)
+            {
+                ErrorCode error = CheckSession(ascId);
+                if (error != ErrorCode.OK)
+                {
+                    return error;
+                }
+                GetRemoteLockListResult reply = new GetRemoteLockListResult();
+                foreach (XmlElement ext in Items("Extensions/Extension"))
+                {
+                    reply.RemoteLockList.Add(RemoteLockOf(ext));
+                }
+                return Reply(iReqId, ReplyType.GetAllRemoteLockReply, reply);
+            }
+        }
+        #endregion
+    }
+}
