@@ -3,6 +3,43 @@ public class CLangController {
         this.mIsInitialized = false;
     }
 
+    public bool Initialize(string in_langFile) {
+        System.Data.DataSet data = LoadData(in_langFile);
+        if (data == null) {
+            return false;
+        }
+        this.mDataContainer = data;
+        this.mDataFilename = in_langFile;
+        this.mIsInitialized = true;
+        return true;
+    }
+
+    public bool InitializeTest(string in_langFile) {
+        return LoadData(in_langFile) != null;
+    }
+
+    public string GetItem(string in_section, string in_key) {
+        if (!this.mIsInitialized) {
+            return string.Empty;
+        }
+        System.Data.DataTable table = this.mDataContainer.Tables[in_section];
+        if (table == null || table.Rows.Count == 0 || !table.Columns.Contains(in_key)) {
+            return string.Empty;
+        }
+        return table.Rows[0][in_key].ToString();
+    }
+
+    private System.Data.DataSet LoadData(string in_langFile) {
+        try {
+            System.Data.DataSet data = new System.Data.DataSet();
+            data.ReadXml(in_langFile);
+            return (data.Tables["main_gui"] != null) ? data : null;
+        }
+        catch (System.Exception) {
+            return null;
+        }
+    }
+
     public bool SaveData(string in_langFile) {
         if (!this.mIsInitialized) {
             return false;

@@ -34,8 +34,7 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe void* operator_new_array(uint size);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe void* @new(uint size);
+    public static unsafe void* @new(uint size) => Native.@new(size);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe int sndPlaySoundW(ushort* sound, uint flags);
@@ -211,8 +210,7 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe uint wcslen(ushort* str);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe int QueryPerformanceFrequency(_LARGE_INTEGER* frequency);
+    public static unsafe int QueryPerformanceFrequency(_LARGE_INTEGER* frequency) => Native.QueryPerformanceFrequency(frequency);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe int CreateDirectoryA(sbyte* path, _SECURITY_ATTRIBUTES* attributes);
@@ -340,17 +338,14 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe double atof(sbyte* str);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* section);
+    public static unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* section) => Native.InitializeCriticalSection(section);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* section);
+    public static unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* section) => Native.LeaveCriticalSection(section);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe int IcmpCloseHandle(void* handle);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* section);
+    public static unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* section) => Native.EnterCriticalSection(section);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe uint IcmpSendEcho(void* handle, uint destination, void* requestData, ushort requestSize, ip_option_information* requestOptions, void* replyBuffer, uint replySize, uint timeout);
@@ -374,11 +369,9 @@ internal partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool DecryptRegNo(sbyte* input, sbyte* key, sbyte* output);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe int ValidateLicense(byte* license, byte* key);
+    public static unsafe int ValidateLicense(byte* license, byte* key) => Native.ValidateLicense(license, key);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe int ValidateLicense8100(byte* license, byte* key);
+    public static unsafe int ValidateLicense8100(byte* license, byte* key) => Native.ValidateLicense8100(license, key);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe uint GetBestInterface(uint destAddress, uint* bestIfIndex);

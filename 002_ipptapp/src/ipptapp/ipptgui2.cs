@@ -19,23 +19,17 @@ namespace software_ippt
 	partial class IpptGui
 	{
         //! Win32 window helpers
-        [DllImport("user32.dll")]
-        private static extern IntPtr GetForegroundWindow();
+        private static IntPtr GetForegroundWindow() => User32.GetForegroundWindow();
 
-        [DllImport("user32.dll")]
-        private static extern uint GetWindowThreadProcessId(IntPtr hWnd, IntPtr lpdwProcessId);
+        private static uint GetWindowThreadProcessId(IntPtr hWnd, IntPtr lpdwProcessId) => User32.GetWindowThreadProcessId(hWnd, lpdwProcessId);
 
-        [DllImport("user32.dll")]
-        private static extern bool AttachThreadInput(uint idAttach, uint idAttachTo, bool fAttach);
+        private static bool AttachThreadInput(uint idAttach, uint idAttachTo, bool fAttach) => User32.AttachThreadInput(idAttach, idAttachTo, fAttach);
 
-        [DllImport("user32.dll")]
-        private static extern bool SetWindowPos(IntPtr hWnd, IntPtr hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags);
+        private static bool SetWindowPos(IntPtr hWnd, IntPtr hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags) => User32.SetWindowPos(hWnd, hWndInsertAfter, X, Y, cx, cy, uFlags);
 
-        [DllImport("user32.dll")]
-        private static extern bool SetForegroundWindow(IntPtr hWnd);
+        private static bool SetForegroundWindow(IntPtr hWnd) => User32.SetForegroundWindow(hWnd);
 
-        [DllImport("user32.dll")]
-        private static extern IntPtr SetActiveWindow(IntPtr hWnd);
+        private static IntPtr SetActiveWindow(IntPtr hWnd) => User32.SetActiveWindow(hWnd);
 
         //! Clear LCD request
         protected unsafe void LcdClearSendProc()

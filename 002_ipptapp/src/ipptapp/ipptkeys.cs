@@ -1,0 +1,177 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+using IpptCtrl;
+using IpptCtrl.FlexibleKey;
+using IpptCtrl.Buttons;
+using IpptCtrl.Display;
+using ipptext;
+
+namespace software_ippt
+{
+    partial class IpptGui
+    {
+        /* ==================== Key handlers */
+        //! Dial pad keys (both layouts)
+        protected void EventsCommon_DialPadClick(object sender, EventArgs e)
+        {
+            SendKey(sender, GetKeyCode(sender));
+        }
+
+        //! Navigation keys and LCD soft keys
+        protected void EventsCommon_NavClick(object sender, EventArgs e)
+        {
+            SendKey(sender, GetKeyCode(sender));
+        }
+
+        //! Function keys and the hook
+        protected void EventsCommon_FuncClick(object sender, EventArgs e)
+        {
+            if ((sender == phoneHook) || (sender == funcOffHook) || (sender == funcOnHook))
+            {
+                if (mHookBlocked)
+                {
+                    return;
+                }
+                phoneHook.OffHook = (sender == phoneHook) ? !phoneHook.OffHook : (sender == funcOffHook);
+            }
+            SendKey(sender, GetKeyCode(sender));
+        }
+
+        //! State keys
+        protected void EventsCommon_StatClick(object sender, EventArgs e)
+        {
+            SendKey(sender, GetKeyCode(sender));
+        }
+
+        //! Flexible line keys
+        protected void EventsLine_KeyClick(object sender, Int32 in_index)
+        {
+            SendKey(sender, GetLineControlKey(in_index));
+        }
+
+        //! Option keys
+        protected void Events_OptionClick(object sender, EventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new Events_OptionClickDel(Events_OptionClick), new object[] { sender, e });
+                return;
+            }
+            if (mIsReadyToShutdown)
+            {
+                return;
+            }
+
+            if (sender == userOptions)
+            {
+                mContextMenu.Show(userOptions, new Point(0, userOptions.Height));
+            }
+        }
+
+        //! Window keys: minimize, close, layout switch
+        private void EventsSys_Click(object sender, EventArgs e)
+        {
+            if (sender == sysMinimize)
+            {
+                WindowState = FormWindowState.Minimized;
+            }
+            else if (sender == sysClose)
+            {
+                CloseApp();
+            }
+            else
+            {
+                mNormalLayout = (sender == sysToLayoutNormal);
+                ApplyLayout();
+            }
+        }
+
+        //! Key code the engine expects for a key; 0 = none
+        private UInt32 GetKeyCode(object sender)
+        {
+            if (sender == phoneHook)
+            {
+                return phoneHook.OffHook ? ptap.KEY_OFFHOOK : ptap.KEY_ONHOOK;
+            }
+            UInt32 key;
+            return mKeyCodes.TryGetValue(sender, out key) ? key : 0;
+        }
+
+        //! Send a key to the engine
+        private void SendKey(object sender, UInt32 in_key)
+        {
+            if (mDc || mIsReadyToShutdown || mConnecting || (0 == in_key))
+            {
+                return;
+            }
+
+            EnforceKeyLimitation(sender);
+            ptap_putkey(in_key);
+        }
+
+        /* ==================== Display */
+        //! Set the LED of a key (UI thread)
+        protected void StateLed(UInt32 key, UInt32 state)
+        {
+            IBaseControl control = GetControlRef(key);
+            if (null != control)
+            {
+                control.SetLed((IBaseControl.ELedColors)state);
+                return;
+            }
+
+            Int32 line = GetLineControlRef(key);
+            if (line >= 0)
+            {
+                flexibleKeys.SetLed(line, (IBaseControl.ELedColors)state);
+            }
+        }
+
+        //! Write a text into the LCD (UI thread)
+        protected void LcdText(UInt32 row, UInt32 col, String text)
+        {
+            for (Int32 i = 0; i < text.Length; ++i)
+            {
+                mLcdMatrix.SetText(text[i], (Int32)col + i, (Int32)row, true);
+            }
+        }
+
+        //! Tooltip of the ping indicator (also from the ping timer thread)
+        protected delegate void AdjustPingTooltipDel(String in_text);
+        protected void AdjustPingTooltip(String in_text)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new AdjustPingTooltipDel(AdjustPingTooltip), new object[] { in_text });
+                return;
+            }
+            mTooltip.SetToolTip(indicatorPing, in_text);
+        }
+
+        //! Show the layout chosen by mNormalLayout
+        private void ApplyLayout()
+        {
+            if (mNormalLayout)
+            {
+                NormalLayout();
+            }
+            else
+            {
+                CompactLayout();
+            }
+            sysToLayoutNormal.Visible = !mNormalLayout;
+            sysToLayoutCompact.Visible = mNormalLayout;
+            ClientSize = mNormalLayout ? kNormalLayoutSize : kCompactLayoutSize;
+            RefreshBackground();
+            RefreshRegion();
+        }
+
+        //! Key click tone through the engine's tone generator
+        protected void play_keyclick_tone(Int32 in_duration)
+        {
+            ptap_toneplaytone(kToneKeyClick, in_duration, 0);
+        }
+    }
+}
