@@ -1,7 +1,8 @@
 // Stand-in for the vendor library KXCstaAPI (KXCstaAPILibrary), which talks to the PBX / CA server and is not rebuilt:
 // the call control requests (ClientEngine.APIRequest.CClientEngCallControl). Instead of asking a PBX they change the
 // calls the in-process PBX holds (KXCstaAPILibrary.cs) and answer, after the request returned, by LinkResult or the
-// request's own result, then raise the CallStatusChangedEvent of each change for the monitored devices of the call.
+// request's own result, then raise the CallStatusChangedEvent of each change for the monitored devices of the call
+// (and the CallInformationEvent of a ringing device, the ConfGroupStatusEvent of a monitored conference group).
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -30,7 +31,7 @@ namespace KXCstaAPI
             return ErrorCode.OK;
         }
 
-        // a new call of one device, off hook
+        // a new call of one device, off hook: ServiceInitiated
         private static CStubCall NewCall(string orgCallNumber)
         {
             CStubCall call = new CStubCall();
@@ -40,6 +41,7 @@ namespace KXCstaAPI
             call.CallingDeviceNo = caller.DeviceNo;
             call.Parties.Add(caller);
             m_Calls.Add(call.CallID, call);
+            RaiseCallEvent(call, CallStatusEvent.CallStatusServiceInitiated, caller, CDataStrucCallStatusEvent.EventCause.PbxnewCall, null, null);
             return call;
         }
 
@@ -62,9 +64,16 @@ namespace KXCstaAPI
         }
 
         // The call reaches calledNumber: an extension rings (Delivered) or fails when it is busy or in
-        // do-not-disturb (Failed); an outside number is reached over a trunk (NetworkReached, Established).
+        // do-not-disturb (Failed); a conference group joins at once; an outside number is reached over a trunk
+        // (NetworkReached, Established).
         private static void Deliver(CStubCall call, CStubParty caller, string calledNumber, bool overrideDnd)
         {
+            XmlElement confGroup = ItemBy("ConfGroups/ConfGroup", "number", calledNumber);
+            if (confGroup != null)
+            {
+                JoinConfGroup(call, confGroup);
+                return;
+            }
             XmlElement ext = Extension(calledNumber);
             if (ext == null)
             {
@@ -92,6 +101,56 @@ namespace KXCstaAPI
             caller.State = CDataStrucMain.LocalConnectionState.Connected;
             call.Parties.Add(target);
             RaiseCallEvent(call, CallStatusEvent.CallStatusDelivered, target, CDataStrucCallStatusEvent.EventCause.PbxnewCall, null, null);
+            RaiseCallInformation(call, caller, target);
+        }
+
+        // the ringing device is told who calls: CallInformationEvent
+        private static void RaiseCallInformation(CStubCall call, CStubParty caller, CStubParty target)
+        {
+            if (!m_MonitoredDevices.Contains(target.Number))
+            {
+                return;
+            }
+            XmlElement originator = Extension(call.Calling);
+            CallInformationEvent information = new CallInformationEvent();
+            information.connectionCallID = call.CallID;
+            information.connectionDiallingNumber = target.Number;
+            information.connectionDeviceNumber = target.DeviceNo;
+            information.callingDeviceNumber = caller.DeviceNo;
+            information.callingDiallingNumber = caller.Number;
+            information.deviceDeviceNumber = target.DeviceNo;
+            information.deviceDiallingNumber = target.Number;
+            information.originatorCallingDevice = call.Calling;
+            information.originatorCallingNumber = call.Calling;
+            information.originatorCallingName = originator != null ? Str(originator, "name") : "";
+            information.ascId = OwnAssociation;
+            Event(EventType.CallInformationEvent, information);
+        }
+
+        // A call to a conference group number: the group joins the call at once (Established) and is occupied.
+        private static void JoinConfGroup(CStubCall call, XmlElement confGroup)
+        {
+            CStubParty group = new CStubParty();
+            group.Number = Str(confGroup, "number");
+            group.State = CDataStrucMain.LocalConnectionState.Connected;
+            call.Parties.Add(group);
+            RaiseCallEvent(call, CallStatusEvent.CallStatusEstablished, group, CDataStrucCallStatusEvent.EventCause.PbxnewCall, null,
+                           delegate(CallStatusChangedEvent status) { status.confGroupNo = Int(confGroup, "no"); });
+            RaiseConfGroupStatus(group.Number);
+        }
+
+        // ConfGroupStatusEvent of a monitored conference group whose number joined or left a call
+        private static void RaiseConfGroupStatus(string number)
+        {
+            XmlElement confGroup = ItemBy("ConfGroups/ConfGroup", "number", number);
+            if (confGroup == null || !m_MonitoredConfGroups.Contains(number))
+            {
+                return;
+            }
+            ConfGroupStatusEvent groupStatus = new ConfGroupStatusEvent();
+            groupStatus.GroupNo = Int(confGroup, "no");
+            groupStatus.Status = (int)(IsOccupied(confGroup) ? CDataStrucMain.ConfGroupStatus.Occupied : CDataStrucMain.ConfGroupStatus.Free);
+            Event(EventType.ConfGroupStatusEvent, groupStatus);
         }
 
         // the device's connection that is talking with someone
@@ -434,11 +493,18 @@ namespace KXCstaAPI
             }
         }
 
-        // alternates between a held and the active call of one device
+        // alternates between a held and the active call of one device; on a conference it made (the active call)
+        // with the call it held before (heldCallID), it splits the conference back into the two calls
         public static ErrorCode SplitCall(string heldCallNo, string heldCallID, string activeCallNo, string activeCallID, int m_FuncID)
         {
             lock (m_Lock)
             {
+                CStubJoin joined;
+                if (IsLoggedIn && CallOf(heldCallID) == null && activeCallID != null &&
+                    m_Conferences.TryGetValue(activeCallID, out joined) && joined.HeldCall.CallID == heldCallID)
+                {
+                    return Unconference(heldCallNo, activeCallNo, activeCallID, joined, m_FuncID);
+                }
                 CStubCall heldCall, activeCall;
                 CStubParty heldParty, activeParty;
                 ErrorCode error = FindHeldAndActive(heldCallNo, heldCallID, activeCallNo, activeCallID,
@@ -456,6 +522,69 @@ namespace KXCstaAPI
                 Retrieve(heldCall, heldParty);
                 return ErrorCode.OK;
             }
+        }
+
+        // the calls a conference joined, by the conference's call ID
+        private class CStubJoin
+        {
+            public CStubCall HeldCall;
+            public CStubParty HeldParty;
+            public List<CStubParty> Joined;
+        }
+
+        private static readonly Dictionary<string, CStubJoin> m_Conferences = new Dictionary<string, CStubJoin>();
+
+        // The conferencing device takes the parties of its former held call out of the conference again: the held call
+        // comes back (held by the device), the device keeps talking on the conference call. Unconferenced.
+        private static ErrorCode Unconference(string heldCallNo, string activeCallNo, string conferenceCallID, CStubJoin joined, int m_FuncID)
+        {
+            CStubCall conference = CallOf(conferenceCallID);
+            if (conference == null)
+            {
+                m_Conferences.Remove(conferenceCallID);
+                return ErrorCode.NoSuchCall;
+            }
+            CStubParty party = PartyOf(conference, activeCallNo);
+            if (party == null || heldCallNo != activeCallNo || joined.HeldParty.Number != heldCallNo)
+            {
+                return ErrorCode.NoSuchDevice;
+            }
+            foreach (CStubParty member in joined.Joined)
+            {
+                if (!conference.Parties.Contains(member))
+                {
+                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                }
+            }
+            if (!IsTalking(conference, party) || conference.Parties.Count <= 2)
+            {
+                return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+            }
+            Link(m_FuncID);
+            m_Conferences.Remove(conferenceCallID);
+            CStubCall heldCall = joined.HeldCall;
+            heldCall.Parties.Clear();
+            heldCall.Parties.Add(joined.HeldParty);
+            foreach (CStubParty member in joined.Joined)
+            {
+                conference.Parties.Remove(member);
+                heldCall.Parties.Add(member);
+            }
+            m_Calls.Add(heldCall.CallID, heldCall);
+            RaiseCallEvent(conference, CallStatusEvent.CallStatusUnconferenced, party, CDataStrucCallStatusEvent.EventCause.Pbxconference, joined.Joined[0],
+                           delegate(CallStatusChangedEvent status)
+                           {
+                               status.connectionID1.callID = heldCall.CallID;
+                               status.connectionID1.deviceNumber = joined.HeldParty.DeviceNo;
+                               status.connectionID1.diallingNumber = joined.HeldParty.Number;
+                               status.connectionID2.callID = conference.CallID;
+                               status.connectionID2.deviceNumber = party.DeviceNo;
+                               status.connectionID2.diallingNumber = party.Number;
+                               status.localConnectionState1 = joined.HeldParty.State;
+                               status.localConnectionState2 = party.State;
+                               status.unconferencingDevice = party.Number;
+                           });
+            return ErrorCode.OK;
         }
         #endregion
 
@@ -586,6 +715,11 @@ namespace KXCstaAPI
                 {
                     return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
                 }
+                CStubJoin joined = new CStubJoin();
+                joined.HeldCall = heldCall;
+                joined.HeldParty = heldParty;
+                joined.Joined = OthersOf(heldCall, heldParty);
+                m_Conferences[activeCall.CallID] = joined;
                 Join(heldCall, heldParty, activeCall);
 
                 ConferenceCallResult result = new ConferenceCallResult();

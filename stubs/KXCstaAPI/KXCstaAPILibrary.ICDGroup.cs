@@ -1,7 +1,8 @@
 // Stand-in for the vendor library KXCstaAPI (KXCstaAPILibrary), which talks to the PBX / CA server and is not rebuilt:
 // the ICD group requests (ClientEngine.APIRequest2.CClientEngICDGroup). Instead of asking a PBX they work on the
 // incoming (ICD) groups of KXCstaPBX.xml held in memory: agent login / logout and wrap-up of members, group monitors,
-// report reset; answers come after the request returned.
+// report reset; answers come after the request returned, with the agent, monitor and report events a PBX raises then.
+using System;
 using System.Collections.Generic;
 using System.Xml;
 using ClientEngine.DataStructure;
@@ -53,6 +54,53 @@ namespace KXCstaAPI
             return member;
         }
 
+        // state of an agent over all its ICD groups: wrap-up, else logged in (talking or ready), else not ready
+        private static CDataStrucMain.AgentState AgentStateOf(string extension)
+        {
+            bool loggedIn = false;
+            foreach (XmlElement group in Items("IncomingGroups/IncomingGroup"))
+            {
+                XmlElement member = MemberOf(group, extension);
+                if (member != null && Bool(member, "wrapUp"))
+                {
+                    return CDataStrucMain.AgentState.WorkingAfterCall;
+                }
+                loggedIn |= member != null && Bool(member, "loggedIn");
+            }
+            if (!loggedIn)
+            {
+                return CDataStrucMain.AgentState.NotReady;
+            }
+            return IsBusy(extension) ? CDataStrucMain.AgentState.Busy : CDataStrucMain.AgentState.Ready;
+        }
+
+        // agent states of the extensions in the wired segment: 2 bits a device, 4 devices a byte from the lowest bits on;
+        // this PBX numbers its wired devices from 0 on
+        private static void RaiseAllAgentLoginStatus()
+        {
+            AllAgentLoginStatusEvent states = new AllAgentLoginStatusEvent();
+            states.agentStateSegment = CDataStrucMain.SegmentType.Wired1;
+            states.agentState = new byte[192];
+            foreach (XmlElement ext in Items("Extensions/Extension"))
+            {
+                int device = Int(ext, "device");
+                if (device >= 0 && device < states.agentState.Length * 4)
+                {
+                    states.agentState[device / 4] |= (byte)((int)AgentStateOf(Str(ext, "number")) << (device % 4 * 2));
+                }
+            }
+            Event(EventType.AllAgentLoginStatusEvent, states);
+        }
+
+        // calls waiting in an ICD group (calls the group is a party of)
+        private static void RaiseICDGroupMonitor(string icdGroupDialNumber)
+        {
+            ICDGroupMonitorEvent monitor = new ICDGroupMonitorEvent();
+            monitor.icdGroupDialNumber = icdGroupDialNumber;
+            monitor.waitingCalls = CallsOf(icdGroupDialNumber).Count;
+            Event(EventType.ICDGroupMonitorStatusEvent, monitor);
+        }
+
         private static ErrorCode SetAgentLogin(int requestId, string orgCallNumber, string icdGroupDialNumber, bool login)
         {
             ErrorCode error;
@@ -73,6 +121,7 @@ namespace KXCstaAPI
             changed.icdGroupDialNumber = icdGroupDialNumber;
             changed.status = (int)(login ? CDataStrucMain.AgentLoginStatus.Login : CDataStrucMain.AgentLoginStatus.Logout);
             Event(EventType.AgentLoginStatusEvent, changed);
+            RaiseAllAgentLoginStatus();
             return ErrorCode.OK;
         }
 
@@ -89,7 +138,9 @@ namespace KXCstaAPI
                 return Refuse(requestId, FailureOperation, OperationInvalidState);
             }
             Put(member, "wrapUp", wrapUp ? "true" : "false");
-            return Link(requestId);
+            Link(requestId);
+            RaiseAllAgentLoginStatus();
+            return ErrorCode.OK;
         }
         #endregion
 
@@ -188,7 +239,9 @@ namespace KXCstaAPI
                 {
                     m_MonitoredICDGroups.Add(icdGroupDialNumber);
                 }
-                return Link(requestId);
+                Link(requestId);
+                RaiseICDGroupMonitor(icdGroupDialNumber);
+                return ErrorCode.OK;
             }
         }
 
@@ -231,7 +284,19 @@ namespace KXCstaAPI
                 Put(group, "totalLostCalls", 0);
                 Put(group, "totalOverflow", 0);
                 Put(group, "averageAnswerTime", 0);
-                return Link(requestId);
+                Link(requestId);
+                if (m_MonitoredICDGroups.Contains(icdGroupDialNumber))
+                {
+                    ICDGroupReportEvent report = new ICDGroupReportEvent();
+                    report.icdGroupDialNumber = icdGroupDialNumber;
+                    report.measureStartTime = TimeOf(DateTime.Parse(Str(group, "reportStart"), null, System.Globalization.DateTimeStyles.RoundtripKind));
+                    report.totalCall = Int(group, "totalCall");
+                    report.totalLostCalls = Int(group, "totalLostCalls");
+                    report.totalOverflow = Int(group, "totalOverflow");
+                    report.averageAnswerTime = Int(group, "averageAnswerTime");
+                    Event(EventType.ICDGroupReportEvent, report);
+                }
+                return ErrorCode.OK;
             }
         }
 

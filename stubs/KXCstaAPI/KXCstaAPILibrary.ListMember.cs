@@ -63,7 +63,7 @@ namespace KXCstaAPI
         {
             GetSystemDataInfoCallLockLog callLogLock = new GetSystemDataInfoCallLockLog();
             callLogLock.extNumber = Str(ext, "number");
-            callLogLock.iLock = Int(ext, "callLogLock");
+            callLogLock.iLock = ext.HasAttribute("callLogLock") ? Int(ext, "callLogLock") : 1;  // 0 = locked, as the engine reads it
             return callLogLock;
         }
 
@@ -71,7 +71,7 @@ namespace KXCstaAPI
         {
             GetSystemDataInfoRemoteLock remoteLock = new GetSystemDataInfoRemoteLock();
             remoteLock.extNumber = Str(ext, "number");
-            remoteLock.iLock = Int(ext, "lock");
+            remoteLock.iLock = ext.HasAttribute("lock") ? Int(ext, "lock") : 1;
             return remoteLock;
         }
 
@@ -87,15 +87,21 @@ namespace KXCstaAPI
             return list;
         }
 
-        // speed dials of a tenant with serial numbers from startSerialNo on, at most getNumber of them
-        private static ErrorCode SpeedDials(int startSerialNo, int getNumber, XmlElement tenant, int iReqId)
+        // speed dials of a tenant with serial numbers from startSerialNo on, at most getNumber of them, by serial number;
+        // every tenant 1..MAX_TENANT_NO has a table (empty when the data holds none), another tenant number is refused
+        private static ErrorCode SpeedDials(int startSerialNo, int getNumber, int tenantNo, int iReqId)
         {
-            if (tenant == null || startSerialNo < 0 || getNumber <= 0)
+            if (startSerialNo < 0 || getNumber <= 0)
             {
                 return ErrorCode.InvalidParameter;
             }
+            if (tenantNo < 1 || tenantNo > CDataStrucMain.MAX_TENANT_NO)
+            {
+                return Refuse(iReqId, FailureOperation, OperationGeneric);
+            }
             GetSystemSpeedDialResult reply = new GetSystemSpeedDialResult();
-            foreach (XmlElement stored in Items(tenant, "SpeedDial"))
+            XmlElement tenant = ItemBy("Tenants/Tenant", "no", tenantNo);
+            foreach (XmlElement stored in tenant != null ? Items(tenant, "SpeedDial") : new List<XmlElement>())
             {
                 int serial = Int(stored, "serial");
                 if (serial >= startSerialNo && serial < startSerialNo + getNumber)
@@ -107,6 +113,7 @@ namespace KXCstaAPI
                     reply.listSystemSpeedDial.Add(speedDial);
                 }
             }
+            reply.listSystemSpeedDial.Sort((a, b) => a.serialNumber.CompareTo(b.serialNumber));
             return Reply(iReqId, ReplyType.GetSystemSpeedDialReply, reply);
         }
         #endregion
@@ -152,8 +159,7 @@ namespace KXCstaAPI
                     return ErrorCode.NotLoggedIn;
                 }
                 XmlElement ext = Extension(session.Extension);
-                XmlElement tenant = ext != null ? ItemBy("Tenants/Tenant", "no", Int(ext, "tenant")) : Item("Tenants/Tenant");
-                return SpeedDials(startSerialNo, getNumber, tenant, iReqId);
+                return SpeedDials(startSerialNo, getNumber, ext != null ? Int(ext, "tenant") : 1, iReqId);
             }
         }
 
@@ -165,7 +171,7 @@ namespace KXCstaAPI
                 {
                     return ErrorCode.NotLoggedIn;
                 }
-                return SpeedDials(startSerialNo, getNumber, ItemBy("Tenants/Tenant", "no", tenantNo), iReqId);
+                return SpeedDials(startSerialNo, getNumber, tenantNo, iReqId);
             }
         }
 

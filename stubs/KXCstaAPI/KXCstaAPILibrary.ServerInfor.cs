@@ -1,7 +1,8 @@
 // Stand-in for the vendor library KXCstaAPI (KXCstaAPILibrary), which talks to the PBX / CA server and is not rebuilt:
 // the CA server requests (ClientEngine.APIRequest2.CClientEngServerInfor). Instead of asking a CA server they read the
 // CAServer part of KXCstaPBX.xml, keep what the Set* requests store (per extension, in memory) and answer each request,
-// after it returned, by its reply / result or LinkResult.
+// after it returned, by its reply / result or LinkResult; changes of a user's data are announced to the clients
+// (CAServerDataChangedEvent, GetScheduleListEvent), and missed calls go out a page of 50 at a time.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -19,6 +20,14 @@ namespace KXCstaAPI
         private static readonly Dictionary<string, List<LdapInfo>> m_LdapInfos = new Dictionary<string, List<LdapInfo>>();
         private static readonly Dictionary<string, List<ExchangeScheduleKeyword>> m_ExchangeKeywords = new Dictionary<string, List<ExchangeScheduleKeyword>>();
         private static readonly Dictionary<string, GetCAServerUserProfileResult> m_UserProfiles = new Dictionary<string, GetCAServerUserProfileResult>();
+
+        // missed calls go out 50 a reply; how many each association has read of an extension's list ("ascId/extension")
+        private const int MissedCallPage = 50;
+        private static readonly Dictionary<string, int> m_MissedCallsRead = new Dictionary<string, int>();
+
+        // what a CAServerDataChangedEvent reports as changed (this stand-in's numbering)
+        private const int DataChangedUserProfile = 1;
+        private const int DataChangedFunctionName = 2;
 
         // the stored value of an extension; taken from the configuration the first time
         private static T Stored<T>(Dictionary<string, T> store, string extension, Func<T> fromConfig)
@@ -172,6 +181,24 @@ namespace KXCstaAPI
             });
         }
 
+        // the CA server tells its clients that data of an extension changed
+        private static void RaiseDataChanged(string extension, int dataType, CAFunction function, GetCAServerUserProfileResult profile)
+        {
+            CAServerDataChangedEvent changed = new CAServerDataChangedEvent();
+            changed.dataType = dataType;
+            changed.diallingNumber = extension;
+            if (function != null)
+            {
+                changed.functionName = function;
+            }
+            if (profile != null)
+            {
+                changed.userProfile = profile;
+            }
+            changed.asscID = OwnAssociation;
+            Event(EventType.CAServerDataChangedEvent, changed);
+        }
+
         // the CA server's own answer to a CA server request: its association must be logged in
         private static ErrorCode CheckServer(int ascId)
         {
@@ -230,6 +257,34 @@ namespace KXCstaAPI
                 {
                     return Refuse(functionID, FailureSecurity, OperationGeneric);
                 }
+                return Link(functionID);
+            }
+        }
+
+        // the password of the user's web logon (kept with the user profile); the old one must match
+        public static ErrorCode SetCAServerWebLogonSecurity(string extensionNo, string oldPassword, string newPassword, int functionID)
+        {
+            lock (m_Lock)
+            {
+                if (!IsLoggedIn)
+                {
+                    return ErrorCode.NotLoggedIn;
+                }
+                XmlElement ext = Extension(extensionNo);
+                if (ext == null)
+                {
+                    return ErrorCode.NoSuchDevice;
+                }
+                GetCAServerUserProfileResult profile = UserProfileOf(ext);
+                if (profile.password != oldPassword)
+                {
+                    return Refuse(functionID, FailureSecurity, OperationWrongPassword);
+                }
+                if (String.IsNullOrEmpty(newPassword))
+                {
+                    return Refuse(functionID, FailureSecurity, OperationPasswordCondition);
+                }
+                profile.password = newPassword;
                 return Link(functionID);
             }
         }
@@ -470,8 +525,23 @@ namespace KXCstaAPI
                 {
                     return ErrorCode.NoSuchDevice;
                 }
+                // the next page after what this association has read; a short page ends the list
+                string readKey = ascId + "/" + devCallNumber;
+                int read;
+                m_MissedCallsRead.TryGetValue(readKey, out read);
+                List<XmlElement> items = ServerItems("MissedCall", devCallNumber);
+                read = Math.Min(read, items.Count);
+                List<XmlElement> page = items.GetRange(read, Math.Min(MissedCallPage, items.Count - read));
+                if (page.Count == MissedCallPage)
+                {
+                    m_MissedCallsRead[readKey] = read + page.Count;
+                }
+                else
+                {
+                    m_MissedCallsRead.Remove(readKey);
+                }
                 GetCAServerMissedCallResult reply = new GetCAServerMissedCallResult();
-                foreach (XmlElement item in ServerItems("MissedCall", devCallNumber))
+                foreach (XmlElement item in page)
                 {
                     ServerMissedCall missed = new ServerMissedCall();
                     missed.callerNumber = Str(item, "callerNumber");
@@ -507,6 +577,7 @@ namespace KXCstaAPI
                     return error;
                 }
                 XmlElement server = Item("CAServer");
+                m_MissedCallsRead.Remove(asscID + "/" + Session(asscID).Extension);
                 foreach (XmlElement item in ServerItems("MissedCall", Session(asscID).Extension))
                 {
                     server.RemoveChild(item);
@@ -598,7 +669,12 @@ namespace KXCstaAPI
                     names.Add(name);
                 }
                 name.functionName = functionName;
-                return Link(functionID);
+                Link(functionID);
+                CAFunction function = new CAFunction();
+                function.locationNo = iLocationNo;
+                function.functionName = functionName;
+                RaiseDataChanged(extensionNo, DataChangedFunctionName, function, null);
+                return ErrorCode.OK;
             }
         }
 
@@ -640,7 +716,10 @@ namespace KXCstaAPI
                 schedules.blendFunction = blendFunctionName;
                 schedules.endFunctionName = endFunctionName;
                 m_Schedules[extNumber] = schedules;
-                return Link(functionID);
+                Link(functionID);
+                // the clients are asked to read the schedule list again
+                Event(EventType.GetScheduleListEvent, null);
+                return ErrorCode.OK;
             }
         }
 
@@ -770,7 +849,9 @@ namespace KXCstaAPI
                     return ErrorCode.InvalidParameter;
                 }
                 m_UserProfiles[orgCallNumber] = cAUserProfileTemp;
-                return Link(functionID);
+                Link(functionID);
+                RaiseDataChanged(orgCallNumber, DataChangedUserProfile, null, cAUserProfileTemp);
+                return ErrorCode.OK;
             }
         }
         #endregion

@@ -12,6 +12,9 @@ using System.Threading;
 using System.Xml;
 using ClientEngine.DataStructure;
 
+// the tests raise the PBX's own events (LAN disconnected, alarms, restarts, ...) through KXCstaAPILibrary.Simulate
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ClientEngine.Tests")]
+
 namespace KXCstaAPI
 {
     public static partial class KXCstaAPILibrary
@@ -164,6 +167,12 @@ namespace KXCstaAPI
                     callBack(eventType, clsAbsEvent);
                 }
             });
+        }
+
+        // an event the PBX raises on its own, not caused by any request (LAN disconnected, alarm, restart, ...); for tests
+        internal static void Simulate(EventType eventType, CClsAbstractEvent clsAbsEvent)
+        {
+            Event(eventType, clsAbsEvent);
         }
         #endregion
 
@@ -674,6 +683,7 @@ namespace KXCstaAPI
                 RecordMissedCall(call, party);
             }
             RaiseCallEvent(call, CallStatusEvent.CallStatusConnectionCleared, party, cause, party, null);
+            RaiseConfGroupStatus(party.Number);
             if (call.Parties.Count == 1)
             {
                 DropParty(call, call.Parties[0], cause);

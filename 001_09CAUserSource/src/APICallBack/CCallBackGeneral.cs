@@ -594,6 +594,22 @@ namespace ClientEngine.APICallBack
                         m_CBServerInfor.SetExchangeScheduleKeywordList_CallBack(reqID, reqResult);
                         break;
                     //-----------------------------------------------------------
+                    case CDataStrucMain.APIFunctonList.CAServerVerifyLogin:
+                        m_CBServerInfor.CAServerVerifyLogin_CallBack(reqID, reqResult, clsAbsResult);
+                        break;
+                    //-----------------------------------------------------------
+                    case CDataStrucMain.APIFunctonList.SetCAServerWebLogonSecurity:
+                        m_CBServerInfor.SetCAServerWebLogonSecurity_CallBack(reqID, reqResult);
+                        break;
+                    //-----------------------------------------------------------
+                    case CDataStrucMain.APIFunctonList.GetCAServerDataRevision:
+                        m_CBServerInfor.GetCAServerDataRevision_CallBack(reqID, reqResult);
+                        break;
+                    //-----------------------------------------------------------
+                    case CDataStrucMain.APIFunctonList.GetCAServerSystemAlarm:
+                        m_CBServerInfor.GetCAServerSystemAlarm_CallBack(reqID, reqResult);
+                        break;
+                    //-----------------------------------------------------------
                     default:
                         System.Console.WriteLine("RequestCompleted -> Default");
                         LoggerIF.CEngineLog.writeInfo("[RequestResult]RequestCompleted -> Default");
@@ -725,9 +741,6 @@ namespace ClientEngine.APICallBack
                     return;
                 }
 
-                //從收集ReqID Collector，回傳所有還沒收到RequestID且要回傳Fail的功能
-                CRequestIdController.ClearIdCollectorListLANDisconnected();
-
                 //清空所有等待發送的API請求
                 CAPIReqController.GetInstance.ClearAPIQueue();
 
@@ -745,6 +758,9 @@ namespace ClientEngine.APICallBack
                     copiedHtReqIdCollection.Clear();
                     copiedHtReqIdCollection = null;
                 }
+
+                //從收集ReqID Collector，回傳所有還沒收到RequestID且要回傳Fail的功能
+                CRequestIdController.ClearIdCollectorListLANDisconnected();
             }
             catch (System.Exception exc)
             {

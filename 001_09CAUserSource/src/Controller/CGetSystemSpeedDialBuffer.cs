@@ -92,8 +92,12 @@ namespace ClientEngine.Controller
 
         public void ReturnSpeedDialCollectionToClient()
         {
+            SystemSpeedDialRequestList.Clear();
             if (CClientEngineClientIF.m_GetSystemSpeedDialReturn != null)
             {
+                CDataStructGetListMember.GetSystemSpeedDial speedDialReturn = new CDataStructGetListMember.GetSystemSpeedDial();
+                speedDialReturn.listSystemSpeedDial.AddRange(SystemSpeedDialCollector);
+                CClientEngineClientIF.m_GetSystemSpeedDialReturn(speedDialReturn);
             }
         }
     }

@@ -315,7 +315,7 @@ namespace ClientEngine.APIRequest2
                 int iTenant = 0;
                 bool bIsNum = int.TryParse(strDev, out iTenant);
 
-                if (bIsNum)
+                if (bIsNum && iTenant < 9)
                 {
                     for (int iStartNumber = 0; iStartNumber < 1000; iStartNumber += iNumberCount)
                     {

@@ -68,7 +68,7 @@ namespace ClientEngine.APIRequest
 
         public bool ClearConnection(string clrCallNumber, int clrDeviceID, string callID, out int RequestID)
         {
-            m_FuncID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.ClearConnection);
+            m_FuncID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.ClearConnection, callID);
             RequestID = m_FuncID;
 
             m_ERR = KXCstaAPILibrary.ClearConnection(clrCallNumber, clrDeviceID, callID, m_FuncID);

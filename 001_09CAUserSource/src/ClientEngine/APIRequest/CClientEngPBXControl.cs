@@ -153,6 +153,7 @@ namespace ClientEngine.APIRequest
                 = new ClientEngine.APIRequestDataStrucDefine.PBXControl.SReqStartCAMonitor();
 
             pbxParam.orgCallNumber = orgCallNumber;
+            pbxParam.ascId = CDataStrucServerInfor.serverType.ownServer;
 
             CAPIReqController.GetInstance.RegisterAPIQueue(pbxParam);
 

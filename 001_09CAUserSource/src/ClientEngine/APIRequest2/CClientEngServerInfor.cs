@@ -206,7 +206,7 @@ namespace ClientEngine.APIRequest2
         public bool SetCAServerWebLogonSecurity(string extensionNo,string oldPassword,string newPassword)
         {
             int functionID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.SetCAServerWebLogonSecurity);
-            ErrorCode errorCode = ErrorCode.KXOK;
+            ErrorCode errorCode = KXCstaAPILibrary.SetCAServerWebLogonSecurity(extensionNo, oldPassword, newPassword, functionID);
 
             CClientEngineLogFileController.APIRequestLog("SetCAServerWebLogonSecurity", functionID.ToString(),
                 errorCode.ToString(), extensionNo, "*****", "*****");

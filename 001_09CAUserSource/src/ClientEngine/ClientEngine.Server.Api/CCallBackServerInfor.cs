@@ -92,6 +92,40 @@ namespace ClientEngine.APICallBack
         }
 
         /// <summary>
+        /// 【KX-HDV70】 [En] GetCAServerDataRevision API response 
+        /// </summary>
+        /// <param name="reqID"></param>
+        /// <param name="reqResult"></param>
+        public void GetCAServerDataRevision_CallBack(int reqID, CDataStrucMain.RequestCommonResult reqResult)
+        {
+            CDataStrucServerInfor.GetCAServerDataRevision Result = new CDataStrucServerInfor.GetCAServerDataRevision();
+            Result.reqResult = reqResult;
+            Result.ascId = CRequestIdController.GetServerType(reqID);
+            CEngineLog.writeInfo("[APIResponse][GetCAServerDataRevision] reqID: " + reqID);
+            CEngineLog.writeInfo("[APIResponse][GetCAServerDataRevision] reqResult: " + reqResult);
+            CRequestIdController.RemoveFunctionID(reqID);
+
+            CClientEngineClientIF.m_GetCAServerDataRevisionReturn(Result);
+        }
+
+        /// <summary>
+        /// 【KX-HDV70】 [En] GetCAServerSystemAlarm API response 
+        /// </summary>
+        /// <param name="reqID"></param>
+        /// <param name="reqResult"></param>
+        public void GetCAServerSystemAlarm_CallBack(int reqID, CDataStrucMain.RequestCommonResult reqResult)
+        {
+            CDataStrucServerInfor.GetCAServerSystemAlarm Result = new CDataStrucServerInfor.GetCAServerSystemAlarm();
+            Result.reqResult = reqResult;
+            Result.ascId = CRequestIdController.GetServerType(reqID);
+            CEngineLog.writeInfo("[APIResponse][GetCAServerSystemAlarm] reqID: " + reqID);
+            CEngineLog.writeInfo("[APIResponse][GetCAServerSystemAlarm] reqResult: " + reqResult);
+            CRequestIdController.RemoveFunctionID(reqID);
+
+            CClientEngineClientIF.m_GetCAServerSystemAlarmReturn(Result);
+        }
+
+        /// <summary>
         /// 【KX-HDV70】 [En] SetCAServerUserProfile API response 
         /// </summary>
         /// <param name="reqID"></param>
@@ -1124,7 +1158,8 @@ namespace ClientEngine.APICallBack
                         //もっと着信に対応している場合はリクエスト送信
                         if (((GetCAServerMissedCallResult)clsAbsReply).MissedCall.Count >= 50)
                         {
-                            CClientEngineClientIF.GetCAServerMissedCall((string)null);
+                            CRequestIdController.RemoveFunctionID(reqID);
+                            CClientEngineClientIF.GetCAServerMissedCall((string)null, m_GetCAServerMissedCallResult.ascId);
                             return;
                         }
                         else
@@ -1389,7 +1424,7 @@ namespace ClientEngine.APICallBack
                 Event.diallingNumber = recvEvent.diallingNumber;
                 CEngineLog.writeInfo("[APIResponse][SystemDataChangedEvent] deviceData: " + recvEvent.diallingNumber);
 
-                Event.functionName = recvEvent.functionName.absentMessage;
+                Event.functionName = recvEvent.functionName.functionName;
                 CEngineLog.writeInfo("[APIResponse][SystemDataChangedEvent] deviceNumber: " + recvEvent.functionName);
 
                 Event.userDataType = recvEvent.userDataType;
@@ -1509,7 +1544,7 @@ namespace ClientEngine.APICallBack
 
                 Event.userProfile.vmNo = recvEvent.userProfile.vmNo;
                 CEngineLog.writeInfo("[APIResponse][SystemDataChangedEvent] vmNo: " + recvEvent.userProfile.vmNo);
-                Event.userProfile.ascId = recvEvent.asscID;
+                Event.ascId = recvEvent.asscID;
                 CEngineLog.writeInfo("[APIResponse][SystemDataChangedEvent] associationID: " + recvEvent.asscID);
             }
 

@@ -479,9 +479,9 @@ namespace ClientEngine.DataStructure
 
         #region Events
         /// <summary>
-        /// [En] CA Server data changed event (the association ID is kept in userProfile.ascId)
+        /// [En] CA Server data changed event
         /// </summary>
-        public class CAServerDataChangedEvent
+        public class CAServerDataChangedEvent : CDataStrucMain.BasePBX
         {
             public int dataType;
             public string diallingNumber;

@@ -1451,6 +1451,13 @@ namespace ClientEngine.Controller
                 return m_EngGetListMember.GetSystemSpeedDial(startSerialNo, getNumber);
             }
         }
+        public static bool GetSystemSpeedDial()
+        {
+            lock (locker)
+            {
+                return m_EngGetListMember.GetSystemSpeedDial();
+            }
+        }
         public static bool SetCAIPAddress(string orgCallNumber, string ipAddress, int port)
         {
             lock (locker)
@@ -2056,7 +2063,7 @@ namespace ClientEngine.Controller
         {
             lock (locker)
             {
-                return m_EngPBXControl.GetAllSxdpMasterExtension(CDataStrucServerInfor.serverType.ownServer);
+                return m_EngPBXControl.GetAllSxdpMasterExtension(ascID);
             }
         }
 

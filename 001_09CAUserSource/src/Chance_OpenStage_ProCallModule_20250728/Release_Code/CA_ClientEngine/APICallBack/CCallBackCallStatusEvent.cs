@@ -261,8 +261,8 @@ namespace ClientEngine.APICallBack
                 DivertedEvent.connectDeviceNo = callStatusStruc.connectionID1.deviceNumber;
                 CEngineLog.writeInfo("[APIResponse][CallStatusDivertedEvent] connectDeviceNo: " + DivertedEvent.connectDeviceNo);
 
-                DivertedEvent.connectDeviceNumber = callStatusStruc.connectionID1.diallingNumber;
-                CEngineLog.writeInfo("[APIResponse][CallStatusDivertedEvent] connectDeviceNumber: " + DivertedEvent.connectDeviceNumber);
+                DivertedEvent.connectDiallingNumber = callStatusStruc.connectionID1.diallingNumber;
+                CEngineLog.writeInfo("[APIResponse][CallStatusDivertedEvent] connectDiallingNumber: " + DivertedEvent.connectDiallingNumber);
 
                 DivertedEvent.divertingDevice = callStatusStruc.subjectDevice1;
                 CEngineLog.writeInfo("[APIResponse][CallStatusDivertedEvent] divertingDevice: " + DivertedEvent.divertingDevice);

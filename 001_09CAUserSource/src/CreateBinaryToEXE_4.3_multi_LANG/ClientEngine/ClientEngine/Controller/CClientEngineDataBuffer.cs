@@ -103,6 +103,7 @@ namespace ClientEngine.Controller
         {
             SystemSpeedDialCollector.Clear();
             TenantSpeedDialRequestList.Clear();
+            IsSpeedDialFail = false;
         }
 
         #region //Add for function 2050

@@ -896,6 +896,14 @@ namespace ClientEngine.APICallBack
             {
                 CRequestIdController.RemoveFunctionID(reqID);
             }
+            /*A page of CGetSystemSpeedDialBuffer goes to its collector, then the next page is requested*/
+            if (CGetSystemSpeedDialBuffer.GetInstance.SystemSpeedDialRequestList.Count > 0)
+            {
+                CGetSystemSpeedDialBuffer.GetInstance.SystemSpeedDialCollector.AddRange(eventReturn.listSystemSpeedDial);
+                CGetSystemSpeedDialBuffer.GetInstance.NextSpeedDial();
+                CGetSystemSpeedDialBuffer.GetInstance.SpeedDialRequest();
+                return;
+            }
             CClientEngineClientIF.m_GetSystemSpeedDialReturn(eventReturn);
         }
 

@@ -24,6 +24,7 @@ namespace ClientEngine.APIRequest2
                                                                                                                     iCosNumber,
                                                                                                                     (int)pbxType,
                                                                                                                     iRequestId);
+            CRequestIdController.RemoveFunctionID(iRequestId);
             CClientEngineLogFileController.APIRequestLog("GetCOSManagerSetting", iRequestId.ToString(), ret.ToString(), PBXIP, iPCMCPort.ToString(), "********", iCosNumber.ToString(), pbxType.ToString());
             return ret;
         }
