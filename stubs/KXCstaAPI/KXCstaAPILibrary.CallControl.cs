@@ -16,13 +16,10 @@ namespace KXCstaAPI
         // checks caller / called number of a new call: ErrorCode.OK or the error returned at once
         private static ErrorCode CheckDial(string orgCallNumber, string calledNumber)
         {
-            if (!IsLoggedIn)
+            ErrorCode error = CheckExtension(orgCallNumber);
+            if (error != ErrorCode.OK)
             {
-                return ErrorCode.NotLoggedIn;
-            }
-            if (Extension(orgCallNumber) == null)
-            {
-                return ErrorCode.NoSuchDevice;
+                return error;
             }
             if (!IsDialString(calledNumber) || calledNumber == orgCallNumber)
             {
@@ -197,23 +194,32 @@ namespace KXCstaAPI
             RaiseCallEvent(call, CallStatusEvent.CallStatusRetrieved, party, CDataStrucCallStatusEvent.EventCause.EventCause_normal, null, null);
         }
 
-        // Consultation (PrepareTransfer / PrepareConference): holds the existing call and dials the consulted device
-        // on a new call; the new call, or null with the error to return.
-        private static CStubCall Consult(string existingCallNo, string callID, string consultedNumber, out ErrorCode error,
-                                         out CStubCall heldCall, out CStubParty heldParty)
+        // Consultation (PrepareTransfer / PrepareConference): starts a new call, answers by the result resultOf makes of
+        // it, holds the existing call and dials the consulted device on the new call.
+        private static ErrorCode Consult(string existingCallNo, string callID, string consultedNumber, int m_FuncID,
+                                         ResultType resultType, Func<CStubCall, CClsAbstractResult> resultOf)
         {
-            error = FindParty(callID, existingCallNo, out heldCall, out heldParty);
+            CStubCall heldCall;
+            CStubParty heldParty;
+            ErrorCode error = FindParty(callID, existingCallNo, out heldCall, out heldParty);
             if (error != ErrorCode.OK)
             {
-                return null;
+                return error;
             }
             error = CheckDial(existingCallNo, consultedNumber);
-            if (error != ErrorCode.OK || !IsTalking(heldCall, heldParty))
+            if (error != ErrorCode.OK)
             {
-                return null;
+                return error;
+            }
+            if (!IsTalking(heldCall, heldParty))
+            {
+                return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
             }
             CStubCall consultation = NewCall(existingCallNo);
-            return consultation;
+            Result(m_FuncID, resultType, resultOf(consultation));
+            Hold(heldCall, heldParty, CDataStrucCallStatusEvent.HoldType.Consultation, CDataStrucCallStatusEvent.EventCause.Pbxconsultation);
+            Dial(consultation, consultation.Parties[0], consultedNumber);
+            return ErrorCode.OK;
         }
 
         // Transfer / conference: checks the held and the active call of the same device; ErrorCode.OK or the error
@@ -305,6 +311,48 @@ namespace KXCstaAPI
             targetCall.Parties.Add(intruder);
             RaiseCallEvent(targetCall, CallStatusEvent.CallStatusEstablished, intruder, CDataStrucCallStatusEvent.EventCause.Pbxintrude, null, null);
             return intruder;
+        }
+
+        // ListenIn / BusyOverride / TakeOver: the result resultOf makes of the target's call, then the intrusion; on a
+        // TakeOver the target leaves its call
+        private static ErrorCode Intrusion(string orgCallNumber, string targetCallNumber, string failedCallID, int m_FuncID, bool takeOver,
+                                           ResultType resultType, Func<CStubCall, CClsAbstractResult> resultOf)
+        {
+            ErrorCode error;
+            CStubCall targetCall = FindIntrusion(orgCallNumber, targetCallNumber, failedCallID, out error);
+            if (error != ErrorCode.OK)
+            {
+                return error;
+            }
+            if (targetCall == null)
+            {
+                return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+            }
+            Result(m_FuncID, resultType, resultOf(targetCall));
+            Intrude(orgCallNumber, failedCallID, targetCall);
+            if (takeOver)
+            {
+                DropParty(targetCall, PartyOf(targetCall, targetCallNumber), CDataStrucCallStatusEvent.EventCause.Pbxintrude);
+            }
+            return ErrorCode.OK;
+        }
+
+        // a request the PBX carries out on the device's connection without changing the call (call waiting tone,
+        // flash, door opener): LinkResult when the connection is in that state, else refused
+        private static ErrorCode LinkInState(string callID, string number, CDataStrucMain.LocalConnectionState state, int m_FuncID)
+        {
+            CStubCall call;
+            CStubParty party;
+            ErrorCode error = FindParty(callID, number, out call, out party);
+            if (error != ErrorCode.OK)
+            {
+                return error;
+            }
+            if (party.State != state)
+            {
+                return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+            }
+            return Link(m_FuncID);
         }
 
         private static bool IsOffHookAlone(CStubCall call, CStubParty party)
@@ -593,24 +641,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error;
-                CStubCall heldCall;
-                CStubParty heldParty;
-                CStubCall consultation = Consult(existingCallNo, callID, devCallNumber, out error, out heldCall, out heldParty);
-                if (error != ErrorCode.OK)
+                return Consult(existingCallNo, callID, devCallNumber, m_FuncID, ResultType.PrepareTransferResult, delegate(CStubCall consultation)
                 {
-                    return error;
-                }
-                if (consultation == null)
-                {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
-                }
-                PrepareTransferResult result = new PrepareTransferResult();
-                result.initiatedCallInfo = consultation.CallID;
-                Result(m_FuncID, ResultType.PrepareTransferResult, result);
-                Hold(heldCall, heldParty, CDataStrucCallStatusEvent.HoldType.Consultation, CDataStrucCallStatusEvent.EventCause.Pbxconsultation);
-                Dial(consultation, consultation.Parties[0], devCallNumber);
-                return ErrorCode.OK;
+                    PrepareTransferResult result = new PrepareTransferResult();
+                    result.initiatedCallInfo = consultation.CallID;
+                    return result;
+                });
             }
         }
 
@@ -618,24 +654,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error;
-                CStubCall heldCall;
-                CStubParty heldParty;
-                CStubCall consultation = Consult(existingCallNo, callID, consultedDevCallNo, out error, out heldCall, out heldParty);
-                if (error != ErrorCode.OK)
+                return Consult(existingCallNo, callID, consultedDevCallNo, m_FuncID, ResultType.PrepareConferenceResult, delegate(CStubCall consultation)
                 {
-                    return error;
-                }
-                if (consultation == null)
-                {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
-                }
-                PrepareConferenceResult result = new PrepareConferenceResult();
-                result.initiatedCallInfo = consultation.CallID;
-                Result(m_FuncID, ResultType.PrepareConferenceResult, result);
-                Hold(heldCall, heldParty, CDataStrucCallStatusEvent.HoldType.Consultation, CDataStrucCallStatusEvent.EventCause.Pbxconsultation);
-                Dial(consultation, consultation.Parties[0], consultedDevCallNo);
-                return ErrorCode.OK;
+                    PrepareConferenceResult result = new PrepareConferenceResult();
+                    result.initiatedCallInfo = consultation.CallID;
+                    return result;
+                });
             }
         }
 
@@ -1030,18 +1054,7 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                CStubCall call;
-                CStubParty party;
-                ErrorCode error = FindParty(callID, orgCallNumber, out call, out party);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
-                if (party.State != CDataStrucMain.LocalConnectionState.Fail)
-                {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
-                }
-                return Link(m_FuncID);
+                return LinkInState(callID, orgCallNumber, CDataStrucMain.LocalConnectionState.Fail, m_FuncID);
             }
         }
 
@@ -1071,22 +1084,13 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error;
-                CStubCall targetCall = FindIntrusion(orgCallNumber, targetCallNumber, failedCallID, out error);
-                if (error != ErrorCode.OK)
+                return Intrusion(orgCallNumber, targetCallNumber, failedCallID, m_FuncID, false, ResultType.ListenInResult, delegate(CStubCall targetCall)
                 {
-                    return error;
-                }
-                if (targetCall == null)
-                {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
-                }
-                ListenInResult result = new ListenInResult();
-                result.intrudeCallID = targetCall.CallID;
-                result.orgCallNumber = orgCallNumber;
-                Result(m_FuncID, ResultType.ListenInResult, result);
-                Intrude(orgCallNumber, failedCallID, targetCall);
-                return ErrorCode.OK;
+                    ListenInResult result = new ListenInResult();
+                    result.intrudeCallID = targetCall.CallID;
+                    result.orgCallNumber = orgCallNumber;
+                    return result;
+                });
             }
         }
 
@@ -1094,22 +1098,13 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error;
-                CStubCall targetCall = FindIntrusion(orgCallNumber, targetCallNumber, failedCallID, out error);
-                if (error != ErrorCode.OK)
+                return Intrusion(orgCallNumber, targetCallNumber, failedCallID, m_FuncID, false, ResultType.BusyOverrideResult, delegate(CStubCall targetCall)
                 {
-                    return error;
-                }
-                if (targetCall == null)
-                {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
-                }
-                BusyOverrideResult result = new BusyOverrideResult();
-                result.intrudeCallID = targetCall.CallID;
-                result.orgCallNumber = orgCallNumber;
-                Result(m_FuncID, ResultType.BusyOverrideResult, result);
-                Intrude(orgCallNumber, failedCallID, targetCall);
-                return ErrorCode.OK;
+                    BusyOverrideResult result = new BusyOverrideResult();
+                    result.intrudeCallID = targetCall.CallID;
+                    result.orgCallNumber = orgCallNumber;
+                    return result;
+                });
             }
         }
 
@@ -1118,23 +1113,13 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error;
-                CStubCall targetCall = FindIntrusion(orgCallNumber, targetCallNumber, failedCallID, out error);
-                if (error != ErrorCode.OK)
+                return Intrusion(orgCallNumber, targetCallNumber, failedCallID, m_FuncID, true, ResultType.TakeOverResult, delegate(CStubCall targetCall)
                 {
-                    return error;
-                }
-                if (targetCall == null)
-                {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
-                }
-                TakeOverResult result = new TakeOverResult();
-                result.CallID = targetCall.CallID;
-                result.orgCallNumber = orgCallNumber;
-                Result(m_FuncID, ResultType.TakeOverResult, result);
-                Intrude(orgCallNumber, failedCallID, targetCall);
-                DropParty(targetCall, PartyOf(targetCall, targetCallNumber), CDataStrucCallStatusEvent.EventCause.Pbxintrude);
-                return ErrorCode.OK;
+                    TakeOverResult result = new TakeOverResult();
+                    result.CallID = targetCall.CallID;
+                    result.orgCallNumber = orgCallNumber;
+                    return result;
+                });
             }
         }
         #endregion
@@ -1244,18 +1229,7 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                CStubCall call;
-                CStubParty party;
-                ErrorCode error = FindParty(callID, connectionCallNo, out call, out party);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
-                if (party.State != CDataStrucMain.LocalConnectionState.Connected)
-                {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
-                }
-                return Link(m_FuncID);
+                return LinkInState(callID, connectionCallNo, CDataStrucMain.LocalConnectionState.Connected, m_FuncID);
             }
         }
 
@@ -1306,18 +1280,7 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                CStubCall call;
-                CStubParty party;
-                ErrorCode error = FindParty(callID, orgCallNumber, out call, out party);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
-                if (party.State != CDataStrucMain.LocalConnectionState.Connected)
-                {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
-                }
-                return Link(m_FuncID);
+                return LinkInState(callID, orgCallNumber, CDataStrucMain.LocalConnectionState.Connected, m_FuncID);
             }
         }
 
@@ -1326,13 +1289,10 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(buttonPressExtNo);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
-                }
-                if (Extension(buttonPressExtNo) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
+                    return error;
                 }
                 Link(m_FuncID);
                 if (m_MonitoredDevices.Contains(buttonPressExtNo))

@@ -150,13 +150,10 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(orgCallNumber);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
-                }
-                if (Extension(orgCallNumber) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
+                    return error;
                 }
                 GetAgentLoginStatusResult reply = new GetAgentLoginStatusResult();
                 foreach (XmlElement group in Items("IncomingGroups/IncomingGroup"))
@@ -195,13 +192,10 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(orgCallNumber);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
-                }
-                if (Extension(orgCallNumber) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
+                    return error;
                 }
                 int highest = 0;
                 foreach (XmlElement group in Items("IncomingGroups/IncomingGroup"))

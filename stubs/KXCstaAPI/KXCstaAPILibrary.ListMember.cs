@@ -123,21 +123,15 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetFeatureListResult reply = new GetFeatureListResult();
-                foreach (XmlElement item in Items("Features/Feature"))
+                return ReplyEach(CheckSession(ascId), funcID, ReplyType.GetFeatureListReply, reply, "Features/Feature", delegate(XmlElement item)
                 {
                     FeatureList feature = new FeatureList();
                     feature.featureNo = Int(item, "no");
                     feature.featureDigits = Str(item, "digits");
                     feature.flg = Bool(item, "on");
                     reply.listFeatureList.Add(feature);
-                }
-                return Reply(funcID, ReplyType.GetFeatureListReply, reply);
+                });
             }
         }
 
@@ -179,21 +173,15 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetTrunkGroupListResult reply = new GetTrunkGroupListResult();
-                foreach (XmlElement item in Items("TrunkGroups/TrunkGroup"))
+                return ReplyEach(CheckSession(ascId), iReqId, ReplyType.GetTrunkGroupListReply, reply, "TrunkGroups/TrunkGroup", delegate(XmlElement item)
                 {
                     TrunkGroupList group = new TrunkGroupList();
                     group.trunkGroupNo = Int(item, "no");
                     group.trunkGroupName = Str(item, "name");
                     group.tenantNo = Int(item, "tenant");
                     reply.listTrunkGroupList.Add(group);
-                }
-                return Reply(iReqId, ReplyType.GetTrunkGroupListReply, reply);
+                });
             }
         }
 
@@ -229,21 +217,15 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetExtensionGroupListResult reply = new GetExtensionGroupListResult();
-                foreach (XmlElement item in Items("ExtensionGroups/ExtensionGroup"))
+                return ReplyEach(CheckSession(ascId), iReqId, ReplyType.GetExtensionGroupListReply, reply, "ExtensionGroups/ExtensionGroup", delegate(XmlElement item)
                 {
                     ExtensionGroupList group = new ExtensionGroupList();
                     group.extGroupNo = Int(item, "no");
                     group.extGroupName = Str(item, "name");
                     group.tenantNo = Int(item, "tenant");
                     reply.listExtensionGroupList.Add(group);
-                }
-                return Reply(iReqId, ReplyType.GetExtensionGroupListReply, reply);
+                });
             }
         }
 
@@ -284,13 +266,8 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetIncomingGroupListResult reply = new GetIncomingGroupListResult();
-                foreach (XmlElement item in Items("IncomingGroups/IncomingGroup"))
+                return ReplyEach(CheckSession(ascId), iReqId, ReplyType.GetIncomingGroupListReply, reply, "IncomingGroups/IncomingGroup", delegate(XmlElement item)
                 {
                     IncomingGroupList group = new IncomingGroupList();
                     group.incomingGroupNo = Int(item, "no");
@@ -300,8 +277,7 @@ namespace KXCstaAPI
                     group.groupType = Int(item, "type");
                     group.acdMode = Str(item, "acdMode").Length > 0 ? Str(item, "acdMode")[0] : ' ';
                     reply.listIncomingGroupList.Add(group);
-                }
-                return Reply(iReqId, ReplyType.GetIncomingGroupListReply, reply);
+                });
             }
         }
 
@@ -361,21 +337,15 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetVMGroupListResult reply = new GetVMGroupListResult();
-                foreach (XmlElement item in Items("VMGroups/VMGroup"))
+                return ReplyEach(CheckSession(ascId), iReqId, ReplyType.GetVMGroupListReply, reply, "VMGroups/VMGroup", delegate(XmlElement item)
                 {
                     VMGroupList group = new VMGroupList();
                     group.diallingNumber = Str(item, "number");
                     group.memberName = Str(item, "name");
                     group.vmType = Int(item, "type");
                     reply.listVMGroupList.Add(group);
-                }
-                return Reply(iReqId, ReplyType.GetVMGroupListReply, reply);
+                });
             }
         }
 
@@ -409,20 +379,14 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetUMGroupListResult reply = new GetUMGroupListResult();
-                foreach (XmlElement item in Items("UMGroups/UMGroup"))
+                return ReplyEach(CheckSession(ascId), iReqId, ReplyType.GetUmGroupListReply, reply, "UMGroups/UMGroup", delegate(XmlElement item)
                 {
                     UMGroup group = new UMGroup();
                     group.diallingNumber = Str(item, "number");
                     group.memberName = Str(item, "name");
                     reply.listUmGroupList.Add(group);
-                }
-                return Reply(iReqId, ReplyType.GetUmGroupListReply, reply);
+                });
             }
         }
 
@@ -456,20 +420,14 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetBroadcastGroupListResult reply = new GetBroadcastGroupListResult();
-                foreach (XmlElement item in Items("BroadcastGroups/BroadcastGroup"))
+                return ReplyEach(CheckSession(ascId), iReqId, ReplyType.GetBroadcastGroupListReply, reply, "BroadcastGroups/BroadcastGroup", delegate(XmlElement item)
                 {
                     BroadcastGroupList group = new BroadcastGroupList();
                     group.broadcastGroupNo = Int(item, "no");
                     group.broadcastGroupName = Str(item, "name");
                     reply.listBroadcastGroupList.Add(group);
-                }
-                return Reply(iReqId, ReplyType.GetBroadcastGroupListReply, reply);
+                });
             }
         }
 
@@ -505,21 +463,15 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetDoorphoneListResult reply = new GetDoorphoneListResult();
-                foreach (XmlElement item in Items("Doorphones/Doorphone"))
+                return ReplyEach(CheckSession(ascId), funcID, ReplyType.GetDoorphoneListReply, reply, "Doorphones/Doorphone", delegate(XmlElement item)
                 {
                     DoorphoneList doorphone = new DoorphoneList();
                     doorphone.deviceNumber = Int(item, "device");
                     doorphone.doorPhoneNo = Str(item, "number");
                     doorphone.memberName = Str(item, "name");
                     reply.listDoorphoneList.Add(doorphone);
-                }
-                return Reply(funcID, ReplyType.GetDoorphoneListReply, reply);
+                });
             }
         }
 
@@ -527,21 +479,15 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetExternalSensorListResult reply = new GetExternalSensorListResult();
-                foreach (XmlElement item in Items("Sensors/Sensor"))
+                return ReplyEach(CheckSession(ascId), funcID, ReplyType.GetExternalSensorListReply, reply, "Sensors/Sensor", delegate(XmlElement item)
                 {
                     ExternalSensorList sensor = new ExternalSensorList();
                     sensor.deviceNumber = Int(item, "device");
                     sensor.sensorNo = Str(item, "number");
                     sensor.memberName = Str(item, "name");
                     reply.listExternalSensorList.Add(sensor);
-                }
-                return Reply(funcID, ReplyType.GetExternalSensorListReply, reply);
+                });
             }
         }
 
@@ -549,20 +495,14 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetSVMListResult reply = new GetSVMListResult();
-                foreach (XmlElement item in Items("SVMs/SVM"))
+                return ReplyEach(CheckSession(ascId), funcID, ReplyType.GetSVMListReply, reply, "SVMs/SVM", delegate(XmlElement item)
                 {
                     SVMList svm = new SVMList();
                     svm.diallingNumber = Str(item, "number");
                     svm.memberName = Str(item, "name");
                     reply.listSVMList.Add(svm);
-                }
-                return Reply(funcID, ReplyType.GetSVMListReply, reply);
+                });
             }
         }
 
@@ -570,20 +510,14 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetParkDeviceResult reply = new GetParkDeviceResult();
-                foreach (XmlElement item in Items("ParkDevices/Park"))
+                return ReplyEach(CheckSession(ascId), iReqId, ReplyType.GetParkDeviceReply, reply, "ParkDevices/Park", delegate(XmlElement item)
                 {
                     ParkDevice park = new ParkDevice();
                     park.areaNumber = Int(item, "area");
                     park.parkDevID = Int(item, "device");
                     reply.listParkDevice.Add(park);
-                }
-                return Reply(iReqId, ReplyType.GetParkDeviceReply, reply);
+                });
             }
         }
 
@@ -591,20 +525,14 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetPagingGroupResult reply = new GetPagingGroupResult();
-                foreach (XmlElement item in Items("PagingGroups/PagingGroup"))
+                return ReplyEach(CheckSession(ascId), iReqId, ReplyType.GetPagingGroupListReply, reply, "PagingGroups/PagingGroup", delegate(XmlElement item)
                 {
                     PagingGroup group = new PagingGroup();
                     group.deviceNumber = Int(item, "device");
                     group.status = Bool(item, "status");
                     reply.listPagingGroup.Add(group);
-                }
-                return Reply(iReqId, ReplyType.GetPagingGroupListReply, reply);
+                });
             }
         }
 
@@ -612,21 +540,15 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetExternalPagerResult reply = new GetExternalPagerResult();
-                foreach (XmlElement item in Items("ExternalPagers/ExternalPager"))
+                return ReplyEach(CheckSession(ascId), iReqId, ReplyType.GetExternalPagerListReply, reply, "ExternalPagers/ExternalPager", delegate(XmlElement item)
                 {
                     ExternalPager pager = new ExternalPager();
                     pager.deviceNumber = Int(item, "device");
                     pager.extensionNo = Str(item, "number");
                     pager.status = Bool(item, "status");
                     reply.listExternalPager.Add(pager);
-                }
-                return Reply(iReqId, ReplyType.GetExternalPagerListReply, reply);
+                });
             }
         }
 
@@ -634,21 +556,15 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetNetworkInterfaceDeviceListResult reply = new GetNetworkInterfaceDeviceListResult();
-                foreach (XmlElement item in Items("NetworkInterfaceDevices/NID"))
+                return ReplyEach(CheckSession(ascId), iReqId, ReplyType.GetNetworkInterfaceDeviceReply, reply, "NetworkInterfaceDevices/NID", delegate(XmlElement item)
                 {
                     NetworkInterfaceDevice device = new NetworkInterfaceDevice();
                     device.deviceNumber = Int(item, "device");
                     device.locationID = Int(item, "location");
                     device.status = Bool(item, "status");
                     reply.listNetworkInterfaceDevice.Add(device);
-                }
-                return Reply(iReqId, ReplyType.GetNetworkInterfaceDeviceReply, reply);
+                });
             }
         }
         #endregion
@@ -658,12 +574,7 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckExtension(ascId, devCallNumber);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
-                return Reply(iReqId, ReplyType.GetAbsentMessageReply, AbsentMessageOf(Extension(devCallNumber)));
+                return ReplyAbout(CheckExtension(ascId, devCallNumber), devCallNumber, iReqId, ReplyType.GetAbsentMessageReply, AbsentMessageOf);
             }
         }
 
@@ -671,12 +582,7 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckExtension(ascId, devCallNumber);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
-                return Reply(iReqId, ReplyType.GetFWDDNDReply, FwdDndOf(Extension(devCallNumber)));
+                return ReplyAbout(CheckExtension(ascId, devCallNumber), devCallNumber, iReqId, ReplyType.GetFWDDNDReply, FwdDndOf);
             }
         }
 
@@ -684,14 +590,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckExtension(ascId, orgCallNumber);
-                if (error != ErrorCode.OK)
+                return ReplyAbout(CheckExtension(ascId, orgCallNumber), orgCallNumber, iReqId, ReplyType.GetMessageWatingReply, delegate(XmlElement ext)
                 {
-                    return error;
-                }
-                GetMessageWaitingResult reply = new GetMessageWaitingResult();
-                reply.listMessageWaiting.AddRange(MessageWaitingOf(Extension(orgCallNumber)));
-                return Reply(iReqId, ReplyType.GetMessageWatingReply, reply);
+                    GetMessageWaitingResult reply = new GetMessageWaitingResult();
+                    reply.listMessageWaiting.AddRange(MessageWaitingOf(ext));
+                    return reply;
+                });
             }
         }
 
@@ -699,37 +603,34 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckExtension(ascId, orgCallNumber);
-                if (error != ErrorCode.OK)
+                return ReplyAbout(CheckExtension(ascId, orgCallNumber), orgCallNumber, iReqId, ReplyType.GetExtDevDataReply, delegate(XmlElement ext)
                 {
-                    return error;
-                }
-                XmlElement ext = Extension(orgCallNumber);
-                GetExtDevDataResult reply = new GetExtDevDataResult();
-                reply.absentMessage = AbsentMessageOf(ext).absentMessage;
-                reply.ExtensionGroup = Int(ext, "extGroup");
-                reply.FwdDnd = FwdDndOf(ext);
-                reply.PhoneProperty.lcdColumns = Int(ext, "lcdColumns");
-                reply.PhoneProperty.lcdRows = Int(ext, "lcdRows");
-                reply.PhoneProperty.numberOfCokeys = Int(ext, "coKeys");
-                reply.PhoneProperty.numberOfSoftKeys = Int(ext, "softKeys");
-                reply.PhoneProperty.phoneCode = Int(ext, "phoneCode");
-                reply.PhoneProperty.portType = EnumOf<CDataStrucMain.PortType>(ext, "portType");
-                reply.PhoneProperty.spPhone = Bool(ext, "spPhone");
-                foreach (XmlElement group in Items("IncomingGroups/IncomingGroup"))
-                {
-                    foreach (XmlElement member in Items(group, "Member"))
+                    GetExtDevDataResult reply = new GetExtDevDataResult();
+                    reply.absentMessage = AbsentMessageOf(ext).absentMessage;
+                    reply.ExtensionGroup = Int(ext, "extGroup");
+                    reply.FwdDnd = FwdDndOf(ext);
+                    reply.PhoneProperty.lcdColumns = Int(ext, "lcdColumns");
+                    reply.PhoneProperty.lcdRows = Int(ext, "lcdRows");
+                    reply.PhoneProperty.numberOfCokeys = Int(ext, "coKeys");
+                    reply.PhoneProperty.numberOfSoftKeys = Int(ext, "softKeys");
+                    reply.PhoneProperty.phoneCode = Int(ext, "phoneCode");
+                    reply.PhoneProperty.portType = EnumOf<CDataStrucMain.PortType>(ext, "portType");
+                    reply.PhoneProperty.spPhone = Bool(ext, "spPhone");
+                    foreach (XmlElement group in Items("IncomingGroups/IncomingGroup"))
                     {
-                        if (Str(member, "number") == orgCallNumber)
+                        foreach (XmlElement member in Items(group, "Member"))
                         {
-                            AssocIncomGroup assoc = new AssocIncomGroup();
-                            assoc.assocIncomGroup = Int(group, "no");
-                            reply.listAssocIncomGroup.Add(assoc);
+                            if (Str(member, "number") == orgCallNumber)
+                            {
+                                AssocIncomGroup assoc = new AssocIncomGroup();
+                                assoc.assocIncomGroup = Int(group, "no");
+                                reply.listAssocIncomGroup.Add(assoc);
+                            }
                         }
                     }
-                }
-                reply.listMessageWaiting.AddRange(MessageWaitingOf(ext));
-                return Reply(iReqId, ReplyType.GetExtDevDataReply, reply);
+                    reply.listMessageWaiting.AddRange(MessageWaitingOf(ext));
+                    return reply;
+                });
             }
         }
 
@@ -738,20 +639,14 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetAbsentMessageListResult reply = new GetAbsentMessageListResult();
-                foreach (XmlElement ext in Items("Extensions/Extension"))
+                return ReplyEach(CheckSession(ascId), funcID, ReplyType.GetAllAbsentMessageReply, reply, "Extensions/Extension", delegate(XmlElement ext)
                 {
                     if (ext["AbsentMessage"] != null)
                     {
                         reply.AbsentMsgList.Add(AbsentMessageOf(ext));
                     }
-                }
-                return Reply(funcID, ReplyType.GetAllAbsentMessageReply, reply);
+                });
             }
         }
 
@@ -759,17 +654,11 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetFwdDNDListResult reply = new GetFwdDNDListResult();
-                foreach (XmlElement ext in Items("Extensions/Extension"))
+                return ReplyEach(CheckSession(ascId), funcID, ReplyType.GetAllFwdDndReply, reply, "Extensions/Extension", delegate(XmlElement ext)
                 {
                     reply.FwdDNDList.Add(FwdDndOf(ext));
-                }
-                return Reply(funcID, ReplyType.GetAllFwdDndReply, reply);
+                });
             }
         }
 
@@ -778,20 +667,14 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetWakeUpListResult reply = new GetWakeUpListResult();
-                foreach (XmlElement ext in Items("Extensions/Extension"))
+                return ReplyEach(CheckSession(ascId), iReqId, ReplyType.GetAllWakeupReply, reply, "Extensions/Extension", delegate(XmlElement ext)
                 {
                     if (ext["WakeUp"] != null)
                     {
                         reply.WakeUpList.Add(WakeUpOf(ext));
                     }
-                }
-                return Reply(iReqId, ReplyType.GetAllWakeupReply, reply);
+                });
             }
         }
 
@@ -799,17 +682,11 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetCallLogLockListResult reply = new GetCallLogLockListResult();
-                foreach (XmlElement ext in Items("Extensions/Extension"))
+                return ReplyEach(CheckSession(ascId), iReqId, ReplyType.GetAllCallLockLogReply, reply, "Extensions/Extension", delegate(XmlElement ext)
                 {
                     reply.CallLogLockList.Add(CallLogLockOf(ext));
-                }
-                return Reply(iReqId, ReplyType.GetAllCallLockLogReply, reply);
+                });
             }
         }
 
@@ -817,17 +694,11 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetRemoteLockListResult reply = new GetRemoteLockListResult();
-                foreach (XmlElement ext in Items("Extensions/Extension"))
+                return ReplyEach(CheckSession(ascId), iReqId, ReplyType.GetAllRemoteLockReply, reply, "Extensions/Extension", delegate(XmlElement ext)
                 {
                     reply.RemoteLockList.Add(RemoteLockOf(ext));
-                }
-                return Reply(iReqId, ReplyType.GetAllRemoteLockReply, reply);
+                });
             }
         }
         #endregion

@@ -126,15 +126,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(orgCallNumber);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
+                    return error;
                 }
                 XmlElement ext = Extension(orgCallNumber);
-                if (ext == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
                 if (Str(ext, "password") != oldPassword)
                 {
                     return Refuse(m_FuncID, FailureSecurity, OperationWrongPassword);
@@ -152,15 +149,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(orgCallNumber);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
+                    return error;
                 }
                 XmlElement ext = Extension(orgCallNumber);
-                if (ext == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
                 Put(ext, "caIpAddress", ipAddress);
                 Put(ext, "caPort", port);
                 return Link(m_FuncID);
@@ -222,13 +216,10 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(orgCallNumber);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
-                }
-                if (Extension(orgCallNumber) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
+                    return error;
                 }
                 if (!m_MonitoredDevices.Contains(orgCallNumber))
                 {
@@ -350,15 +341,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(orgCallNumber);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
+                    return error;
                 }
                 XmlElement ext = Extension(orgCallNumber);
-                if (ext == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
                 XmlElement tenant = ItemBy("Tenants/Tenant", "no", Int(ext, "tenant"));
                 if (tenant == null || serialNumber < 0 || (!String.IsNullOrEmpty(registeredDigits) && !IsDialString(registeredDigits)))
                 {
@@ -437,20 +425,14 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(server);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetCentralizedVMListResult reply = new GetCentralizedVMListResult();
-                foreach (XmlElement item in Items("CentralizedVMs/CentralizedVM"))
+                return ReplyEach(CheckSession(server), intFuncID, ReplyType.GetCentralizedVMListReply, reply, "CentralizedVMs/CentralizedVM", delegate(XmlElement item)
                 {
                     CentralizedVMList vm = new CentralizedVMList();
                     vm.device = Str(item, "device");
                     vm.vmName = Str(item, "name");
                     reply.centralizedVMList.Add(vm);
-                }
-                return Reply(intFuncID, ReplyType.GetCentralizedVMListReply, reply);
+                });
             }
         }
         #endregion
@@ -460,14 +442,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckExtension(ascId, extNumber);
-                if (error != ErrorCode.OK)
+                return ReplyAbout(CheckExtension(ascId, extNumber), extNumber, intFuncID, ReplyType.GetSystemDataInfoCOSReply, delegate(XmlElement ext)
                 {
-                    return error;
-                }
-                GetSystemDataInfoCOSResult reply = new GetSystemDataInfoCOSResult();
-                reply.iCOSLevel = Int(Extension(extNumber), "cos");
-                return Reply(intFuncID, ReplyType.GetSystemDataInfoCOSReply, reply);
+                    GetSystemDataInfoCOSResult reply = new GetSystemDataInfoCOSResult();
+                    reply.iCOSLevel = Int(ext, "cos");
+                    return reply;
+                });
             }
         }
 
@@ -475,13 +455,8 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(server);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetCOSSettingListResult reply = new GetCOSSettingListResult();
-                foreach (XmlElement item in Items("COSSettings/COS"))
+                return ReplyEach(CheckSession(server), intFuncID, ReplyType.GetCOSSettingListReply, reply, "COSSettings/COS", delegate(XmlElement item)
                 {
                     COSSettingList cos = new COSSettingList();
                     cos.cosNo = Int(item, "no");
@@ -495,8 +470,7 @@ namespace KXCstaAPI
                     cos.chatEnabled = Bool(item, "chat");
                     cos.CAICDGroupLogOutEnabled = Bool(item, "icdLogout");
                     reply.cosSettingList.Add(cos);
-                }
-                return Reply(intFuncID, ReplyType.GetCOSSettingListReply, reply);
+                });
             }
         }
 
@@ -504,15 +478,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(orgCallNumber);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
+                    return error;
                 }
                 XmlElement ext = Extension(orgCallNumber);
-                if (ext == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
                 XmlElement absent = ChildOf(ext, "AbsentMessage");
                 Put(absent, "text", absentMeesage);
                 Put(absent, "characterType", characterType);
@@ -533,15 +504,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(orgCallNumber);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
+                    return error;
                 }
                 XmlElement ext = Extension(orgCallNumber);
-                if (ext == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
                 XmlElement fwdDnd = ChildOf(ext, "FwdDnd");
                 Put(fwdDnd, "intType", intFwdType);
                 Put(fwdDnd, "intNumber", intFwdDiallingNumber);
@@ -559,14 +527,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckExtension(ascID, strExtensionNo);
-                if (error != ErrorCode.OK)
+                return ReplyAbout(CheckExtension(ascID, strExtensionNo), strExtensionNo, intFuncID, ReplyType.GetDeviceLocationReply, delegate(XmlElement ext)
                 {
-                    return error;
-                }
-                GetDeviceLocationResult reply = new GetDeviceLocationResult();
-                reply.locationID = Int(Extension(strExtensionNo), "location");
-                return Reply(intFuncID, ReplyType.GetDeviceLocationReply, reply);
+                    GetDeviceLocationResult reply = new GetDeviceLocationResult();
+                    reply.locationID = Int(ext, "location");
+                    return reply;
+                });
             }
         }
 
@@ -574,14 +540,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckExtension(ascID, strExtensionNo);
-                if (error != ErrorCode.OK)
+                return ReplyAbout(CheckExtension(ascID, strExtensionNo), strExtensionNo, intFuncID, ReplyType.GetSystemDataSxdpMasterReply, delegate(XmlElement ext)
                 {
-                    return error;
-                }
-                GetSystemDataInfoSxdpMasterResult reply = new GetSystemDataInfoSxdpMasterResult();
-                reply.SxdpMasterExtension = Str(Extension(strExtensionNo), "sxdpMaster");
-                return Reply(intFuncID, ReplyType.GetSystemDataSxdpMasterReply, reply);
+                    GetSystemDataInfoSxdpMasterResult reply = new GetSystemDataInfoSxdpMasterResult();
+                    reply.SxdpMasterExtension = Str(ext, "sxdpMaster");
+                    return reply;
+                });
             }
         }
 
@@ -589,13 +553,8 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckSession(ascID);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetAllSxdpMasterListResult reply = new GetAllSxdpMasterListResult();
-                foreach (XmlElement ext in Items("Extensions/Extension"))
+                return ReplyEach(CheckSession(ascID), intFuncID, ReplyType.GetAllSxdpReply, reply, "Extensions/Extension", delegate(XmlElement ext)
                 {
                     if (ext.HasAttribute("sxdpMaster"))
                     {
@@ -604,8 +563,7 @@ namespace KXCstaAPI
                         sxdp.SxdpMasterExtension = Str(ext, "sxdpMaster");
                         reply.SxdpMasterList.Add(sxdp);
                     }
-                }
-                return Reply(intFuncID, ReplyType.GetAllSxdpReply, reply);
+                });
             }
         }
         #endregion
@@ -874,13 +832,10 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(lockDeviceNumber);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
-                }
-                if (Extension(lockDeviceNumber) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
+                    return error;
                 }
                 if (lstDataConfGroupFunction == null)
                 {

@@ -208,6 +208,28 @@ namespace KXCstaAPI
             }
             return CheckSession(ascId);
         }
+
+        // the same for a request about an extension: it must be configured
+        private static ErrorCode CheckServer(int ascId, string extension)
+        {
+            ErrorCode error = CheckServer(ascId);
+            if (error != ErrorCode.OK)
+            {
+                return error;
+            }
+            return Extension(extension) != null ? ErrorCode.OK : ErrorCode.NoSuchDevice;
+        }
+
+        // a Set* request of CA server data needs a CA session, a configured extension and the data to store
+        private static ErrorCode CheckServerData(string extension, object data)
+        {
+            ErrorCode error = CheckExtension(extension);
+            if (error != ErrorCode.OK)
+            {
+                return error;
+            }
+            return data != null ? ErrorCode.OK : ErrorCode.InvalidParameter;
+        }
         #endregion
 
         #region CA server login
@@ -244,15 +266,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(orgCallNumber);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
+                    return error;
                 }
                 XmlElement ext = Extension(orgCallNumber);
-                if (ext == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
                 if (CaTypeOf(orgCallNumber) == CDataStrucMain.ExtensionStatus.logout || Str(ext, "caIpAddress") != ipAddress)
                 {
                     return Refuse(functionID, FailureSecurity, OperationGeneric);
@@ -266,15 +285,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(extensionNo);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
+                    return error;
                 }
                 XmlElement ext = Extension(extensionNo);
-                if (ext == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
                 GetCAServerUserProfileResult profile = UserProfileOf(ext);
                 if (profile.password != oldPassword)
                 {
@@ -391,19 +407,13 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckServer(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetCAServerCommContactListResult reply = new GetCAServerCommContactListResult();
-                foreach (XmlElement item in Items("CAServer/Contact"))
+                return ReplyEach(CheckServer(ascId), funcID, ReplyType.GetCAServerComContactListReply, reply, "CAServer/Contact", delegate(XmlElement item)
                 {
                     ServerCommContact contact = new ServerCommContact();
                     contact.phoneOffice = Str(item, "phoneOffice");
                     reply.CommContact.Add(contact);
-                }
-                return Reply(funcID, ReplyType.GetCAServerComContactListReply, reply);
+                });
             }
         }
 
@@ -411,20 +421,14 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckServer(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetCAServerNwtDepartmentResult reply = new GetCAServerNwtDepartmentResult();
-                foreach (XmlElement item in Items("CAServer/Department"))
+                return ReplyEach(CheckServer(ascId), funcID, ReplyType.GetCAServerNetworkDepartmentListReply, reply, "CAServer/Department", delegate(XmlElement item)
                 {
                     ServerDepartment department = new ServerDepartment();
                     department.iLocation = Int(item, "location");
                     department.departmentName = Str(item, "name");
                     reply.Department.Add(department);
-                }
-                return Reply(funcID, ReplyType.GetCAServerNetworkDepartmentListReply, reply);
+                });
             }
         }
 
@@ -432,21 +436,15 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckServer(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetCAServerVMInfoResult reply = new GetCAServerVMInfoResult();
-                foreach (XmlElement item in Items("CAServer/VMInfo"))
+                return ReplyEach(CheckServer(ascId), funcID, ReplyType.GetCAServerVoiceMailInfoReply, reply, "CAServer/VMInfo", delegate(XmlElement item)
                 {
                     VMInfoList vm = new VMInfoList();
                     vm.vmNumber = Str(item, "number");
                     vm.vmName = Str(item, "name");
                     vm.ipAddress = Str(item, "ip");
                     reply.listVMInfoList.Add(vm);
-                }
-                return Reply(funcID, ReplyType.GetCAServerVoiceMailInfoReply, reply);
+                });
             }
         }
 
@@ -454,13 +452,8 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckServer(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
                 GetCAServerOtherCAServersInfoResult reply = new GetCAServerOtherCAServersInfoResult();
-                foreach (XmlElement item in Items("CAServer/OtherCAServer"))
+                return ReplyEach(CheckServer(ascId), FunctionID, ReplyType.GetCAServerOtherCAServersInfoReply, reply, "CAServer/OtherCAServer", delegate(XmlElement item)
                 {
                     OtherCAServersInfo other = new OtherCAServersInfo();
                     other.CAServerName = Str(item, "name");
@@ -470,8 +463,7 @@ namespace KXCstaAPI
                     other.CAServerFeatureNo = Int(item, "featureNo");
                     other.CAServerLoginPassword = Str(item, "password");
                     reply.OtherCAServers.Add(other);
-                }
-                return Reply(FunctionID, ReplyType.GetCAServerOtherCAServersInfoReply, reply);
+                });
             }
         }
 
@@ -592,18 +584,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckServer(ascId);
-                if (error != ErrorCode.OK)
+                return ReplyAbout(CheckServer(ascId, orgCallNumber), orgCallNumber, functionID, ReplyType.GetCAServerFunctionListReply, delegate(XmlElement ext)
                 {
-                    return error;
-                }
-                if (Extension(orgCallNumber) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
-                GetCAServerFunctionListResult reply = new GetCAServerFunctionListResult();
-                reply.functionList.AddRange(FunctionListOf(orgCallNumber));
-                return Reply(functionID, ReplyType.GetCAServerFunctionListReply, reply);
+                    GetCAServerFunctionListResult reply = new GetCAServerFunctionListResult();
+                    reply.functionList.AddRange(FunctionListOf(orgCallNumber));
+                    return reply;
+                });
             }
         }
 
@@ -611,17 +597,10 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckServerData(extNumber, lstTemp);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
-                }
-                if (Extension(extNumber) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
-                if (lstTemp == null)
-                {
-                    return ErrorCode.InvalidParameter;
+                    return error;
                 }
                 m_FunctionLists[extNumber] = new List<CAFunction>(lstTemp);
                 return Link(functionID);
@@ -632,18 +611,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckServer(ascId);
-                if (error != ErrorCode.OK)
+                return ReplyAbout(CheckServer(ascId, extensionNo), extensionNo, functionID, ReplyType.GetCAServerFunctionNameReply, delegate(XmlElement ext)
                 {
-                    return error;
-                }
-                if (Extension(extensionNo) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
-                GetCAServerFunctionNameResult reply = new GetCAServerFunctionNameResult();
-                reply.FunctionName.AddRange(FunctionNamesOf(extensionNo));
-                return Reply(functionID, ReplyType.GetCAServerFunctionNameReply, reply);
+                    GetCAServerFunctionNameResult reply = new GetCAServerFunctionNameResult();
+                    reply.FunctionName.AddRange(FunctionNamesOf(extensionNo));
+                    return reply;
+                });
             }
         }
 
@@ -652,13 +625,10 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(extensionNo);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
-                }
-                if (Extension(extensionNo) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
+                    return error;
                 }
                 List<ServerFunctionName> names = FunctionNamesOf(extensionNo);
                 ServerFunctionName name = names.Find(delegate(ServerFunctionName item) { return item.Location == iLocationNo; });
@@ -682,16 +652,10 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckServer(ascId);
-                if (error != ErrorCode.OK)
+                return ReplyAbout(CheckServer(ascId, extNumber), extNumber, functionID, ReplyType.GetCAServerScheduleListReply, delegate(XmlElement ext)
                 {
-                    return error;
-                }
-                if (Extension(extNumber) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
-                return Reply(functionID, ReplyType.GetCAServerScheduleListReply, SchedulesOf(extNumber));
+                    return SchedulesOf(extNumber);
+                });
             }
         }
 
@@ -699,17 +663,10 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckServerData(extNumber, lstTemp);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
-                }
-                if (Extension(extNumber) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
-                if (lstTemp == null)
-                {
-                    return ErrorCode.InvalidParameter;
+                    return error;
                 }
                 GetCAServerScheduleListResult schedules = new GetCAServerScheduleListResult();
                 schedules.ScheduleList.AddRange(lstTemp);
@@ -727,18 +684,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckServer(ascId);
-                if (error != ErrorCode.OK)
+                return ReplyAbout(CheckServer(ascId, extensionNo), extensionNo, functionID, ReplyType.GetCAServerLdapInfoReply, delegate(XmlElement ext)
                 {
-                    return error;
-                }
-                if (Extension(extensionNo) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
-                LdapInfoListResult reply = new LdapInfoListResult();
-                reply.ldapInfoList.AddRange(LdapInfosOf(extensionNo));
-                return Reply(functionID, ReplyType.GetCAServerLdapInfoReply, reply);
+                    LdapInfoListResult reply = new LdapInfoListResult();
+                    reply.ldapInfoList.AddRange(LdapInfosOf(extensionNo));
+                    return reply;
+                });
             }
         }
 
@@ -746,17 +697,10 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckServerData(extensionNo, lstTemp);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
-                }
-                if (Extension(extensionNo) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
-                if (lstTemp == null)
-                {
-                    return ErrorCode.InvalidParameter;
+                    return error;
                 }
                 m_LdapInfos[extensionNo] = new List<LdapInfo>(lstTemp);
                 return Link(functionID);
@@ -767,18 +711,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckServer(ascID);
-                if (error != ErrorCode.OK)
+                return ReplyAbout(CheckServer(ascID, strExtensionNo), strExtensionNo, functionID, ReplyType.GetExchangeScheduleKeywordReply, delegate(XmlElement ext)
                 {
-                    return error;
-                }
-                if (Extension(strExtensionNo) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
-                GetExchangeScheduleKeywordResult reply = new GetExchangeScheduleKeywordResult();
-                reply.ExchangeScheduleKeywordList.AddRange(ExchangeKeywordsOf(strExtensionNo));
-                return Reply(functionID, ReplyType.GetExchangeScheduleKeywordReply, reply);
+                    GetExchangeScheduleKeywordResult reply = new GetExchangeScheduleKeywordResult();
+                    reply.ExchangeScheduleKeywordList.AddRange(ExchangeKeywordsOf(strExtensionNo));
+                    return reply;
+                });
             }
         }
 
@@ -786,17 +724,10 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckServerData(extensionNo, lstTemp);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
-                }
-                if (Extension(extensionNo) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
-                if (lstTemp == null)
-                {
-                    return ErrorCode.InvalidParameter;
+                    return error;
                 }
                 List<ExchangeScheduleKeyword> keywords = new List<ExchangeScheduleKeyword>();
                 foreach (SetExchangeScheduleKeyword item in lstTemp)
@@ -818,17 +749,7 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckServer(ascId);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
-                XmlElement ext = Extension(orgCallNumber);
-                if (ext == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
-                return Reply(functionID, ReplyType.GetCAServerUserProfileReply, UserProfileOf(ext));
+                return ReplyAbout(CheckServer(ascId, orgCallNumber), orgCallNumber, functionID, ReplyType.GetCAServerUserProfileReply, UserProfileOf);
             }
         }
 
@@ -836,17 +757,10 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckServerData(orgCallNumber, cAUserProfileTemp);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
-                }
-                if (Extension(orgCallNumber) == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
-                if (cAUserProfileTemp == null)
-                {
-                    return ErrorCode.InvalidParameter;
+                    return error;
                 }
                 m_UserProfiles[orgCallNumber] = cAUserProfileTemp;
                 Link(functionID);
@@ -861,12 +775,7 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckExtension(ascId, devCallNumber);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
-                return Reply(functionID, ReplyType.GetSystemDataInfoWakeUpReply, WakeUpOf(Extension(devCallNumber)));
+                return ReplyAbout(CheckExtension(ascId, devCallNumber), devCallNumber, functionID, ReplyType.GetSystemDataInfoWakeUpReply, WakeUpOf);
             }
         }
 
@@ -874,15 +783,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(devCallNumber);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
+                    return error;
                 }
                 XmlElement ext = Extension(devCallNumber);
-                if (ext == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
                 if (infoTemp == null || infoTemp.hour < 0 || infoTemp.hour > 23 || infoTemp.minute < 0 || infoTemp.minute > 59)
                 {
                     return ErrorCode.InvalidParameter;
@@ -900,12 +806,7 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckExtension(ascId, devCallNumber);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
-                return Reply(functionID, ReplyType.GetSystemDataInfoCallLockLogReply, CallLogLockOf(Extension(devCallNumber)));
+                return ReplyAbout(CheckExtension(ascId, devCallNumber), devCallNumber, functionID, ReplyType.GetSystemDataInfoCallLockLogReply, CallLogLockOf);
             }
         }
 
@@ -913,12 +814,7 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                ErrorCode error = CheckExtension(ascId, devCallNumber);
-                if (error != ErrorCode.OK)
-                {
-                    return error;
-                }
-                return Reply(functionID, ReplyType.GetSystemDataInfoRemoteLockReply, RemoteLockOf(Extension(devCallNumber)));
+                return ReplyAbout(CheckExtension(ascId, devCallNumber), devCallNumber, functionID, ReplyType.GetSystemDataInfoRemoteLockReply, RemoteLockOf);
             }
         }
 
@@ -926,15 +822,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(devCallNumber);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
+                    return error;
                 }
                 XmlElement ext = Extension(devCallNumber);
-                if (ext == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
                 if (iLock != 0 && iLock != 1)
                 {
                     return ErrorCode.InvalidParameter;
@@ -949,15 +842,12 @@ namespace KXCstaAPI
         {
             lock (m_Lock)
             {
-                if (!IsLoggedIn)
+                ErrorCode error = CheckExtension(devCallNumber);
+                if (error != ErrorCode.OK)
                 {
-                    return ErrorCode.NotLoggedIn;
+                    return error;
                 }
                 XmlElement ext = Extension(devCallNumber);
-                if (ext == null)
-                {
-                    return ErrorCode.NoSuchDevice;
-                }
                 Put(ext, "password", "");
                 return Link(functionID);
             }

@@ -169,6 +169,31 @@ namespace KXCstaAPI
             });
         }
 
+        // answers a Get* list request when check passed: every element on path (below the root) is handed to add, which
+        // puts its entry into the reply's list; then the reply
+        private static ErrorCode ReplyEach(ErrorCode check, int reqId, ReplyType replyType, CClsAbstractReply reply, string path, Action<XmlElement> add)
+        {
+            if (check != ErrorCode.OK)
+            {
+                return check;
+            }
+            foreach (XmlElement item in Items(path))
+            {
+                add(item);
+            }
+            return Reply(reqId, replyType, reply);
+        }
+
+        // answers a Get* request about one extension when check passed: the reply replyOf makes of its element
+        private static ErrorCode ReplyAbout(ErrorCode check, string number, int reqId, ReplyType replyType, Func<XmlElement, CClsAbstractReply> replyOf)
+        {
+            if (check != ErrorCode.OK)
+            {
+                return check;
+            }
+            return Reply(reqId, replyType, replyOf(Extension(number)));
+        }
+
         // an event the PBX raises on its own, not caused by any request (LAN disconnected, alarm, restart, ...); for tests
         internal static void Simulate(EventType eventType, CClsAbstractEvent clsAbsEvent)
         {
@@ -357,6 +382,16 @@ namespace KXCstaAPI
         private static ErrorCode CheckExtension(int ascId, string number)
         {
             if (Session(ascId) == null)
+            {
+                return ErrorCode.NotLoggedIn;
+            }
+            return Extension(number) != null ? ErrorCode.OK : ErrorCode.NoSuchDevice;
+        }
+
+        // the same for a request that names no association: any CA session will do
+        private static ErrorCode CheckExtension(string number)
+        {
+            if (!IsLoggedIn)
             {
                 return ErrorCode.NotLoggedIn;
             }
