@@ -44,7 +44,8 @@ public struct CBackTrace { }
 public struct CPingAgent { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
 public struct CNavState { }
-[StructLayout(LayoutKind.Sequential, Size = 228)]
+//! lock 0, state 32, WAV headers 36 / 80, FILE* 168 / 176, file name 216, folder to return to 224 (64-bit slots)
+[StructLayout(LayoutKind.Sequential, Size = 232)]
 public struct CRecorder { }
 public struct CParamConfig { public float value; }
 [StructLayout(LayoutKind.Sequential, Size = 32)]

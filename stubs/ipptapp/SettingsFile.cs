@@ -6,6 +6,13 @@
 //   EasyMainteType maintenance type of the KX-NCS8100 settings (default 0)
 //   SingleLicense  1 = the application needs one basic licence only (default 0)
 //   LicenseCode    stored licence code (default empty)
+//   AdapterAddress MAC of the network adapter chosen in the settings dialog (e.g. 02-42-AC-11-00-02)
+// and the values the settings dialog (NetworkConfigUI) stores on OK, which the main window reads back:
+//   PingEnabled 1/0, PingInterval (s); MicLevel 0..12; Tone20..Tone27 ring tone WAV files;
+//   DialPasteAutoDial, DialPasteMinDigits, DialPasteOutsideLine, DialPasteRemoveZero, DialPasteLeading1..10,
+//   DialPasteAdded1..10, DialPasteOtherDigits; RecordingFolder, AutoRecording; LanguageFile, PopupNotice 1/0
+//   (pop-up / balloon), MinimizeToTray 1/0, PictureLanguage, IPExtMenu 1/0.
+// Save() writes the values back into the file (its other lines stay).
 
 using System;
 using System.Collections.Generic;
@@ -56,6 +63,43 @@ namespace IpptTools
         {
             int value;
             return int.TryParse(GetString(in_name, null), out value) ? value : in_default;
+        }
+
+        public static void SetString(string in_name, string in_value)
+        {
+            lock (mValues)
+            {
+                mValues[in_name] = in_value ?? string.Empty;
+            }
+        }
+
+        //! Write the values: lines of known names are replaced, new names appended
+        public static void Save()
+        {
+            lock (mValues)
+            {
+                List<string> lines = File.Exists(Path) ? new List<string>(File.ReadAllLines(Path)) : new List<string>();
+                HashSet<string> written = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                for (int i = 0; i < lines.Count; i++)
+                {
+                    string text = lines[i].Trim();
+                    int eq = text.IndexOf('=');
+                    string name = (text.StartsWith("#") || eq <= 0) ? null : text.Substring(0, eq).Trim();
+                    if (null != name && mValues.ContainsKey(name))
+                    {
+                        lines[i] = name + "=" + mValues[name];
+                        written.Add(name);
+                    }
+                }
+                foreach (KeyValuePair<string, string> value in mValues)
+                {
+                    if (written.Add(value.Key))
+                    {
+                        lines.Add(value.Key + "=" + value.Value);
+                    }
+                }
+                File.WriteAllLines(Path, lines.ToArray());
+            }
         }
     }
 }

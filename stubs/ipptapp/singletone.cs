@@ -1,11 +1,14 @@
 // Stand-in for ipptext.singletone, the native engine façade of the softphone: the PBX ping (ICMP echo to the
 // target the CPingAgent holds, here through System.Net.NetworkInformation.Ping), memory for native objects,
-// the tray notification balloon (here a Windows Forms NotifyIcon), recording stop and the LCD cursor row.
+// the tray notification balloon (here a Windows Forms NotifyIcon), the call recorder (start, the recorded audio
+// into the WAV file, stop: CRecorder in the layout the CRecorder_* helpers of module.cs read) and the LCD cursor row.
 
 using System;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Collections.Generic;
+using System.IO;
+using System.Text;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -100,12 +103,115 @@ namespace ipptext
         #endregion
 
         #region Recording
+        //! CRecorder: lock 0, state 32 (1 recording, 3 closed), WAV header 36..80 (rewritten on close), FILE* 168,
+        //! data bytes 0..7 at 200 (rewritten after the header), file name 216 and folder to return to 224 (new[])
+        const int kState = 32;
+        const int kHeader = 36;
+        const int kFile = 168;
+        const int kDataStart = 200;
+        const int kFileName = 216;
+        const int kReturnFolder = 224;
+
+        //! Opens in_name in the folder in_folder (created if missing; it stays the working folder until the
+        //! recording is closed) as a WAV file, PCM 8 kHz 16 bit mono; 0 = recording
+        public static unsafe int startRecording(CRecorder* in_recorder, string in_folder, string in_name)
+        {
+            byte* rec = (byte*)in_recorder;
+            Module.EnterCriticalSection((_RTL_CRITICAL_SECTION*)in_recorder);
+            try
+            {
+                if (1 == *(int*)(rec + kState))
+                {
+                    return 1;
+                }
+                Module.operator_delete_array((void*)*(nint*)(rec + kReturnFolder));
+                *(nint*)(rec + kReturnFolder) = (nint)NewString(Directory.GetCurrentDirectory());
+                try
+                {
+                    Directory.CreateDirectory(in_folder);
+                }
+                catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException || e is NotSupportedException)
+                {
+                    //! chdir below fails
+                }
+                sbyte* folder = NewString(in_folder);
+                int moved = Module.chdir(folder);
+                Module.operator_delete_array(folder);
+                if (0 != moved)
+                {
+                    return 1;
+                }
+
+                *(nint*)(rec + kFileName) = (nint)NewString(in_name);
+                sbyte* mode = stackalloc sbyte[] { (sbyte)'w', (sbyte)'b', 0 };
+                _iobuf* file = Module.fopen((sbyte*)*(nint*)(rec + kFileName), mode);
+                if (null == file)
+                {
+                    Module.CRecorder_free_file_names(in_recorder);
+                    Module.chdir((sbyte*)*(nint*)(rec + kReturnFolder));
+                    return 1;
+                }
+                *(nint*)(rec + kFile) = (nint)file;
+
+                uint* header = (uint*)(rec + kHeader);
+                header[0] = 0x46464952;                /* "RIFF" */
+                header[1] = 36;                        /* RIFF size: 36 + data */
+                header[2] = 0x45564157;                /* "WAVE" */
+                header[3] = 0x20746D66;                /* "fmt " */
+                header[4] = 16;
+                header[5] = 1 | (1 << 16);             /* PCM, mono */
+                header[6] = 8000;                      /* samples per second */
+                header[7] = 16000;                     /* bytes per second */
+                header[8] = 2 | (16 << 16);            /* block align, bits per sample */
+                header[9] = 0x61746164;                /* "data" */
+                header[10] = 0;                        /* data size */
+                *(ulong*)(rec + kDataStart) = 0;
+                Module.fwrite(header, 44u, 1u, file);
+                *(int*)(rec + kState) = 1;
+                return 0;
+            }
+            finally
+            {
+                Module.LeaveCriticalSection((_RTL_CRITICAL_SECTION*)in_recorder);
+            }
+        }
+
+        //! Recorded audio appended to the open file; the header counts it
+        public static unsafe void writeRecording(CRecorder* in_recorder, sbyte* in_data, int in_len)
+        {
+            byte* rec = (byte*)in_recorder;
+            Module.EnterCriticalSection((_RTL_CRITICAL_SECTION*)in_recorder);
+            if (1 == *(int*)(rec + kState))
+            {
+                uint* header = (uint*)(rec + kHeader);
+                for (int i = 0; (header[10] + i < 8) && (i < in_len); ++i)
+                {
+                    rec[kDataStart + header[10] + i] = (byte)in_data[i];
+                }
+                Module.fwrite(in_data, 1u, (uint)in_len, (_iobuf*)*(nint*)(rec + kFile));
+                header[10] += (uint)in_len;
+                header[1] = 36 + header[10];
+            }
+            Module.LeaveCriticalSection((_RTL_CRITICAL_SECTION*)in_recorder);
+        }
+
         public static unsafe void stopRecording(CRecorder* in_recorder)
         {
             if (null != in_recorder)
             {
+                Module.EnterCriticalSection((_RTL_CRITICAL_SECTION*)in_recorder);
                 Module.CRecorder_CloseRecordingFile(in_recorder);
+                Module.LeaveCriticalSection((_RTL_CRITICAL_SECTION*)in_recorder);
             }
+        }
+
+        //! Copy of a string in a new[] block (ANSI, 0-terminated)
+        static unsafe sbyte* NewString(string in_text)
+        {
+            byte[] text = Encoding.Default.GetBytes(in_text);
+            sbyte* copy = (sbyte*)Module.operator_new_array((uint)text.Length + 1);
+            Marshal.Copy(text, 0, (IntPtr)copy, text.Length);
+            return copy;
         }
         #endregion
     }

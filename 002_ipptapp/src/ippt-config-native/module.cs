@@ -28,22 +28,18 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe std._Lockit* std__Lockit__Lockit(std._Lockit* pThis, int kind);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe void operator_delete_array(void* ptr);
+    public static unsafe void operator_delete_array(void* ptr) => Native.operator_delete_array(ptr);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe void* operator_new_array(uint size);
+    public static unsafe void* operator_new_array(uint size) => Native.operator_new_array(size);
 
     public static unsafe void* @new(uint size) => Native.@new(size);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe int sndPlaySoundW(ushort* sound, uint flags);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe int sndPlaySoundA(sbyte* sound, uint flags);
+    public static unsafe int sndPlaySoundA(sbyte* sound, uint flags) => ModuleNative.sndPlaySoundA(sound, flags);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe int fclose(_iobuf* stream);
+    public static unsafe int fclose(_iobuf* stream) => Native.fclose(stream);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe int fputs(sbyte* str, _iobuf* stream);
@@ -51,8 +47,7 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe int strcmp(sbyte* str1, sbyte* str2);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe _iobuf* fopen(sbyte* fileName, sbyte* mode);
+    public static unsafe _iobuf* fopen(sbyte* fileName, sbyte* mode) => Native.fopen(fileName, mode);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe int atoi(sbyte* str);
@@ -215,8 +210,7 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe int CreateDirectoryA(sbyte* path, _SECURITY_ATTRIBUTES* attributes);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe int fseek(_iobuf* stream, int offset, int origin);
+    public static unsafe int fseek(_iobuf* stream, int offset, int origin) => Native.fseek(stream, offset, origin);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe HINSTANCE__* LoadLibraryA(sbyte* fileName);
@@ -302,8 +296,7 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe int SendNotifyMessageA(HWND__* hWnd, uint msg, uint wParam, int lParam);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe void free(void* ptr);
+    public static unsafe void free(void* ptr) => ModuleNative.free(ptr);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe void* malloc(uint size);
@@ -329,11 +322,9 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe HICON__* LoadIconA(HINSTANCE__* instance, sbyte* iconName);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe uint fwrite(void* buffer, uint size, uint count, _iobuf* stream);
+    public static unsafe uint fwrite(void* buffer, uint size, uint count, _iobuf* stream) => Native.fwrite(buffer, size, count, stream);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe int chdir(sbyte* path);
+    public static unsafe int chdir(sbyte* path) => Native.chdir(path);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe double atof(sbyte* str);
@@ -376,8 +367,7 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe uint GetBestInterface(uint destAddress, uint* bestIfIndex);
 
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe int memcmp(void* buf1, void* buf2, uint count);
+    public static unsafe int memcmp(void* buf1, void* buf2, uint count) => ModuleNative.memcmp(buf1, buf2, count);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe void CBackTrace_HandleException(CBackTrace* pThis, _EXCEPTION_POINTERS* exceptionPointers);
@@ -1450,20 +1440,20 @@ internal partial class Module
             *(int*)((nint)pThis + 28) = 0;
         }
 
-        uint prev_time = (uint)(*(int*)((nint)pThis + 220));
+        nint prev_time = *(nint*)((nint)pThis + 216);
 
         if (0 != prev_time)
         {
             operator_delete_array((void*)prev_time);
-            *(int*)((nint)pThis + 220) = 0;
+            *(nint*)((nint)pThis + 216) = 0;
         }
 
-        uint last_time = (uint)(*(int*)((nint)pThis + 224));
+        nint last_time = *(nint*)((nint)pThis + 224);
 
         if (0 != last_time)
         {
             operator_delete_array((void*)last_time);
-            *(int*)((nint)pThis + 224) = 0;
+            *(nint*)((nint)pThis + 224) = 0;
         }
 
         LeaveCriticalSection((_RTL_CRITICAL_SECTION*)pThis);
@@ -1478,30 +1468,30 @@ internal partial class Module
             *(int*)((nint)pThis + 32) = 2;
 
             CRecorder_free_file_names(pThis);
-            uint f = (uint)(*(int*)((nint)pThis + 168));
+            nint f = *(nint*)((nint)pThis + 168);
             
             if (0 != f)
             {
                 fseek((_iobuf*)f, 0, 0); // SEEK_SET
-                fwrite((void*)((nint)pThis + 36), 44u, 1u, (_iobuf*)(*(int*)((nint)pThis + 168)));
-                fseek((_iobuf*)(*(int*)((nint)pThis + 168)), 44, 0); // SEEK_SET
-                fwrite((void*)((nint)pThis + 200), 8u, 1u, (_iobuf*)(*(int*)((nint)pThis + 168)));
-                chdir((sbyte*)(*(int*)((nint)pThis + 224)));
-                fclose((_iobuf*)(*(int*)((nint)pThis + 168)));
-                *(int*)((nint)pThis + 168) = 0;
+                fwrite((void*)((nint)pThis + 36), 44u, 1u, (_iobuf*)(*(nint*)((nint)pThis + 168)));
+                fseek((_iobuf*)(*(nint*)((nint)pThis + 168)), 44, 0); // SEEK_SET
+                fwrite((void*)((nint)pThis + 200), 8u, 1u, (_iobuf*)(*(nint*)((nint)pThis + 168)));
+                chdir((sbyte*)(*(nint*)((nint)pThis + 224)));
+                fclose((_iobuf*)(*(nint*)((nint)pThis + 168)));
+                *(nint*)((nint)pThis + 168) = 0;
             }
 
-            uint f2 = (uint)(*(int*)((nint)pThis + 172));
+            nint f2 = *(nint*)((nint)pThis + 176);
             
             if (0 != f2)
             {
                 fseek((_iobuf*)f2, 0, 0); // SEEK_SET
-                fwrite((void*)((nint)pThis + 80), 44u, 1u, (_iobuf*)(*(int*)((nint)pThis + 172)));
-                fseek((_iobuf*)(*(int*)((nint)pThis + 172)), 44, 0); // SEEK_SET
-                fwrite((void*)((nint)pThis + 208), 8u, 1u, (_iobuf*)(*(int*)((nint)pThis + 172)));
-                chdir((sbyte*)(*(int*)((nint)pThis + 224)));
-                fclose((_iobuf*)(*(int*)((nint)pThis + 172)));
-                *(int*)((nint)pThis + 172) = 0;
+                fwrite((void*)((nint)pThis + 80), 44u, 1u, (_iobuf*)(*(nint*)((nint)pThis + 176)));
+                fseek((_iobuf*)(*(nint*)((nint)pThis + 176)), 44, 0); // SEEK_SET
+                fwrite((void*)((nint)pThis + 208), 8u, 1u, (_iobuf*)(*(nint*)((nint)pThis + 176)));
+                chdir((sbyte*)(*(nint*)((nint)pThis + 224)));
+                fclose((_iobuf*)(*(nint*)((nint)pThis + 176)));
+                *(nint*)((nint)pThis + 176) = 0;
             }
 
             *(int*)((nint)pThis + 32) = 3;
@@ -1722,14 +1712,14 @@ internal partial class Module
 
         if (i >= 0 && i < *(int*)((nint)pThis + 4))
         {
-            pNextNode = (_IP_ADAPTER_INFO*)(*(int*)((nint)pThis + 8));
+            pNextNode = (_IP_ADAPTER_INFO*)(*(nint*)((nint)pThis + 8));
 
             if (0 < i)
             {
                 uint j = (uint)i;
                 do
                 {
-                    pNextNode = (_IP_ADAPTER_INFO*)(*(int*)pNextNode);
+                    pNextNode = (_IP_ADAPTER_INFO*)(*(nint*)pNextNode);
                     j--;
                 }
                 while (j > 0);

@@ -49,6 +49,8 @@ namespace software_ippt
             mPing = (CPingAgent*)Module.@new(1088u);
             Module.CPingAgent_CPingAgent(mPing);
             Module.CPingAgent_InitFrequency(mPing);
+            //! Recorder
+            mRecorder = Module.CRecorder_CRecorder((CRecorder*)Module.@new(232u));
 
             //! Timers
             mPingTimer = new System.Timers.Timer(kPingInterval);
@@ -57,6 +59,11 @@ namespace software_ippt
             mKeyBlockTimer.SynchronizingObject = this;
             mKeyBlockTimer.Elapsed += new System.Timers.ElapsedEventHandler(KeyBlockTimerTick);
             mCallStateTimer = new System.Windows.Forms.Timer(components);
+
+            //! Volume levels: default gain steps, one tone table for the controller; then the stored settings
+            mVolController.setMultiplier(0f, 0f);
+            mVolController.RegisterVolumeController((TONE_TABLE*)Module.@new((uint)sizeof(TONE_TABLE)));
+            ReadSettings();
 
             //! Layout pictures and window shapes
             Int32 originX = 0;
@@ -295,6 +302,7 @@ namespace software_ippt
             //
             this.mContext_Settings.Text = "Settings...";
             this.mContext_Reconnect.Text = "Reconnect";
+            this.mContext_Settings.Click += new EventHandler(Events_OptionClick);
             //
             // Events
             //
@@ -325,6 +333,7 @@ namespace software_ippt
             flexibleKeys.KeyClick += new EventHandler<Int32>(EventsLine_KeyClick);
             this.mLcdMatrix.ColumnClick += new LcdMatrix.LcdColumnClickHandler(EventsLcd_ColumnClick);
             this.KeyPress += new KeyPressEventHandler(Events_CommonKeyPress);
+            this.KeyDown += new KeyEventHandler(Events_CommonKeyDown);
             //
             // Key codes for the engine
             //

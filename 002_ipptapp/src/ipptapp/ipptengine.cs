@@ -16,14 +16,16 @@ namespace software_ippt
         protected unsafe delegate UInt32 PtapStartupDel(sbyte* in_filename);
         protected unsafe delegate UInt32 PtapAudioStartDel(APP_INIT* app_init);
         protected delegate UInt32 PtapPutkeyDel(UInt32 in_key);
+        protected delegate UInt32 PtapAudioRecordDel(Boolean start);
         protected delegate UInt32 PtapAudioShutdownDel();
         protected delegate UInt32 PtapTonePlayToneDel(Int32 in_tone, Int32 in_duration, Int32 in_volume);
-        protected delegate void LcdTextDel(UInt32 row, UInt32 col, String text);
+        protected delegate void LcdTextDel(UInt32 row, UInt32 col, String text, Byte[] attrib);
 
         protected static unsafe PtapInitializeDel ptap_initialize = new PtapInitializeDel(Module.stub_initialize);
         protected static unsafe PtapStartupDel ptap_startup = new PtapStartupDel(Module.stub_startup);
         protected static unsafe PtapAudioStartDel ptap_audiostart = new PtapAudioStartDel(Module.stub_audiostart);
         protected static PtapPutkeyDel ptap_putkey = new PtapPutkeyDel(Module.stub_putkey);
+        protected static PtapAudioRecordDel ptap_audiorecord = new PtapAudioRecordDel(Module.stub_audiorecord);
         protected static PtapAudioShutdownDel ptap_audioshutdown = new PtapAudioShutdownDel(Module.stub_audioshutdown);
         protected static PtapTonePlayToneDel ptap_toneplaytone = new PtapTonePlayToneDel(Module.stub_toneplaytone);
 
@@ -46,6 +48,7 @@ namespace software_ippt
             ptap_startup = new PtapStartupDel(ptap.ptap_startup);
             ptap_audiostart = new PtapAudioStartDel(ptap.ptap_audiostart);
             ptap_putkey = new PtapPutkeyDel(ptap.ptap_putkey);
+            ptap_audiorecord = new PtapAudioRecordDel(ptap.ptap_audiorecord);
             ptap_audioshutdown = new PtapAudioShutdownDel(ptap.ptap_audioshutdown);
 
             PTAP_INIT init = new PTAP_INIT();
@@ -67,8 +70,11 @@ namespace software_ippt
             mPingTimer.Enabled = mPingEnabled;
         }
 
+        //! Set when the window closes for a restart: Main starts the application again
+        private static Boolean mRestart;
+
         //! Shut down; in_restart: start the application again
-        protected void CloseAppProceed(Boolean in_restart)
+        protected unsafe void CloseAppProceed(Boolean in_restart)
         {
             if (mIsReadyToShutdown)
             {
@@ -79,14 +85,15 @@ namespace software_ippt
             mPingTimer.Enabled = false;
             mKeyBlockTimer.Enabled = false;
             mCallStateTimer.Enabled = false;
+            if (1 == Module.CRecorder_GetRecordingState(mRecorder))
+            {
+                gui_stop_recording();
+            }
             ptap_audioshutdown();
             mIsEngineReady = false;
 
+            mRestart = in_restart;
             Close();
-            if (in_restart)
-            {
-                Application.Restart();
-            }
         }
 
         private void RestartApp()
@@ -101,7 +108,7 @@ namespace software_ippt
         }
 
         /* ==================== Engine callbacks (engine thread) */
-        //! LCD text from the PBX
+        //! LCD text from the PBX (data null: clear the display; attrib: one byte per character or null)
         public unsafe UInt32 cb_func_state_lcd(UInt32 row, UInt32 col, sbyte* data, sbyte* attrib)
         {
             if (true == mIsReadyToShutdown)
@@ -109,14 +116,20 @@ namespace software_ippt
                 return 0;
             }
 
-            String text = new String(data);
+            String text = (null != data) ? new String(data) : null;
+            Byte[] attributes = null;
+            if ((null != text) && (null != attrib))
+            {
+                attributes = new Byte[text.Length];
+                System.Runtime.InteropServices.Marshal.Copy((IntPtr)attrib, attributes, 0, text.Length);
+            }
             if (mLcdMatrix.InvokeRequired)
             {
-                mLcdMatrix.Invoke(new LcdTextDel(LcdText), new object[] { row, col, text });
+                mLcdMatrix.Invoke(new LcdTextDel(LcdText), new object[] { row, col, text, attributes });
             }
             else
             {
-                LcdText(row, col, text);
+                LcdText(row, col, text, attributes);
             }
             return 0;
         }
@@ -135,9 +148,14 @@ namespace software_ippt
             return 0;
         }
 
-        //! Recorded audio: no recording in this GUI yet
+        //! Recorded audio (engine thread): into the recording file; the engine stops sending once the recording ended
         public unsafe UInt32 cb_record_callback(sbyte* in_buffer, Int32 in_len)
         {
+            if (1 != Module.CRecorder_GetRecordingState(mRecorder))
+            {
+                return ptap_audiorecord(false);
+            }
+            singletone.writeRecording(mRecorder, in_buffer, in_len);
             return 0;
         }
 

@@ -52,7 +52,7 @@ namespace software_ippt
         }
 
         //! Option keys
-        protected void Events_OptionClick(object sender, EventArgs e)
+        protected unsafe void Events_OptionClick(object sender, EventArgs e)
         {
             if (InvokeRequired)
             {
@@ -68,6 +68,71 @@ namespace software_ippt
             {
                 mContextMenu.Show(userOptions, new Point(0, userOptions.Height));
             }
+            else if (sender == mContext_Settings)
+            {
+                ShowSettings();
+            }
+            else if (0 != (mFeatureBits & 0x00008000))
+            {
+                //! Restricted license: no dial paste, no recording
+                EventsCommon_BlockedClick(sender, e);
+            }
+            else if (sender == userRecord)
+            {
+                if (1 == Module.CRecorder_GetRecordingState(mRecorder))
+                {
+                    gui_stop_recording();
+                }
+                else
+                {
+                    gui_start_recording();
+                }
+            }
+        }
+
+        //! Keyboard: keys that may not be handled give no shortcut; the arrow keys are the navigation keys
+        protected void Events_CommonKeyDown(object sender, KeyEventArgs e)
+        {
+            if (!CheckValidKey(e))
+            {
+                e.SuppressKeyPress = true;
+                return;
+            }
+
+            switch (e.KeyCode)
+            {
+                case Keys.Up: EventsCommon_NavClick(navUp, null); break;
+                case Keys.Right: EventsCommon_NavClick(navRight, null); break;
+                case Keys.Down: EventsCommon_NavClick(navDown, null); break;
+                case Keys.Left: EventsCommon_NavClick(navLeft, null); break;
+            }
+        }
+
+        //! Settings dialog; the window then applies what is stored (Cancel: the stored microphone level again)
+        private void ShowSettings()
+        {
+            mIsConfigOpen = true;
+            using (NetworkConfigUI config = new NetworkConfigUI(mLangController))
+            {
+                config.mVolController = mVolController;
+                SetForegroundForDialog();
+                config.ShowDialog(this);
+            }
+            mIsConfigOpen = false;
+            ReadSettings();
+        }
+
+        //! Stored settings of the window: ping, incoming call notice, minimize to tray, microphone level
+        private void ReadSettings()
+        {
+            IpptTools.CSettingsFile.Load();
+            mPingEnabled = (1 == IpptTools.CSettingsFile.GetInt("PingEnabled", 1));
+            mPingTimer.Interval = 1000 * IpptTools.CSettingsFile.GetInt("PingInterval", kPingInterval / 1000);
+            mPingTimer.Enabled = mPingEnabled && mIsEngineReady;
+            mIsPopUpOrBalloon = (1 == IpptTools.CSettingsFile.GetInt("PopupNotice", 0));
+            mIsMinimize = (1 == IpptTools.CSettingsFile.GetInt("MinimizeToTray", 0));
+            ShowInTaskbar = !mIsMinimize;
+            mVolController.setMicValue(IpptTools.CSettingsFile.GetInt("MicLevel", 5));
         }
 
         //! Window keys: minimize, close, layout switch
@@ -129,12 +194,33 @@ namespace software_ippt
             }
         }
 
-        //! Write a text into the LCD (UI thread)
-        protected void LcdText(UInt32 row, UInt32 col, String text)
+        //! Write a text into the LCD (UI thread): blinking characters, the list cursor; text null clears the LCD
+        protected unsafe void LcdText(UInt32 row, UInt32 col, String text, Byte[] attrib)
         {
+            if (null == text)
+            {
+                mLcdMatrix.Text = String.Empty;
+                LcdBlink(0, 0, 0, 0);
+                singletone.lcdCursorRow = -1;
+                LcdClearSendProc();
+                return;
+            }
+
+            LcdBlink(3, 0, row, 0);
             for (Int32 i = 0; i < text.Length; ++i)
             {
-                mLcdMatrix.SetText(text[i], (Int32)col + i, (Int32)row, true);
+                Int32 line = (Int32)row;
+                if ((null != attrib) && (0 != (attrib[i] & ptap.LCD_CURSOR)))
+                {
+                    mLcdCursor = (sbyte)text[i];
+                    SetLcdCursorPos(&line);
+                    continue;
+                }
+                mLcdMatrix.SetText(text[i], (Int32)col + i, line, true);
+                if ((null != attrib) && (0 != (attrib[i] & ptap.LCD_BLINK)))
+                {
+                    LcdBlink(1, row, col + (UInt32)i, 1);
+                }
             }
         }
 

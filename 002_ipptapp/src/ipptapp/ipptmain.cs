@@ -18,9 +18,10 @@ namespace software_ippt
         {
             Application.EnableVisualStyles();
 
-            //! Language
+            //! Language (the settings dialog may have chosen another file)
+            IpptTools.CSettingsFile.Load();
             CLangController langController = new CLangController();
-            langController.Initialize(Path.Combine(Path.Combine(Application.StartupPath, "language"), kLanguageFile));
+            langController.Initialize(IpptTools.CSettingsFile.GetString("LanguageFile", Path.Combine(Path.Combine(Application.StartupPath, "language"), kLanguageFile)));
 
             //! Settings
             IpptTools.CSettings* settings = Module.GetSettings();
@@ -55,6 +56,11 @@ namespace software_ippt
 
             //! Main window
             Application.Run(new IpptGui(langController, featureBits));
+            if (mRestart)
+            {
+                mRestart = false;
+                Main();
+            }
         }
     }
 }

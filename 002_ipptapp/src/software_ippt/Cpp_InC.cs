@@ -32,7 +32,7 @@ public class VolController:IDisposable
 	{
 		if(null != ptr_ToneTableRef)
 		{
-			if(ptr_ToneTableRef->m_Mic < 0 && ptr_ToneTableRef->m_Mic > 12)
+			if(ptr_ToneTableRef->m_Mic < 0 || ptr_ToneTableRef->m_Mic > 12)
 			{
 				return 5;
 			}

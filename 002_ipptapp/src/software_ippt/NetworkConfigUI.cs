@@ -460,7 +460,7 @@ namespace software_ippt
 			dialog.FilterIndex = 1;
 			dialog.CheckFileExists = true;
 			dialog.RestoreDirectory = true;
-			dialog.InitialDirectory = System.Windows.Forms.Application.StartupPath + "\\language";
+			dialog.InitialDirectory = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "language");
 			
 			if(dialog.ShowDialog() == DialogResult.OK) 
 			{
@@ -504,7 +504,7 @@ namespace software_ippt
 			dialog.FilterIndex = 1;
 			dialog.CheckFileExists = true;
 			dialog.RestoreDirectory = true;
-			dialog.InitialDirectory = System.Windows.Forms.Application.StartupPath + "\\audio";
+			dialog.InitialDirectory = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "audio");
 
 			if(dialog.ShowDialog() == DialogResult.OK) 
 			{
