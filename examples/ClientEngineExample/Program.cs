@@ -29,7 +29,7 @@ namespace ClientEngineExample
             CClientEngineClientIF.AnswerCall_Result(r => Console.WriteLine("AnswerCall " + called + ": " + r.reqResult));
             CClientEngineClientIF.CallStatusEstablishedEvent(e => { Console.WriteLine("  Established: call " + e.establishConnectCallID + ", " + e.answeringDevice + " answered (" + e.localConnectionInfo + ")"); established.Set(); });
             CClientEngineClientIF.ClearConnection_Result(r => Console.WriteLine("ClearConnection: " + r.reqResult));
-            CClientEngineClientIF.CallStatusConnectionClearedEvent(e => { Console.WriteLine("  ConnectionCleared: call " + e.dropCallID + ", " + e.releasingDevice + " released"); cleared.Set(); });
+            CClientEngineClientIF.CallStatusConnectionClearedEvent(e => { Console.WriteLine("  ConnectionCleared: call " + e.dropCallID + ", " + e.releasingDevice + " released"); if (e.releasingDevice == called) { cleared.Set(); } });
             CClientEngineClientIF.CALogout_Result(r => { Console.WriteLine("CALogout: " + r.reqResult); logout.Set(); });
             #endregion
 
@@ -51,7 +51,6 @@ namespace ClientEngineExample
             established.WaitOne(5000);
             CClientEngineClientIF.ClearConnection(ext, 0, callID);
             cleared.WaitOne(5000);
-            Thread.Sleep(200);
 
             CClientEngineClientIF.CALogout(false);
             logout.WaitOne(5000);

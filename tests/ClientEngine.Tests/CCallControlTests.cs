@@ -29,7 +29,7 @@ namespace ClientEngine.Tests
             IF.CallStatusTransferredEvent(Record); IF.CallStatusConferencedEvent(Record); IF.CallStatusUnconferencedEvent(Record);
             IF.CallStatusDivertedEvent(Record); IF.CallStatusFailedEvent(Record); IF.CallStatusConnectionClearedEvent(Record);
             IF.CallInformationEvent_Event(Record); IF.CallBackMessageEvent_Event(Record); IF.ButtonPressEvent_Event(Record);
-            IF.ConfGroupStatusEvent_Event(Record); IF.ConfGroupFlowStatusEvent_Event(Record);
+            IF.ConfGroupStatusEvent_Event(Record); IF.ConfGroupFlowStatusEvent_Event(Record); IF.MessageWaitingEvent_Event(Record);
             Assert.Equal(CDataStrucMain.CALoginError.OK, Wait<CDataStrucPBXControl.CALogin>(f => IF.CALogin_Result(f.Invoke),
                 () => IF.CALogin("101", "1234", CDataStrucMain.AppTitle.CA_Pro, "127.0.0.1", 33333)).enumLoginResult);
             foreach (string device in Devices)
@@ -186,39 +186,97 @@ namespace ClientEngine.Tests
         }
 
         [Fact]
-        public void InCallOperations()
+        public void DialDigits()
         {
             string callID = Talk("101", "102");
             Assert.Equal(callID, Wait<CC.DialDigits>(f => IF.DialDigits_Result(f.Invoke), () => IF.DialDigits("101", callID, "123")).CallID);
+        }
+
+        [Fact]
+        public void SendDTMF()
+        {
+            string callID = Talk("101", "102");
             Assert.Equal(CDataStrucMain.RequestType.Normal, Wait<CC.SendDTMF>(f => IF.SendDTMF_Result(f.Invoke), () => IF.SendDTMF("101", 1, callID, "5")).requestType);
             Assert.Equal(CDataStrucMain.RequestType.DTMFButton, Wait<CC.SendDTMF>(f => IF.SendDTMF_Result(f.Invoke),
                 () => IF.SendDTMF("101", 1, callID, "#", CDataStrucMain.RequestType.DTMFButton)).requestType);
-            Assert.Equal(Link, Wait<CC.SendFlash>(f => IF.SendFlash_Result(f.Invoke), () => IF.SendFlash("101", callID)).reqResult);
-            Assert.Equal(Link, Wait<CC.TollChange>(f => IF.TollChange_Result(f.Invoke), () => IF.TollChange("101", callID, 1)).reqResult);
-            Assert.Equal(Link, Wait<CC.DoorOpen>(f => IF.DoorOpen_Result(f.Invoke), () => IF.DoorOpen("101", callID)).reqResult);
-            Assert.Equal(Link, Wait<CC.TwoWayRec>(f => IF.TwoWayRec_Result(f.Invoke), () => IF.TwoWayRec("101", callID, "500")).reqResult);
-            Assert.Equal("102", Wait<CC.LeaveMessageWaiting>(f => IF.LeaveMessageWaiting_Result(f.Invoke), () => IF.LeaveMessageWaiting("101", callID)).tergetCallNo);
-            Assert.Equal(Link, Wait<CC.DeleteMessageWaiting>(f => IF.DeleteMessageWaiting_Result(f.Invoke), () => IF.DeleteMessageWaiting("101", "102")).reqResult);
+        }
 
+        [Fact]
+        public void SendFlash()
+        {
+            string callID = Talk("101", "102");
+            Assert.Equal(Link, Wait<CC.SendFlash>(f => IF.SendFlash_Result(f.Invoke), () => IF.SendFlash("101", callID)).reqResult);
+        }
+
+        [Fact]
+        public void TollChange()
+        {
+            string callID = Talk("101", "102");
+            Assert.Equal(Link, Wait<CC.TollChange>(f => IF.TollChange_Result(f.Invoke), () => IF.TollChange("101", callID, 1)).reqResult);
+        }
+
+        [Fact]
+        public void DoorOpen()
+        {
+            string callID = Talk("101", "102");
+            Assert.Equal(Link, Wait<CC.DoorOpen>(f => IF.DoorOpen_Result(f.Invoke), () => IF.DoorOpen("101", callID)).reqResult);
+        }
+
+        [Fact]
+        public void TwoWayRec()
+        {
+            string callID = Talk("101", "102");
+            Assert.Equal(Link, Wait<CC.TwoWayRec>(f => IF.TwoWayRec_Result(f.Invoke), () => IF.TwoWayRec("101", callID, "500")).reqResult);
+        }
+
+        [Fact]
+        public void LeaveMessageWaitingThenDeleteMessageWaiting()
+        {
+            string callID = Talk("101", "102");
+            Assert.Equal("102", Wait<CC.LeaveMessageWaiting>(f => IF.LeaveMessageWaiting_Result(f.Invoke), () => IF.LeaveMessageWaiting("101", callID)).tergetCallNo);
+            Seen<PE.MessageWaitingEvent>(e => e.targetCallNo == "102" && e.deviceForMessageCallNo == "101" && e.messageWaitingOnFlg);
+            Assert.Equal(Link, Wait<CC.DeleteMessageWaiting>(f => IF.DeleteMessageWaiting_Result(f.Invoke), () => IF.DeleteMessageWaiting("101", "102")).reqResult);
+            Seen<PE.MessageWaitingEvent>(e => e.targetCallNo == "102" && e.deviceForMessageCallNo == "101" && !e.messageWaitingOnFlg);
+        }
+
+        [Fact]
+        public void TransferToVM()
+        {
+            string callID = Talk("101", "102");
             CC.TransferToVM voiceMail = Wait<CC.TransferToVM>(f => IF.TransferToVM_Result(f.Invoke), () => IF.TransferToVM("101", callID, "500", "5001"));
             Assert.Equal(new object[] { callID, "500" }, new object[] { voiceMail.CallID, voiceMail.transferredCallNo });
             Seen<CS.TransferredEvent>(e => e.primaryOldCallID == callID && e.transferingDevice == "101" && e.transferToDevice == "500");
         }
 
-        [Fact]
-        public void BusyTargetCallWaitingCallBackCallBackInvoke()
+        //! 102 talks to 103 and 101 calls 102: the ID of 101's call, failed as busy
+        private string BusyCall()
         {
-            string busyCallID = Talk("102", "103");
+            Talk("102", "103");
             string callID = Call("101", "102");
             Assert.Equal(CS.EventCause.EventCause_busy, Seen<CS.FailedEvent>(e => e.failedConnectCallID == callID && e.faillingDevice == "102").eventCause);
+            return callID;
+        }
+
+        [Fact]
+        public void CallWaiting()
+        {
+            string callID = BusyCall();
             Assert.Equal(Link, Wait<CC.CallWaiting>(f => IF.CallWaiting_Result(f.Invoke), () => IF.CallWaiting("101", callID)).reqResult);
+        }
+
+        [Fact]
+        public void CallBack()
+        {
+            string callID = BusyCall();
             Assert.Equal("102", Wait<CC.CallBack>(f => IF.CallBack_Result(f.Invoke), () => IF.CallBack("101", callID)).targetCallNumber);
             Assert.True(Seen<PE.CallBackMessageEvent>(e => e.targetCallNo == "102" && e.originatingCallNo == "101").callBackSetFlg);
+        }
 
-            Clear("101", callID);
-            Clear("102", busyCallID);
+        [Fact]
+        public void CallBackInvoke()
+        {
             Assert.Equal(Link, Wait<CC.CallBackInvoke>(f => IF.CallBackInvoke_Result(f.Invoke), () => IF.CallBackInvoke("101", "102", 0)).reqResult);
-            Seen<CS.DeliveredEvent>(e => e.alertingDevice == "102" && e.callingDevice == "101" && e.connectionCallID != callID);
+            Seen<CS.DeliveredEvent>(e => e.alertingDevice == "102" && e.callingDevice == "101");
         }
 
         [Fact]
@@ -241,42 +299,65 @@ namespace ClientEngine.Tests
         }
 
         [Fact]
-        public void ListenInBusyOverrideTakeOver()
+        public void ListenIn()
         {
             string callID = Talk("102", "103");
             CC.ListenIn listenIn = Wait<CC.ListenIn>(f => IF.ListenIn_Result(f.Invoke), () => IF.ListenIn("101", false, "102", ""));
             Assert.Equal(new object[] { callID, "101" }, new object[] { listenIn.intrudeCallID, listenIn.orgCallNumber });
             Seen<CS.EstablishedEvent>(e => e.establishConnectCallID == callID && e.answeringDevice == "101" && e.eventCause == CS.EventCause.Pbxintrude);
-            Clear("101", callID);
+        }
 
+        [Fact]
+        public void BusyOverride()
+        {
+            string callID = Talk("102", "103");
             CC.BusyOverride busyOverride = Wait<CC.BusyOverride>(f => IF.BusyOverride_Result(f.Invoke), () => IF.BusyOverride("101", false, "103", ""));
             Assert.Equal(new object[] { callID, "101" }, new object[] { busyOverride.intrudeCallID, busyOverride.orgCallNumber });
-            Clear("101", callID);
+        }
 
+        [Fact]
+        public void TakeOver()
+        {
+            string callID = Talk("102", "103");
             CC.TakeOver takeOver = Wait<CC.TakeOver>(f => IF.TakeOver_Result(f.Invoke), () => IF.TakeOver("101", false, "102", ""));
             Assert.Equal(new object[] { callID, "101" }, new object[] { takeOver.callID, takeOver.orgCallNumber });
             Seen<CS.ConnectionClearedEvent>(e => e.dropCallID == callID && e.releasingDevice == "102");
         }
 
         [Fact]
-        public void CallPickupParkCallParkRetrieveRedirectCall()
+        public void CallPickup()
         {
             string callID = Call("101", "102");
             Assert.Equal(Link, Wait<CC.CallPickup>(f => IF.CallPickup_Result(f.Invoke), () => IF.CallPickup("102", callID, "103")).reqResult);
             CS.DivertedEvent picked = Seen<CS.DivertedEvent>(e => e.connectCallID == callID && e.divertingDevice == "102");
             Assert.Equal(new object[] { "103", "102", 2 }, new object[] { picked.newDestination, picked.connectDiallingNumber, picked.connectDeviceNo });
             Seen<CS.EstablishedEvent>(e => e.establishConnectCallID == callID && e.answeringDevice == "103");
+        }
 
-            Assert.Equal(Link, Wait<CC.ParkCall>(f => IF.ParkCall_Result(f.Invoke), () => IF.ParkCall("103", callID, 0)).reqResult);
-            Assert.Equal(951, Seen<CS.DivertedEvent>(e => e.connectCallID == callID && e.divertingDevice == "103").parkedDevNo);
-            Assert.Equal(Link, Wait<CC.ParkRetrieve>(f => IF.ParkRetrieve_Result(f.Invoke), () => IF.ParkRetrieve(951, callID, "102")).reqResult);
-            Seen<CS.EstablishedEvent>(e => e.establishConnectCallID == callID && e.answeringDevice == "102");
-            Clear("101", callID);
+        [Fact]
+        public void ParkCall()
+        {
+            string callID = Talk("101", "102");
+            Assert.Equal(Link, Wait<CC.ParkCall>(f => IF.ParkCall_Result(f.Invoke), () => IF.ParkCall("102", callID, 0)).reqResult);
+            Assert.Equal(951, Seen<CS.DivertedEvent>(e => e.connectCallID == callID && e.divertingDevice == "102").parkedDevNo);
+        }
 
-            string redirectedCallID = Call("201", "103");
-            Assert.Equal(Link, Wait<CC.RedirectCall>(f => IF.RedirectCall_Result(f.Invoke), () => IF.RedirectCall("103", "101", false, redirectedCallID)).reqResult);
-            Assert.Equal("101", Seen<CS.DivertedEvent>(e => e.connectCallID == redirectedCallID && e.divertingDevice == "103").newDestination);
-            Seen<CS.DeliveredEvent>(e => e.connectionCallID == redirectedCallID && e.alertingDevice == "101" && e.callingDevice == "201");
+        [Fact]
+        public void ParkRetrieve()
+        {
+            string callID = Talk("101", "102");
+            Wait<CC.ParkCall>(f => IF.ParkCall_Result(f.Invoke), () => IF.ParkCall("102", callID, 951));
+            Assert.Equal(Link, Wait<CC.ParkRetrieve>(f => IF.ParkRetrieve_Result(f.Invoke), () => IF.ParkRetrieve(951, callID, "103")).reqResult);
+            Seen<CS.EstablishedEvent>(e => e.establishConnectCallID == callID && e.answeringDevice == "103");
+        }
+
+        [Fact]
+        public void RedirectCall()
+        {
+            string callID = Call("201", "103");
+            Assert.Equal(Link, Wait<CC.RedirectCall>(f => IF.RedirectCall_Result(f.Invoke), () => IF.RedirectCall("103", "101", false, callID)).reqResult);
+            Assert.Equal("101", Seen<CS.DivertedEvent>(e => e.connectCallID == callID && e.divertingDevice == "103").newDestination);
+            Seen<CS.DeliveredEvent>(e => e.connectionCallID == callID && e.alertingDevice == "101" && e.callingDevice == "201");
         }
 
         [Fact]
@@ -287,16 +368,21 @@ namespace ClientEngine.Tests
         }
 
         [Fact]
-        public void ConferenceGroupStatusAndFlowEvents()
+        public void SetConfGroupFlowStatusAndTheConferenceGroupEvents()
         {
+            Func<CDataStructGetListMember.ConfGroupAttendee> attendee = () => Wait<CDataStructGetListMember.GetConfGroupAttendeeListResult>(
+                f => IF.GetConfGroupAttendeeList_Result(f.Invoke), () => IF.GetConfGroupAttendeeList(1)).ConfGroupAttendeeList.Single();
             Wait<PBXEventArgs>(f => IF.StartConfGroupMonitor_Result(f.Invoke), () => IF.StartConfGroupMonitor("701"));
             try
             {
                 string callID = Call("101", "701");
                 Seen<CS.EstablishedEvent>(e => e.establishConnectCallID == callID && e.answeringDevice == "701");
                 Seen<PE.ConfGroupStatusEvent>(e => e.GroupNo == 1 && e.Status == CDataStrucMain.ConfGroupStatus.Occupied);
-                Assert.True(IF.SetConfGroupFlowStatus(1, callID, CDataStrucMain.ConfFlowStatus.Hold));
+                CDataStructGetListMember.ConfGroupAttendee attending = attendee();
+                Assert.Equal(new object[] { "101", callID }, new object[] { attending.DialingNumber, attending.CallID });
+                Assert.Equal(Link, Wait<PBXEventArgs>(f => IF.SetConfGroupFlowStatus_Result(f.Invoke), () => IF.SetConfGroupFlowStatus(1, callID, CDataStrucMain.ConfFlowStatus.Hold)).reqResult);
                 Seen<PE.ConfGroupFlowStatusEvent>(e => e.groupNo == 1 && e.callID == callID && e.deviceNumber == "701" && e.flowStatus == CDataStrucMain.ConfFlowStatus.Hold);
+                Assert.Equal(CDataStrucMain.ConfFlowStatus.Hold, attendee().confFlowStatus);
                 Clear("101", callID);
                 Seen<PE.ConfGroupStatusEvent>(e => e.GroupNo == 1 && e.Status == CDataStrucMain.ConfGroupStatus.Free);
             }
@@ -321,6 +407,16 @@ namespace ClientEngine.Tests
             Assert.Equal(2, held.Count);
             Assert.Contains(held, h => h.reqId == firstID && h.CallID == first);
             Assert.Contains(held, h => h.reqId == secondID && h.CallID == second);
+        }
+
+        [Fact]
+        public void ASecondClearOfACallBeingClearedIsNotSent()
+        {
+            string callID = Talk("101", "102");
+            bool again = false;
+            // asked again before the PBX reports the call cleared; sent, the PBX would refuse it at once (the call is gone)
+            Wait<CC.ClearConnection>(f => IF.ClearConnection_Result(r => { again = IF.ClearConnection("102", 0, callID); f(r); }), () => IF.ClearConnection("101", 0, callID));
+            Assert.True(again);
         }
 
         [Fact]

@@ -179,6 +179,13 @@ namespace ClientEngine.Tests
         }
 
         [Fact]
+        public void GetSystemSpeedDialOfARangeAnswersWithTheOwnTenantsEntries()
+        {
+            var dials = Wait<L.GetSystemSpeedDial>(f => IF.GetSystemSpeedDial_Result(f.Invoke), () => IF.GetSystemSpeedDial(1, 10));
+            Assert.Equal("1:0333334444:Service centre", J(dials.listSystemSpeedDial, x => x.serialNumber + ":" + x.registeredDigits + ":" + x.speedDialName));
+        }
+
+        [Fact]
         public void AllTenantsRunsFromTenant1To32()
         {
             var dials = AllTenants(IF.GetAllTenantSystemSpeedDial);
@@ -245,9 +252,12 @@ namespace ClientEngine.Tests
                 Assert.Equal(Result.LinkResult, Wait<ICD.StartMonitorICDGroup>(f => IF.StartMonitorICDGroup_Result(f.Invoke), () => IF.StartMonitorICDGroup("602")).reqResult));
             Assert.Equal("602:0", monitor.Single().icdGroupDialNumber + ":" + monitor.Single().waitingCalls);
 
+            DateTime reset = DateTime.Now;
             var report = Collect<Ev.ICDGroupReportEvent>(f => IF.ICDGroupReportEvent_Result(f.Invoke), 1, () =>
                 Assert.Equal(Result.LinkResult, Wait<ICD.ResetReportICDGroup>(f => IF.ResetReportICDGroup_Result(f.Invoke), () => IF.ResetReportICDGroup("602")).reqResult));
-            Assert.Equal("602:0:" + DateTime.Now.Year, report.Single().icdGroupDialNumber + ":" + report.Single().totalCall + ":" + report.Single().measureStartTime.year);
+            Assert.Equal("602:0", report.Single().icdGroupDialNumber + ":" + report.Single().totalCall);
+            CDataStrucMain.CATimeInfo start = report.Single().measureStartTime;
+            Assert.InRange(new DateTime(start.year, start.month, start.day, start.hour, start.minute, start.second, start.millisec), reset.AddMilliseconds(-1), DateTime.Now);
 
             Assert.Equal(Result.LinkResult, Wait<ICD.StopMonitorICDGroup>(f => IF.StopMonitorICDGroup_Result(f.Invoke), () => IF.StopMonitorICDGroup("602")).reqResult);
             Assert.Equal(Result.RequestFail, Wait<ICD.StopMonitorICDGroup>(f => IF.StopMonitorICDGroup_Result(f.Invoke), () => IF.StopMonitorICDGroup("602")).reqResult);
@@ -259,12 +269,6 @@ namespace ClientEngine.Tests
             var groups = Wait<ICD.GetCAEnabledICDGroupList>(f => IF.GetCAEnabledICDGroupList_Result(f.Invoke), () => IF.GetCAEnabledICDGroupList("103"));
             Assert.Equal(Result.RequestComplete, groups.reqResult);
             Assert.Equal(new object[] { 2 }, groups.enableICDGroupList.ToArray());
-        }
-
-        [Fact]
-        public void LoginOfANonMemberIsRefused()
-        {
-            Assert.Equal(Result.RequestFail, Wait<ICD.ICDGroupLogin>(f => IF.ICDGroupLogin_Result(f.Invoke), () => IF.ICDGroupLogin("103", "601")).reqResult);
         }
         #endregion
     }

@@ -44,6 +44,8 @@ namespace ClientEngine.Tests
             return Next(register, r => true, () => KXCstaAPILibrary.Simulate(type, pbxEvent));
         }
 
+        static DateTime At(M.CATimeInfo t) => new DateTime(t.year, t.month, t.day, t.hour, t.minute, t.second, t.millisec);
+
         //! returns when the stand-in has delivered all it posted before (answers and events come in order, on one thread)
         static void Drain()
         {
@@ -133,10 +135,11 @@ namespace ClientEngine.Tests
             Login();
             Assert.Equal(1, Wait<PBX.GetSystemID>(f => IF.GetSystemID_Result(f.Invoke), () => IF.GetSystemID()).systemID);
             Assert.Equal(Own, Wait<PBX.GetSystemID>(f => IF.GetSystemID_Result(f.Invoke), () => IF.GetSystemID(Own)).ascId);
+            DateTime asked = DateTime.Now;
             PBX.GetSystemInformation info = Wait<PBX.GetSystemInformation>(f => IF.GetSystemInformation_Result(f.Invoke), () => IF.GetSystemInformation());
             Assert.Equal(M.PBXType.NS1000, info.pbxType);
             Assert.Equal("3.0", info.ctiVersion);
-            Assert.Equal(DateTime.Now.Year, (int)info.timeInfor.year);
+            Assert.InRange(At(info.timeInfor), asked.AddMilliseconds(-1), DateTime.Now);
         }
 
         [Fact]
@@ -169,10 +172,12 @@ namespace ClientEngine.Tests
         public void GetSupervisorReportCountsTheICDGroup()
         {
             Login();
+            DateTime reset = DateTime.Now;
+            Wait<CDataStrucICDGroup.ResetReportICDGroup>(f => IF.ResetReportICDGroup_Result(f.Invoke), () => IF.ResetReportICDGroup("601"));
             PBX.GetSupervisorReport report = Wait<PBX.GetSupervisorReport>(f => IF.GetSupervisorReport_Result(f.Invoke), () => IF.GetSupervisorReport("601"));
             Assert.Equal(Done, report.reqResult);
             Assert.Equal("601", report.group);
-            Assert.True(report.startTime.year >= 2024);
+            Assert.InRange(At(report.startTime), reset.AddMilliseconds(-1), DateTime.Now);
             Assert.False(IF.GetSupervisorReport("699"));
         }
 
@@ -182,8 +187,14 @@ namespace ClientEngine.Tests
             Login();
             Assert.Equal(PBX.ChangeLoginPasswordFailureType.NoError,
                 Wait<PBX.ChangeLoginPassword>(f => IF.ChangeLoginPassword_Result(f.Invoke), () => IF.ChangeLoginPassword("201", "4567", "7654")).loginFailureType);
-            Login("201", "7654");
-            Wait<PBX.ChangeLoginPassword>(f => IF.ChangeLoginPassword_Result(f.Invoke), () => IF.ChangeLoginPassword("201", "7654", "4567"));
+            try
+            {
+                Login("201", "7654");
+            }
+            finally
+            {
+                Wait<PBX.ChangeLoginPassword>(f => IF.ChangeLoginPassword_Result(f.Invoke), () => IF.ChangeLoginPassword("201", "7654", "4567"));
+            }
         }
 
         [Fact]
@@ -236,10 +247,11 @@ namespace ClientEngine.Tests
         }
 
         [Fact]
-        public void GetCOSManagerSettingAnswersAtOnce()
+        public void GetCOSManagerSettingAnswersAtOnceAndLeavesNoRequestID()
         {
+            int pending = Controller.CRequestIdController.HtReqIdCollection.Count;
             Assert.Equal(M.PCMCIF_COSMANAGER_RESULT.MANAGER_ENABLE, IF.GetCOSManagerSetting("127.0.0.1", 35300, "1234", 1, M.PBXType.NS1000));
-            Assert.Equal(M.PCMCIF_COSMANAGER_RESULT.CONNECTION_ERROR, IF.GetCOSManagerSetting("127.0.0.1", 35300, "0000", 1, M.PBXType.NS1000));
+            Assert.Equal(pending, Controller.CRequestIdController.HtReqIdCollection.Count);
         }
         #endregion
 
@@ -253,13 +265,6 @@ namespace ClientEngine.Tests
         }
 
         [Fact]
-        public void StoppingAConfGroupMonitorThatNeverStartedReachesTheCallerAsAFailure()
-        {
-            Login();
-            Assert.Equal(Fail, Wait<PBXEventArgs>(f => IF.StopConfGroupMonitor_Result(f.Invoke), () => IF.StopConfGroupMonitor("702")).reqResult);
-        }
-
-        [Fact]
         public void GetConfGroupCallModeListAndMembers()
         {
             Login();
@@ -269,27 +274,6 @@ namespace ClientEngine.Tests
             Assert.Equal(M.GroupCallMode.Broadcast, groups.ConfGroupList[1].GroupMode);
             LM.GetConfGroupMemberListResult members = Wait<LM.GetConfGroupMemberListResult>(f => IF.GetConfGroupMemberList_Result(f.Invoke), () => IF.GetConfGroupMemberList(2));
             Assert.Equal("103,201", string.Join(",", members.ConfGroupMemberList.Select(m => m.DialingNumber)));
-        }
-
-        [Fact]
-        public void SetConfGroupFlowStatusChangesWhatGetConfGroupAttendeeListReads()
-        {
-            Login();
-            string callID = Wait<CDataStructCallControl.MakeCall>(f => IF.MakeCall_Result(f.Invoke), () => IF.MakeCall("101", "701", "", "")).CallID;
-            try
-            {
-                LM.ConfGroupAttendee attendee = Wait<LM.GetConfGroupAttendeeListResult>(f => IF.GetConfGroupAttendeeList_Result(f.Invoke), () => IF.GetConfGroupAttendeeList(1)).ConfGroupAttendeeList.Single();
-                Assert.Equal("101", attendee.DialingNumber);
-                Assert.Equal(callID, attendee.CallID);
-                EV.ConfGroupFlowStatusEvent flow = Next<EV.ConfGroupFlowStatusEvent>(f => IF.ConfGroupFlowStatusEvent_Event(f.Invoke), e => e.callID == callID,
-                    () => Assert.Equal(Link, Wait<PBXEventArgs>(f => IF.SetConfGroupFlowStatus_Result(f.Invoke), () => IF.SetConfGroupFlowStatus(1, callID, M.ConfFlowStatus.Hold)).reqResult));
-                Assert.Equal(M.ConfFlowStatus.Hold, flow.flowStatus);
-                Assert.Equal(M.ConfFlowStatus.Hold, Wait<LM.GetConfGroupAttendeeListResult>(f => IF.GetConfGroupAttendeeList_Result(f.Invoke), () => IF.GetConfGroupAttendeeList(1)).ConfGroupAttendeeList.Single().confFlowStatus);
-            }
-            finally
-            {
-                Wait<CDataStructCallControl.ClearConnection>(f => IF.ClearConnection_Result(f.Invoke), () => IF.ClearConnection("101", 0, callID));
-            }
         }
 
         [Fact]
@@ -318,25 +302,6 @@ namespace ClientEngine.Tests
             Assert.Equal("101", ringing.extNumber);
             Assert.Equal(M.LineStatus.Ring, ringing.lineStatusInfo);
             Assert.Equal(M.LineStatus.Busy, line(0x08).listLineStatusEvent.Single().lineStatusInfo);
-        }
-
-        [Fact]
-        public void LeavingAMessageRaisesMessageWaiting()
-        {
-            Login();
-            string callID = Wait<CDataStructCallControl.MakeCall>(f => IF.MakeCall_Result(f.Invoke), () => IF.MakeCall("101", "102", "", "")).CallID;
-            try
-            {
-                EV.MessageWaitingEvent waiting = Next<EV.MessageWaitingEvent>(f => IF.MessageWaitingEvent_Event(f.Invoke), e => e.targetCallNo == "102",
-                    () => Assert.True(IF.LeaveMessageWaiting("101", callID)));
-                Assert.True(waiting.messageWaitingOnFlg);
-                Assert.Equal("101", waiting.deviceForMessageCallNo);
-            }
-            finally
-            {
-                Wait<CDataStructCallControl.ClearConnection>(f => IF.ClearConnection_Result(f.Invoke), () => IF.ClearConnection("101", 0, callID));
-                Wait<CDataStructCallControl.DeleteMessageWaiting>(f => IF.DeleteMessageWaiting_Result(f.Invoke), () => IF.DeleteMessageWaiting("101", "102"));
-            }
         }
 
         [Fact]

@@ -40,6 +40,8 @@ namespace ClientEngine.Tests
         static CDataStrucMain.RequestCommonResult Set<T>(Action<Action<T>> register, Func<bool> request) where T : CDataStrucMain.CommonReturn => Wait(register, request).reqResult;
         static SI.GetCAServerUserProfile Profile(string ext) => Wait<SI.GetCAServerUserProfile>(f => IF.GetCAServerUserProfile_Result(f.Invoke), () => IF.GetCAServerUserProfile(ext));
         static SI.GetCAServerMissedCall MissedCalls(Func<bool> request) => Wait<SI.GetCAServerMissedCall>(f => IF.GetCAServerMissedCall_Result(f.Invoke), request);
+        static CDataStrucMain.CALoginError LoginError(string ext, string password) => Login(() => IF.CAServerLogin(ext, password, Pro, "127.0.0.1", 33333, "1.0")).enumLoginResult;
+        static void GivePassword(string ext, string password) => Wait<CDataStrucPBXControl.ChangeLoginPassword>(f => IF.ChangeLoginPassword_Result(f.Invoke), () => IF.ChangeLoginPassword(ext, "", password));
 
         #region CA server login
         [Fact]
@@ -65,7 +67,14 @@ namespace ClientEngine.Tests
         {
             Assert.Equal(Fail, Set<SI.SetCAServerWebLogonSecurity>(f => IF.SetCAServerWebLogonSecurity_Result(f.Invoke), () => IF.SetCAServerWebLogonSecurity("201", "0000", "7777")));
             Assert.Equal(Link, Set<SI.SetCAServerWebLogonSecurity>(f => IF.SetCAServerWebLogonSecurity_Result(f.Invoke), () => IF.SetCAServerWebLogonSecurity("201", "4567", "7777")));
-            Assert.Equal("7777", Profile("201").password);
+            try
+            {
+                Assert.Equal("7777", Profile("201").password);
+            }
+            finally
+            {
+                Set<SI.SetCAServerWebLogonSecurity>(f => IF.SetCAServerWebLogonSecurity_Result(f.Invoke), () => IF.SetCAServerWebLogonSecurity("201", "7777", "4567"));
+            }
         }
 
         [Fact]
@@ -256,8 +265,32 @@ namespace ClientEngine.Tests
         public void PasswordClearLeavesTheExtensionWithoutPassword()
         {
             Assert.Equal(Link, Set<SI.SetSystemDataPasswordClear>(f => IF.SetSystemDataPasswordClear_Result(f.Invoke), () => IF.SetSystemDataPasswordClear("201")));
-            Assert.Equal(CDataStrucMain.CALoginError.Password_notAssigned, Login(() => IF.CAServerLogin("201", "4567", Pro, "127.0.0.1", 33333, "1.0")).enumLoginResult);
-            Assert.Equal(Link, Wait<CDataStrucPBXControl.ChangeLoginPassword>(f => IF.ChangeLoginPassword_Result(f.Invoke), () => IF.ChangeLoginPassword("201", "", "4567")).reqResult);
+            try
+            {
+                Assert.Equal(CDataStrucMain.CALoginError.Password_notAssigned, LoginError("201", "4567"));
+            }
+            finally
+            {
+                GivePassword("201", "4567");
+            }
+        }
+
+        [Fact]
+        public void PasswordClearListClearsEveryTarget()
+        {
+            int reqId = 0;
+            SI.SetSystemDataPasswordClear cleared = Wait<SI.SetSystemDataPasswordClear>(f => IF.SetSystemDataPasswordClear_Result(f.Invoke),
+                () => (reqId = IF.SetSystemDataPasswordClearList("101", new List<string> { "102", "201" })) > 0);
+            try
+            {
+                Assert.Equal(new object[] { Link, reqId }, new object[] { cleared.reqResult, cleared.reqId });
+                Assert.Equal(new[] { CDataStrucMain.CALoginError.Password_notAssigned, CDataStrucMain.CALoginError.Password_notAssigned }, new[] { LoginError("102", "2345"), LoginError("201", "4567") });
+            }
+            finally
+            {
+                GivePassword("102", "2345");
+                GivePassword("201", "4567");
+            }
         }
         #endregion
 

@@ -262,7 +262,7 @@ namespace ClientEngine.APICallBack
                 CEngineLog.writeInfo("[APIResponse][CallStatusDivertedEvent] connectDeviceNo: " + DivertedEvent.connectDeviceNo);
 
                 DivertedEvent.connectDiallingNumber = callStatusStruc.connectionID1.diallingNumber;
-                CEngineLog.writeInfo("[APIResponse][CallStatusDivertedEvent] connectDiallingNumber: " + DivertedEvent.connectDiallingNumber);
+                CEngineLog.writeInfo("[APIResponse][CallStatusDivertedEvent] connectDeviceNumber: " + DivertedEvent.connectDiallingNumber);
 
                 DivertedEvent.divertingDevice = callStatusStruc.subjectDevice1;
                 CEngineLog.writeInfo("[APIResponse][CallStatusDivertedEvent] divertingDevice: " + DivertedEvent.divertingDevice);
