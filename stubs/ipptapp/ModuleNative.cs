@@ -91,7 +91,7 @@ internal partial class Module
     //! Name of the recording file (new[] at offset 216, see singletone.startRecording)
     public static unsafe void CRecorder_free_file_names(CRecorder* pThis)
     {
-        operator_delete_array((void*)*(nint*)((nint)pThis + 216));
+        Native.operator_delete_array((void*)*(nint*)((nint)pThis + 216));
         *(nint*)((nint)pThis + 216) = 0;
     }
 
@@ -221,8 +221,6 @@ internal static class ModuleNative
     public const uint SND_LOOP = 0x0008;
 
     static SoundPlayer mPlayer;
-    //! WAV file handed to the player last; null once stopped
-    public static string mPlayingSound;
 
     //! Play a WAV file, or stop the sound playing (null). Without an audio device the player stays silent.
     public static unsafe int sndPlaySoundA(sbyte* sound, uint flags)
@@ -235,7 +233,6 @@ internal static class ModuleNative
                 mPlayer.Dispose();
                 mPlayer = null;
             }
-            mPlayingSound = null;
             if (null == sound)
             {
                 return 1;
@@ -266,7 +263,6 @@ internal static class ModuleNative
             {
                 return 0;
             }
-            mPlayingSound = file;
             return 1;
         }
     }

@@ -1,5 +1,5 @@
 // Stand-in for the native functions behind the `extern` declarations of module.cs that a job reaches:
-// the C runtime heap (operator new, new[], delete[]), files (fopen ... fclose: a FILE* is a block holding a handle
+// the C runtime heap (operator new, delete, new[], delete[]), files (fopen ... fclose: a FILE* is a block holding a handle
 // to a FileStream) and chdir, kernel32 critical sections and performance counter, and the maker's
 // licence key validators (ValidateLicense, ValidateLicense8100). The validators are the maker's native code,
 // which is absent: their stand-in refuses every key, whatever the settings, start options or date.
@@ -23,6 +23,11 @@ internal static class Native
             p[i] = 0;
         }
         return p;
+    }
+
+    public static unsafe void @delete(void* ptr)
+    {
+        Marshal.FreeHGlobal((IntPtr)ptr);
     }
 
     public static unsafe void* operator_new_array(uint size)

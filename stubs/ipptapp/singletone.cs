@@ -1,7 +1,8 @@
 // Stand-in for ipptext.singletone, the native engine façade of the softphone: the PBX ping (ICMP echo to the
 // target the CPingAgent holds, here through System.Net.NetworkInformation.Ping), memory for native objects,
-// the tray notification balloon (here a Windows Forms NotifyIcon), the call recorder (start, the recorded audio
-// into the WAV file, stop: CRecorder in the layout the CRecorder_* helpers of module.cs read) and the LCD cursor row.
+// the tray notification balloon (here a Windows Forms NotifyIcon; a click on it brings its window back), the call
+// recorder (start, the recorded audio into the WAV file, stop: CRecorder in the layout the CRecorder_* helpers of
+// module.cs read) and the LCD cursor row.
 
 using System;
 using System.Net;
@@ -35,7 +36,7 @@ namespace ipptext
                     return (IPStatus.Success == reply.Status) ? (int)reply.RoundtripTime : -1;
                 }
             }
-            catch (PingException)
+            catch (InvalidOperationException)          // a PingException, or Mono without root rights
             {
                 return -1;
             }
@@ -89,6 +90,18 @@ namespace ipptext
                 icon.Text = in_title;
                 icon.BalloonTipTitle = in_title;
                 icon.BalloonTipText = in_text;
+                icon.Click += delegate
+                {
+                    icon.Visible = false;
+                    if (null != owner)
+                    {
+                        //! hidden and shown again: X11 window managers without EWMH do not report it as minimized
+                        owner.Hide();
+                        owner.Show();
+                        owner.WindowState = FormWindowState.Normal;
+                        owner.Activate();
+                    }
+                };
             }
         }
 
@@ -124,7 +137,7 @@ namespace ipptext
                 {
                     return 1;
                 }
-                Module.operator_delete_array((void*)*(nint*)(rec + kReturnFolder));
+                Native.operator_delete_array((void*)*(nint*)(rec + kReturnFolder));
                 *(nint*)(rec + kReturnFolder) = (nint)NewString(Directory.GetCurrentDirectory());
                 try
                 {
@@ -136,7 +149,7 @@ namespace ipptext
                 }
                 sbyte* folder = NewString(in_folder);
                 int moved = Module.chdir(folder);
-                Module.operator_delete_array(folder);
+                Native.operator_delete_array(folder);
                 if (0 != moved)
                 {
                     return 1;
@@ -144,7 +157,7 @@ namespace ipptext
 
                 *(nint*)(rec + kFileName) = (nint)NewString(in_name);
                 sbyte* mode = stackalloc sbyte[] { (sbyte)'w', (sbyte)'b', 0 };
-                _iobuf* file = Module.fopen((sbyte*)*(nint*)(rec + kFileName), mode);
+                _iobuf* file = Native.fopen((sbyte*)*(nint*)(rec + kFileName), mode);
                 if (null == file)
                 {
                     Module.CRecorder_free_file_names(in_recorder);
@@ -209,7 +222,7 @@ namespace ipptext
         static unsafe sbyte* NewString(string in_text)
         {
             byte[] text = Encoding.Default.GetBytes(in_text);
-            sbyte* copy = (sbyte*)Module.operator_new_array((uint)text.Length + 1);
+            sbyte* copy = (sbyte*)Native.operator_new_array((uint)text.Length + 1);
             Marshal.Copy(text, 0, (IntPtr)copy, text.Length);
             return copy;
         }

@@ -58,7 +58,8 @@ namespace ipptapp.Tests
             return condition();
         }
 
-        //! Answers every message box that opens while the action runs with its default button; returns their texts
+        //! Answers every message box that opens while the action runs with its default button; returns them as
+        //! "caption: text"
         public static System.Collections.Generic.List<string> AnswerMessageBoxes(Action action)
         {
             System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
@@ -67,7 +68,7 @@ namespace ipptapp.Tests
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
-                    texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text).Concat(new[] { box.Text })));
+                    texts.Add(box.Text + ": " + Get<string>(box, "msgbox_text"));
                     box.Close();
                 }
             };
@@ -81,6 +82,36 @@ namespace ipptapp.Tests
                 timer.Dispose();
             }
             return texts;
+        }
+
+        //! Runs the program (IpptGui.Main) until it ends; after 20 s a watchdog closes every window still open, so
+        //! that a start that goes wrong ends too and the test fails on its assertions
+        public static void RunMain()
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            using (System.Windows.Forms.Timer watchdog = new System.Windows.Forms.Timer { Interval = 500 })
+            {
+                watchdog.Tick += (s, e) =>
+                {
+                    if (DateTime.Now < end)
+                    {
+                        return;
+                    }
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (form is software_ippt.IpptGui)
+                        {
+                            Call(form, "CloseApp");                    // the engine stops too
+                        }
+                        else
+                        {
+                            form.Close();
+                        }
+                    }
+                };
+                watchdog.Start();
+                Call(typeof(software_ippt.IpptGui), "Main");
+            }
         }
     }
 }

@@ -49,7 +49,17 @@ namespace ipptapp.Tests
 
         static void Click(IpptGui gui, string key)
         {
-            Get<IBaseControl>(gui, key).PerformClick();
+            Call(Get<IBaseControl>(gui, key), "OnClick", EventArgs.Empty);
+        }
+
+        static IBaseControl.ELedColors Led(IpptGui gui, string key)
+        {
+            return Get<IBaseControl.ELedColors>(Get<IBaseControl>(gui, key), "mLedColor");
+        }
+
+        static IBaseControl.ELedColors LineLed(IpptGui gui, int line)
+        {
+            return Get<IBaseControl.ELedColors[]>(Get<FKeyGroup>(gui, "flexibleKeys"), "mLeds")[line];
         }
 
         //! Runs the test against a settings file holding in_settings
@@ -78,14 +88,14 @@ namespace ipptapp.Tests
                 Click(gui, "keyDial1");                                         // dial pad
                 Call(gui, "OnKeyPress", new KeyPressEventArgs('2'));            // keyboard shortcut
                 Click(gui, "statAutoAns");                                      // status key
-                Assert.True(Until(() => Get<IBaseControl>(gui, "statAutoAns").LedColor == IBaseControl.ELedColors.Red));
+                Assert.True(Until(() => Led(gui, "statAutoAns") == IBaseControl.ELedColors.Red));
                 Assert.Equal("12", Row(gui, 0));
-                Assert.Equal(IBaseControl.ELedColors.Red, Get<IBaseControl>(gui, "funcSpphone").LedColor);
-                Assert.Equal(IBaseControl.ELedColors.Green, Get<FKeyGroup>(gui, "flexibleKeys").GetLed(0));
+                Assert.Equal(IBaseControl.ELedColors.Red, Led(gui, "funcSpphone"));
+                Assert.Equal(IBaseControl.ELedColors.Green, LineLed(gui, 0));
 
                 Click(gui, "navCancel");                                        // navigation key: back to idle
-                Assert.True(Until(() => Get<FKeyGroup>(gui, "flexibleKeys").GetLed(0) == IBaseControl.ELedColors.Off));
-                Assert.Equal(IBaseControl.ELedColors.Off, Get<IBaseControl>(gui, "funcSpphone").LedColor);
+                Assert.True(Until(() => LineLed(gui, 0) == IBaseControl.ELedColors.Off));
+                Assert.Equal(IBaseControl.ELedColors.Off, Led(gui, "funcSpphone"));
             }
             finally
             {
@@ -120,6 +130,9 @@ namespace ipptapp.Tests
             }
         }
 
+        //! The message box of a function the licence does not cover: caption J3, text J5
+        const string J3J5 = "IP Softphone: This function is not available with the current license.";
+
         [Fact]
         public void RestrictedLicenceShowsJ5OnThe21stClickAndBlocksRecording()
         {
@@ -130,12 +143,12 @@ namespace ipptapp.Tests
                 var boxes = AnswerMessageBoxes(() => { for (int i = 0; i < 20; i++) Click(gui, "keyDial1"); });
                 Assert.Empty(boxes);
                 boxes = AnswerMessageBoxes(() => Click(gui, "keyDial1"));
-                Assert.Contains("IP Softphone", Assert.Single(boxes));        // J5 under the title J3
+                Assert.Equal(J3J5, Assert.Single(boxes));
                 Assert.Equal(location, gui.Location);                          // SetForegroundForDialog put it back
 
                 boxes = AnswerMessageBoxes(() => Click(gui, "userRecord"));
-                Assert.Contains("IP Softphone", Assert.Single(boxes));
-                Assert.Equal(IBaseControl.ELedColors.Off, Get<IBaseControl>(gui, "userRecord").LedColor);
+                Assert.Equal(J3J5, Assert.Single(boxes));
+                Assert.Equal(IBaseControl.ELedColors.Off, Led(gui, "userRecord"));
             }
             finally
             {
@@ -174,11 +187,11 @@ namespace ipptapp.Tests
                 try
                 {
                     Click(gui, "userRecord");
-                    Assert.Equal(IBaseControl.ELedColors.Red, Get<IBaseControl>(gui, "userRecord").LedColor);
+                    Assert.Equal(IBaseControl.ELedColors.Red, Led(gui, "userRecord"));
                     string file = Directory.GetFiles(folder).Single();
                     Assert.True(Until(() => new FileInfo(file).Length > 4096));
                     Click(gui, "userRecord");                                  // gui_stop_recording
-                    Assert.Equal(IBaseControl.ELedColors.Off, Get<IBaseControl>(gui, "userRecord").LedColor);
+                    Assert.Equal(IBaseControl.ELedColors.Off, Led(gui, "userRecord"));
 
                     byte[] wav = File.ReadAllBytes(file);
                     Assert.Equal("RIFF", Encoding.ASCII.GetString(wav, 0, 4));
@@ -255,7 +268,8 @@ namespace ipptapp.Tests
             };
             user.Start();
 
-            Call(typeof(IpptGui), "Main");
+            RunMain();
+            user.Dispose();
 
             Assert.Equal(2, licenceDialogs);
             Assert.True(first.IsDisposed);

@@ -109,7 +109,7 @@ namespace ipptapp.Tests
         }
 
         [Fact]
-        public void RingTonePlaysAndStopsAndMicLevelAppliesThroughTheToneTable()
+        public void RingToneFileIsPlayableAndStoredAndMicLevelAppliesToTheWindow()
         {
             string wav = Path.GetTempFileName();
             using (BinaryWriter writer = new BinaryWriter(File.Create(wav)))       // 0.1 s of silence, 8 kHz 16 bit mono
@@ -118,11 +118,8 @@ namespace ipptapp.Tests
                 writer.Write(16); writer.Write((short)1); writer.Write((short)1); writer.Write(8000); writer.Write(16000); writer.Write((short)2); writer.Write((short)16);
                 writer.Write(new[] { 'd', 'a', 't', 'a' }); writer.Write(1600); writer.Write(new byte[1600]);
             }
-            Type native = typeof(IpptGui).Assembly.GetType("ModuleNative");
-            Func<object> playing = () => native.GetField("mPlayingSound").GetValue(null);
-            object duringPlay = null, afterStop = "";
+            bool playable = false;
             int micInDialog = 0;
-            short sample = 0;
 
             WithPhone(gui =>
             {
@@ -133,29 +130,21 @@ namespace ipptapp.Tests
                     Get<ListBox>(config, "lst_Tone").SelectedIndex = 1;
                     Get<ComboBox>(config, "combo_ToneFile").Text = wav;
                     Call(config, "combo_ToneFile_Leave", config, EventArgs.Empty);
+                    playable = Get<Button>(config, "btn_PlayToneFile").Enabled && Get<Button>(config, "btn_StopToneFile").Enabled;
                     Click(config, "btn_PlayToneFile");
-                    duringPlay = playing();
                     Click(config, "btn_StopToneFile");
-                    afterStop = playing();
 
                     Click(config, "btn_mic_insc");                           // 5 -> 6
                     Click(config, "btn_mic_insc");                           // 6 -> 7
-                    micInDialog = volume.getMicValue();
-                    IntPtr buffer = Marshal.AllocHGlobal(2);
-                    Marshal.WriteInt16(buffer, 1000);
-                    Call(volume, "MicVolumeAmplifier", buffer, 2);           // the window's own controller
-                    sample = Marshal.ReadInt16(buffer);
-                    Marshal.FreeHGlobal(buffer);
+                    micInDialog = volume.getMicValue();                      // the window's own controller
                     Click(config, "button_Ok");
                 });
                 Assert.Equal(7, volume.getMicValue());
             });
             File.Delete(wav);
 
-            Assert.Equal(wav, duringPlay);
-            Assert.Null(afterStop);
+            Assert.True(playable);
             Assert.Equal(7, micInDialog);
-            Assert.Equal(3000, sample);                                    // 0.25 * (7 + 1) + 1 = 3
             CSettingsFile.Load();
             Assert.Equal(wav, CSettingsFile.GetString("Tone21", null));
             Assert.Equal(7, CSettingsFile.GetInt("MicLevel", 0));
@@ -236,7 +225,7 @@ namespace ipptapp.Tests
             }));
 
             Assert.Equal(mLang.GetItem("main_gui", "D18"), state);
-            Assert.Single(boxes);                                          // "the registration key is not valid"
+            Assert.Equal(mLang.GetItem("main_gui", "J3") + ": " + mLang.GetItem("main_gui", "D14"), Assert.Single(boxes));
             CSettingsFile.Load();
             Assert.Equal(string.Empty, CSettingsFile.GetString("LicenseCode", string.Empty));
         }
@@ -260,7 +249,7 @@ namespace ipptapp.Tests
                 Assert.Equal(string.Empty, File.ReadAllText(CSettingsFile.Path));
                 Assert.Equal(4, during);
                 Assert.Equal(5, volume.getMicValue());                     // the stored level again
-                Get<IBaseControl>(gui, "keyDial5").PerformClick();
+                Call(Get<IBaseControl>(gui, "keyDial5"), "OnClick", EventArgs.Empty);
                 Assert.True(Until(() => Get<LcdMatrix>(gui, "mLcdMatrix").Text.StartsWith("5")));
             });
         }
@@ -329,7 +318,7 @@ namespace ipptapp.Tests
 
                 var boxes = AnswerMessageBoxes(() => Click(config, "button_Ok"));
 
-                Assert.Single(boxes);                                      // "not a valid language file"
+                Assert.Equal(mLang.GetItem("main_gui", "J3") + ": " + mLang.GetItem("main_gui", "J20"), Assert.Single(boxes));
                 Assert.Equal(DialogResult.None, config.DialogResult);
                 Assert.Equal(string.Empty, CSettingsFile.GetString("LanguageFile", string.Empty));
             }

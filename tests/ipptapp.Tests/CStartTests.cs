@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using IpptCtrl;
 using IpptCtrl.Display;
+using IpptTools;
 using software_ippt;
 using Xunit;
 using static ipptapp.Tests.CGuiFixture;
@@ -35,12 +37,13 @@ namespace ipptapp.Tests
                     user.Stop();
                     lcd = Get<LcdMatrix>(gui, "mLcdMatrix").Text;
                     trial = Get<bool>(gui, "mIsTrialLicense");
-                    Get<IBaseControl>(gui, "sysClose").PerformClick();  // close the phone
+                    Call(Get<IBaseControl>(gui, "sysClose"), "OnClick", EventArgs.Empty);  // close the phone
                 }
             };
             user.Start();
 
-            Call(typeof(IpptGui), "Main");                             // returns when the program ends
+            RunMain();                                                 // returns when the program ends
+            user.Dispose();
 
             Assert.True(sawLicense);
             Assert.NotNull(lcd);
@@ -48,31 +51,59 @@ namespace ipptapp.Tests
             Assert.True(gui.IsDisposed);
         }
 
-        [Fact]
-        public void MadeUpKeyIsRefusedAndTheThirdTryEndsTheDialog()
+        //! PbxType 2 asks through LicenseType2, any other through LicenseType1
+        [Theory]
+        [InlineData(0, typeof(LicenseType1))]
+        [InlineData(2, typeof(LicenseType2))]
+        public void ThreeMadeUpKeysAreRefusedAndEndTheProgramWithoutThePhoneWindow(int in_pbxType, Type in_dialog)
         {
-            CLangController lang = new CLangController();
-            lang.Initialize(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "language", "english.lang"));
-            using (LicenseType1 license = new LicenseType1())
+            string saved = CSettingsFile.Path;
+            CSettingsFile.Path = Path.GetTempFileName();
+            File.WriteAllText(CSettingsFile.Path, "PbxType=" + in_pbxType + "\nLanguageFile=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "language", "english.lang") + "\n");
+            Form license = null;
+            List<string> boxes = null;
+            bool phone = false;
+            Timer user = new Timer { Interval = 100 };
+            user.Tick += (s, e) =>
             {
-                license.InitializeLanguageSet(lang);
-                license.Show();
-                TextBox[] key = { Get<TextBox>(license, "key1_part1"), Get<TextBox>(license, "key1_part2"), Get<TextBox>(license, "key1_part3"), Get<TextBox>(license, "key1_part4") };
-                Button register = Get<Button>(license, "btnRegister1");
-
-                var boxes = AnswerMessageBoxes(() =>
+                foreach (IpptGui gui in Application.OpenForms.OfType<IpptGui>().ToList())
+                {
+                    phone = true;
+                    Call(gui, "CloseApp");
+                }
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is LicenseType1 || f is LicenseType2);
+                if (license != null || dialog == null)
+                {
+                    return;                                            // the keys are tried once
+                }
+                license = dialog;
+                boxes = AnswerMessageBoxes(() =>
                 {
                     for (int tries = 0; tries < 3; tries++)
                     {
-                        foreach (TextBox part in key) { part.Text = "1234"; }
-                        Call(license, "EventCommon_ClickRegister", register, EventArgs.Empty);
+                        for (int part = 1; part <= 4; part++)
+                        {
+                            Get<TextBox>(license, "key1_part" + part).Text = "1234";
+                        }
+                        Get<Button>(license, "btnRegister1").PerformClick();
                     }
                 });
-
-                Assert.Equal(3, boxes.Count);
-                Assert.Equal(DialogResult.Retry, license.DialogResult);
-                Assert.Equal(0, license.GetFeatureBits());
+            };
+            user.Start();
+            try
+            {
+                RunMain();
             }
+            finally
+            {
+                user.Dispose();
+                File.Delete(CSettingsFile.Path);
+                CSettingsFile.Path = saved;
+            }
+
+            Assert.IsType(in_dialog, license);
+            Assert.Equal(Enumerable.Repeat("IP Softphone: The registration key is not valid.", 3), boxes);   // J3: D14
+            Assert.False(phone);
         }
     }
 }

@@ -46,8 +46,8 @@ public class CLangController {
         }
         if (in_langFile != null && in_langFile != string.Empty) {
             this.mDataFilename = in_langFile;
-            this.mDataContainer.WriteXmlSchema(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath,
-                "default.schema"));
+            this.mDataContainer.WriteXmlSchema(System.Windows.Forms.Application.StartupPath +
+                @"\default.schema");
             this.mDataContainer.WriteXml(this.mDataFilename);
             return true;
         }

@@ -12,10 +12,7 @@ namespace IpptCtrl.FlexibleKey
         private const int kKeyMinWidth = 56;
 
         private IBaseControl.ELedColors[] mLeds = new IBaseControl.ELedColors[kKeyCount];
-        private bool[] mBlinking = new bool[kKeyCount];
-        private bool mBlinkPhase = true;
         private int mPressedIndex = -1;
-        private Timer mBlinkTimer;
 
         //! Key clicked (key index)
         public event EventHandler<int> KeyClick;
@@ -44,37 +41,7 @@ namespace IpptCtrl.FlexibleKey
                 return;
             }
             mLeds[index] = color;
-            mBlinking[index] = false;
             Invalidate(KeyRect(index));
-        }
-
-        //! Blinking LED of a key
-        public void StartBlink(int index, IBaseControl.ELedColors color)
-        {
-            if ((index < 0) || (index >= kKeyCount))
-            {
-                return;
-            }
-            mLeds[index] = color;
-            mBlinking[index] = true;
-            if (null == mBlinkTimer)
-            {
-                mBlinkTimer = new Timer();
-                mBlinkTimer.Interval = 500;
-                mBlinkTimer.Tick += delegate
-                {
-                    mBlinkPhase = !mBlinkPhase;
-                    mBlinkTimer.Enabled = (0 <= Array.IndexOf(mBlinking, true));
-                    Invalidate();
-                };
-            }
-            mBlinkTimer.Enabled = true;
-        }
-
-        //! LED colour of a key (the blink colour while blinking)
-        public IBaseControl.ELedColors GetLed(int index)
-        {
-            return ((index < 0) || (index >= kKeyCount)) ? IBaseControl.ELedColors.Off : mLeds[index];
         }
 
         private int Columns
@@ -128,7 +95,7 @@ namespace IpptCtrl.FlexibleKey
                         g.DrawPath(Pens.DimGray, path);
                     }
                     int d = Math.Max(4, Math.Min(8, r.Height - 6));
-                    if ((IBaseControl.ELedColors.Off != mLeds[i]) && (mBlinkPhase || !mBlinking[i]))
+                    if (IBaseControl.ELedColors.Off != mLeds[i])
                     {
                         IBaseControl.DrawLamp(g, new Rectangle(r.X + 3, r.Y + (r.Height - d) / 2, d, d), mLeds[i]);
                     }
@@ -158,16 +125,6 @@ namespace IpptCtrl.FlexibleKey
                 KeyClick(this, index);
             }
             base.OnMouseUp(e);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (null != mBlinkTimer))
-            {
-                mBlinkTimer.Dispose();
-                mBlinkTimer = null;
-            }
-            base.Dispose(disposing);
         }
     }
 }

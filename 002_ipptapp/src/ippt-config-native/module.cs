@@ -6,8 +6,7 @@ using software_ippt;
 
 internal partial class Module
 {
-    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public static extern unsafe void delete(void* ptr);
+    public static unsafe void delete(void* ptr) => Native.@delete(ptr);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe void CCheckExpiration_DESTR_CCheckExpiration(CCheckExpiration* pThis);
@@ -28,9 +27,11 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe std._Lockit* std__Lockit__Lockit(std._Lockit* pThis, int kind);
 
-    public static unsafe void operator_delete_array(void* ptr) => Native.operator_delete_array(ptr);
+    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    public static extern unsafe void operator_delete_array(void* ptr);
 
-    public static unsafe void* operator_new_array(uint size) => Native.operator_new_array(size);
+    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    public static extern unsafe void* operator_new_array(uint size);
 
     public static unsafe void* @new(uint size) => Native.@new(size);
 
@@ -47,7 +48,8 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe int strcmp(sbyte* str1, sbyte* str2);
 
-    public static unsafe _iobuf* fopen(sbyte* fileName, sbyte* mode) => Native.fopen(fileName, mode);
+    [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    public static extern unsafe _iobuf* fopen(sbyte* fileName, sbyte* mode);
 
     [SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     public static extern unsafe int atoi(sbyte* str);
@@ -1440,20 +1442,20 @@ internal partial class Module
             *(int*)((nint)pThis + 28) = 0;
         }
 
-        nint prev_time = *(nint*)((nint)pThis + 216);
+        uint prev_time = (uint)(*(int*)((nint)pThis + 220));
 
         if (0 != prev_time)
         {
             operator_delete_array((void*)prev_time);
-            *(nint*)((nint)pThis + 216) = 0;
+            *(int*)((nint)pThis + 220) = 0;
         }
 
-        nint last_time = *(nint*)((nint)pThis + 224);
+        uint last_time = (uint)(*(int*)((nint)pThis + 224));
 
         if (0 != last_time)
         {
             operator_delete_array((void*)last_time);
-            *(nint*)((nint)pThis + 224) = 0;
+            *(int*)((nint)pThis + 224) = 0;
         }
 
         LeaveCriticalSection((_RTL_CRITICAL_SECTION*)pThis);

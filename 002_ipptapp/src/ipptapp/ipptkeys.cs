@@ -122,8 +122,8 @@ namespace software_ippt
             ReadSettings();
         }
 
-        //! Stored settings of the window: ping, incoming call notice, minimize to tray, microphone level
-        private void ReadSettings()
+        //! Stored settings of the window: ping, incoming call notice, minimize to tray, microphone level, PBX to ping
+        private unsafe void ReadSettings()
         {
             IpptTools.CSettingsFile.Load();
             mPingEnabled = (1 == IpptTools.CSettingsFile.GetInt("PingEnabled", 1));
@@ -133,14 +133,21 @@ namespace software_ippt
             mIsMinimize = (1 == IpptTools.CSettingsFile.GetInt("MinimizeToTray", 0));
             ShowInTaskbar = !mIsMinimize;
             mVolController.setMicValue(IpptTools.CSettingsFile.GetInt("MicLevel", 5));
+            System.Net.IPAddress pbx;
+            if (System.Net.IPAddress.TryParse(IpptTools.CSettingsFile.GetString("PbxAddress", "127.0.0.1"), out pbx) && (mPbxIp != BitConverter.ToUInt32(pbx.GetAddressBytes(), 0)))
+            {
+                mPbxIp = BitConverter.ToUInt32(pbx.GetAddressBytes(), 0);
+                Module.CPingAgent_SetTarget(mPing, mPbxIp, kPingTimeout);      //! another PBX: the ping follows it
+            }
         }
 
         //! Window keys: minimize, close, layout switch
-        private void EventsSys_Click(object sender, EventArgs e)
+        private unsafe void EventsSys_Click(object sender, EventArgs e)
         {
             if (sender == sysMinimize)
             {
                 WindowState = FormWindowState.Minimized;
+                singletone.SetNotifyBalloonState(mSoftPhoneIcon, mIsMinimize ? 1 : 0);   //! in the tray: its icon brings the window back
             }
             else if (sender == sysClose)
             {
@@ -191,6 +198,7 @@ namespace software_ippt
             if (line >= 0)
             {
                 flexibleKeys.SetLed(line, (IBaseControl.ELedColors)state);
+                phoneHook.OffHook &= (0 != state);         //! the engine released the line: the handset is back on hook
             }
         }
 

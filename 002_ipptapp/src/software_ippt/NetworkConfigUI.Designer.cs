@@ -24,6 +24,8 @@ namespace software_ippt
 		//! The caller hands over its volume controller (mVolController) before showing the dialog
 		public unsafe NetworkConfigUI(CLangController in_langController)
 		{
+			//! Dial copy block: Dispose frees its data (first field) and the block
+			mDCstruct = (DIALCOPYSTRUCT*)Module.@new((uint)sizeof(DIALCOPYSTRUCT));
 			mLangController = in_langController;
 			InitializeComponent();
 			VolControlInitialize();
@@ -642,7 +644,7 @@ namespace software_ippt
 			txtbox_otherDigits.Text = CSettingsFile.GetString("DialPasteOtherDigits", string.Empty);
 			enable_dialpaste_control(chkbox_autoDial.Checked);
 
-			txtRecorderPath.Text = CSettingsFile.GetString("RecordingFolder", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+			txtRecorderPath.Text = CSettingsFile.GetString("RecordingFolder", Path.Combine(Application.StartupPath, "Recording"));
 			chkAutoRecord.Checked = (1 == CSettingsFile.GetInt("AutoRecording", 0));
 
 			string languageFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "language");
