@@ -35,7 +35,7 @@ namespace ClientEngineExample
 
             CClientEngineClientIF.initCallBack();
 
-            if (!CClientEngineClientIF.CALogin(ext, password, CDataStrucMain.AppTitle.CA_Pro, address, 33333) || !login.WaitOne(5000) || loginResult != CDataStrucMain.CALoginError.OK)
+            if (!CClientEngineClientIF.CALogin(ext, password, CDataStrucMain.AppTitle.CA_Basic, address, 33333) || !login.WaitOne(5000) || loginResult != CDataStrucMain.CALoginError.OK)
             {
                 Console.WriteLine("CALogin refused");
                 return 1;

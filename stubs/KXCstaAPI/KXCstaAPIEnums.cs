@@ -155,6 +155,7 @@ namespace KXCstaAPI
         ConfGroupStatusEvent,
         ConfGroupFlowEvent,
         LocationStatusEvent,
+        SpeedDialChangeEvent,
         EventLastEvent
     }
 

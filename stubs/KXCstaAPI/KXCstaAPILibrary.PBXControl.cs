@@ -13,9 +13,15 @@ namespace KXCstaAPI
     {
         #region CA session
         // Opens the session of an association when the login is good; the answer is LogInResult with the result code.
+        // This PBX holds no CA licence: only the Basic editions, which need none, log in.
         private static ErrorCode LogIn(int reqId, int ascId, string extension, CDataStrucMain.AppTitle appTitle,
                                        string ipAddress, int port, CDataStrucMain.CALoginError resultCode)
         {
+            if (resultCode == CDataStrucMain.CALoginError.OK
+                && appTitle != CDataStrucMain.AppTitle.CA_Basic && appTitle != CDataStrucMain.AppTitle.ThinClientBasic)
+            {
+                resultCode = CDataStrucMain.CALoginError.License_notEnough;
+            }
             CALoginResult result = new CALoginResult();
             result.resultCode = resultCode;
             result.PbxType = (int)EnumOf<CDataStrucMain.PBXType>(Item("System"), "pbxType");
@@ -25,7 +31,6 @@ namespace KXCstaAPI
                 CStubSession session = new CStubSession();
                 session.AscId = ascId;
                 session.Extension = extension;
-                session.AppTitle = appTitle;
                 m_Sessions[ascId] = session;
                 XmlElement ext = Extension(extension);
                 if (ext != null)
@@ -371,6 +376,7 @@ namespace KXCstaAPI
                 Put(system, "speedDialRevision", Int(system, "speedDialRevision") + 1);
                 Link(m_FuncID);
                 RaiseSystemDataChanged(CDataStrucMain.SystemDataChangedType.SystemData, CDataStrucMain.SystemDataType.SpeedDial, 0, null);
+                Event(EventType.SpeedDialChangeEvent, null);
                 return ErrorCode.OK;
             }
         }

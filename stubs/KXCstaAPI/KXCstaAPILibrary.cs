@@ -353,7 +353,6 @@ namespace KXCstaAPI
         {
             public int AscId;
             public string Extension;
-            public CDataStrucMain.AppTitle AppTitle;
         }
 
         private static readonly Dictionary<int, CStubSession> m_Sessions = new Dictionary<int, CStubSession>();
@@ -398,45 +397,14 @@ namespace KXCstaAPI
             return Extension(number) != null ? ErrorCode.OK : ErrorCode.NoSuchDevice;
         }
 
-        // CA type the PBX reports for an extension logged in with this application
-        private static CDataStrucMain.ExtensionStatus CaTypeOf(CDataStrucMain.AppTitle appTitle)
-        {
-            switch (appTitle)
-            {
-                case CDataStrucMain.AppTitle.CA_Pro:
-                case CDataStrucMain.AppTitle.ThinClientPro:
-                    return CDataStrucMain.ExtensionStatus.pro;
-                case CDataStrucMain.AppTitle.CA_ProTrial:
-                case CDataStrucMain.AppTitle.ThinClientProTrial:
-                    return CDataStrucMain.ExtensionStatus.proTrial;
-                case CDataStrucMain.AppTitle.CA_OperatorConsole:
-                case CDataStrucMain.AppTitle.CA_PCConsole:
-                case CDataStrucMain.AppTitle.ThinClientConsole:
-                    return CDataStrucMain.ExtensionStatus.opeConsole;
-                case CDataStrucMain.AppTitle.CA_OperatorConsoleTrial:
-                case CDataStrucMain.AppTitle.ThinClientConsoleTrial:
-                    return CDataStrucMain.ExtensionStatus.opeConsoleTrial;
-                case CDataStrucMain.AppTitle.CA_ICDGroupSupervisor:
-                case CDataStrucMain.AppTitle.ThinClientSupervisor:
-                    return CDataStrucMain.ExtensionStatus.iCDsupervisor;
-                case CDataStrucMain.AppTitle.NT400:
-                    return CDataStrucMain.ExtensionStatus.nt400;
-                case CDataStrucMain.AppTitle.CAMobile:
-                    return CDataStrucMain.ExtensionStatus.mobile;
-                case CDataStrucMain.AppTitle.CA_Network:
-                    return CDataStrucMain.ExtensionStatus.network;
-                default:
-                    return CDataStrucMain.ExtensionStatus.basic;
-            }
-        }
-
+        // CA type the PBX reports for an extension: only the Basic editions log in here
         private static CDataStrucMain.ExtensionStatus CaTypeOf(string extension)
         {
             foreach (CStubSession session in m_Sessions.Values)
             {
                 if (session.Extension == extension)
                 {
-                    return CaTypeOf(session.AppTitle);
+                    return CDataStrucMain.ExtensionStatus.basic;
                 }
             }
             return CDataStrucMain.ExtensionStatus.logout;

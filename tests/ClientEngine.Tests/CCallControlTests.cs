@@ -31,7 +31,7 @@ namespace ClientEngine.Tests
             IF.CallInformationEvent_Event(Record); IF.CallBackMessageEvent_Event(Record); IF.ButtonPressEvent_Event(Record);
             IF.ConfGroupStatusEvent_Event(Record); IF.ConfGroupFlowStatusEvent_Event(Record); IF.MessageWaitingEvent_Event(Record);
             Assert.Equal(CDataStrucMain.CALoginError.OK, Wait<CDataStrucPBXControl.CALogin>(f => IF.CALogin_Result(f.Invoke),
-                () => IF.CALogin("101", "1234", CDataStrucMain.AppTitle.CA_Pro, "127.0.0.1", 33333)).enumLoginResult);
+                () => IF.CALogin("101", "1234", CDataStrucMain.AppTitle.CA_Basic, "127.0.0.1", 33333)).enumLoginResult);
             foreach (string device in Devices)
             {
                 Wait<CDataStrucPBXControl.StartMonitor>(f => IF.StartMonitor_Result(f.Invoke), () => IF.StartMonitor(device));

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using ClientEngine.DataStructure;
 using Xunit;
 using static ClientEngine.Tests.CEngineFixture;
@@ -24,7 +25,7 @@ namespace ClientEngine.Tests
         static void Login()
         {
             var login = Wait<CDataStrucPBXControl.CALogin>(f => IF.CALogin_Result(f.Invoke),
-                () => IF.CALogin("101", "1234", CDataStrucMain.AppTitle.CA_Pro, "127.0.0.1", 33333));
+                () => IF.CALogin("101", "1234", CDataStrucMain.AppTitle.CA_Basic, "127.0.0.1", 33333));
             Assert.Equal(CDataStrucMain.CALoginError.OK, login.enumLoginResult);
         }
 
@@ -163,6 +164,25 @@ namespace ClientEngine.Tests
             {
                 Wait<CDataStrucPBXControl.SetSystemSpeedDial>(f => IF.SetSystemSpeedDial_Result(f.Invoke),
                     () => IF.SetSystemSpeedDial("101", 60, "", CDataStrucMain.CharacterType.Single, ""));
+            }
+        }
+
+        [Fact]
+        public void SetSystemSpeedDialTellsTheClientOfTheChange()
+        {
+            ManualResetEventSlim changed = new ManualResetEventSlim(false);
+            IF.SpeedDialChangeEvent_Event(changed.Set);
+            try
+            {
+                Wait<CDataStrucPBXControl.SetSystemSpeedDial>(f => IF.SetSystemSpeedDial_Result(f.Invoke),
+                    () => IF.SetSystemSpeedDial("101", 61, "0311112222", CDataStrucMain.CharacterType.Single, "Reception"));
+                Assert.True(changed.Wait(5000), "no speed-dial change event");
+            }
+            finally
+            {
+                IF.SpeedDialChangeEvent_Event(null);
+                Wait<CDataStrucPBXControl.SetSystemSpeedDial>(f => IF.SetSystemSpeedDial_Result(f.Invoke),
+                    () => IF.SetSystemSpeedDial("101", 61, "", CDataStrucMain.CharacterType.Single, ""));
             }
         }
 

@@ -23,7 +23,7 @@ namespace ClientEngine.Tests
 
         static void Login(string ext = "101", string password = "1234")
         {
-            PBX.CALogin login = Wait<PBX.CALogin>(f => IF.CALogin_Result(f.Invoke), () => IF.CALogin(ext, password, M.AppTitle.CA_Pro, "127.0.0.1", 33333));
+            PBX.CALogin login = Wait<PBX.CALogin>(f => IF.CALogin_Result(f.Invoke), () => IF.CALogin(ext, password, M.AppTitle.CA_Basic, "127.0.0.1", 33333));
             Assert.Equal(M.CALoginError.OK, login.enumLoginResult);
         }
 
@@ -56,7 +56,7 @@ namespace ClientEngine.Tests
         [Fact]
         public void CALoginOfAnUnknownExtensionIsRefusedAtOnce()
         {
-            Assert.False(IF.CALogin("999", "1234", M.AppTitle.CA_Pro, "127.0.0.1", 33333));
+            Assert.False(IF.CALogin("999", "1234", M.AppTitle.CA_Basic, "127.0.0.1", 33333));
         }
 
         [Fact]
@@ -64,7 +64,7 @@ namespace ClientEngine.Tests
         {
             Login();
             PBX.GetCALoginState one = Wait<PBX.GetCALoginState>(f => IF.GetCALoginState_Result(f.Invoke), () => IF.GetCALoginState("101"));
-            Assert.Equal(M.ExtensionStatus.pro, one.listCALoginState.Single().solbetorCaType);
+            Assert.Equal(M.ExtensionStatus.basic, one.listCALoginState.Single().solbetorCaType);
             PBX.GetCALoginState all = Wait<PBX.GetCALoginState>(f => IF.GetCALoginState_Result(f.Invoke), () => IF.GetCALoginState("", Own));
             Assert.Equal(new[] { "101", "102", "103", "201" }, all.listCALoginState.Select(s => s.solbetorExtNumber));
             Assert.Equal(M.ExtensionStatus.logout, all.listCALoginState.Single(s => s.solbetorExtNumber == "103").solbetorCaType);
@@ -80,7 +80,7 @@ namespace ClientEngine.Tests
             Login();
             PBX.GetCALoginState chat = Wait<PBX.GetCALoginState>(f => IF.GetCALoginState_Result(f.Invoke), () => IF.GetCALoginStateForBasicModeChat("101", Own));
             Assert.Equal(M.APIFunctonList.GetCALoginStateForBasicModeChat, chat.oriAPICall);
-            Assert.Equal(M.ExtensionStatus.pro, chat.listCALoginState.Single().solbetorCaType);
+            Assert.Equal(M.ExtensionStatus.basic, chat.listCALoginState.Single().solbetorCaType);
         }
 
         [Fact]
@@ -102,7 +102,7 @@ namespace ClientEngine.Tests
         {
             EV.CALoginStateEvent inEvent = Next<EV.CALoginStateEvent>(f => IF.CALoginStateEvent_Event(f.Invoke), e => e.extensionNo == "201",
                 () => Login("201", "4567"));
-            Assert.Equal(M.ExtensionStatus.pro, inEvent.caType);
+            Assert.Equal(M.ExtensionStatus.basic, inEvent.caType);
             EV.CALoginStateEvent outEvent = Next<EV.CALoginStateEvent>(f => IF.CALoginStateEvent_Event(f.Invoke), e => e.extensionNo == "201",
                 () => Assert.True(IF.CALogout(Own, false)));
             Assert.Equal(M.ExtensionStatus.logout, outEvent.caType);

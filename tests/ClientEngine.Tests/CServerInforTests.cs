@@ -18,12 +18,12 @@ namespace ClientEngine.Tests
         const int Own = SI.serverType.ownServer, Net = SI.serverType.networkServer;
         const CDataStrucMain.RequestCommonResult Link = CDataStrucMain.RequestCommonResult.LinkResult;
         const CDataStrucMain.RequestCommonResult Fail = CDataStrucMain.RequestCommonResult.RequestFail;
-        const CDataStrucMain.AppTitle Pro = CDataStrucMain.AppTitle.CA_Pro, Network = CDataStrucMain.AppTitle.CA_Network;
+        const CDataStrucMain.AppTitle Basic = CDataStrucMain.AppTitle.CA_Basic;
 
         // every test works on a CA server session of extension 101 (own server) and closes what it opened
         public CServerInforTests()
         {
-            Assert.Equal(CDataStrucMain.CALoginError.OK, Login(() => IF.CAServerLogin("101", "1234", Pro, "127.0.0.1", 33333, "1.0", 0)).enumLoginResult);
+            Assert.Equal(CDataStrucMain.CALoginError.OK, Login(() => IF.CAServerLogin("101", "1234", Basic, "127.0.0.1", 33333, "1.0", 0)).enumLoginResult);
         }
 
         public void Dispose()
@@ -40,19 +40,19 @@ namespace ClientEngine.Tests
         static CDataStrucMain.RequestCommonResult Set<T>(Action<Action<T>> register, Func<bool> request) where T : CDataStrucMain.CommonReturn => Wait(register, request).reqResult;
         static SI.GetCAServerUserProfile Profile(string ext) => Wait<SI.GetCAServerUserProfile>(f => IF.GetCAServerUserProfile_Result(f.Invoke), () => IF.GetCAServerUserProfile(ext));
         static SI.GetCAServerMissedCall MissedCalls(Func<bool> request) => Wait<SI.GetCAServerMissedCall>(f => IF.GetCAServerMissedCall_Result(f.Invoke), request);
-        static CDataStrucMain.CALoginError LoginError(string ext, string password) => Login(() => IF.CAServerLogin(ext, password, Pro, "127.0.0.1", 33333, "1.0")).enumLoginResult;
+        static CDataStrucMain.CALoginError LoginError(string ext, string password) => Login(() => IF.CAServerLogin(ext, password, Basic, "127.0.0.1", 33333, "1.0")).enumLoginResult;
         static void GivePassword(string ext, string password) => Wait<CDataStrucPBXControl.ChangeLoginPassword>(f => IF.ChangeLoginPassword_Result(f.Invoke), () => IF.ChangeLoginPassword(ext, "", password));
 
         #region CA server login
         [Fact]
         public void CAServerLoginAnswersEveryOverload()
         {
-            Assert.Equal(CDataStrucMain.CALoginError.Invalid_password, Login(() => IF.CAServerLogin("102", "9999", Pro, "127.0.0.1", 33333, "1.0")).enumLoginResult);
-            CDataStrucPBXControl.CALogin network = Login(() => IF.CAServerLogin("5678", Network, "127.0.0.1", 33333, "1.0", Net));
+            Assert.Equal(CDataStrucMain.CALoginError.Invalid_password, Login(() => IF.CAServerLogin("102", "9999", Basic, "127.0.0.1", 33333, "1.0")).enumLoginResult);
+            CDataStrucPBXControl.CALogin network = Login(() => IF.CAServerLogin("5678", Basic, "127.0.0.1", 33333, "1.0", Net));
             Assert.Equal(CDataStrucMain.CALoginError.OK, network.enumLoginResult);
             Assert.Equal(Net, network.ascId);
             int reqId = IF.GenerateReqID(CDataStrucMain.APIFunctonList.CALogin, Net);
-            Assert.Equal(CDataStrucMain.CALoginError.Invalid_password, Login(() => IF.CAServerLogin("0000", Network, "127.0.0.1", 33333, "1.0", Net, reqId)).enumLoginResult);
+            Assert.Equal(CDataStrucMain.CALoginError.Invalid_password, Login(() => IF.CAServerLogin("0000", Basic, "127.0.0.1", 33333, "1.0", Net, reqId)).enumLoginResult);
         }
 
         [Fact]
@@ -178,9 +178,12 @@ namespace ClientEngine.Tests
         }
 
         [Fact]
-        public void LdapInfoOfAnExtension()
+        public void LdapInfoSetThenGet()
         {
-            Assert.Equal("ldap://127.0.0.1", Wait<SI.LdapInfoListResult>(f => IF.GetCAServerLdapInfo_Result(f.Invoke), () => IF.GetCAServerLdapInfo("101")).ldapInfoList.Single().ldapAddress);
+            var ldap = new SI.LdapInfo { locationNo = 1, ldapAddress = "ldap://localhost", userName = "sales" };
+            Assert.Equal(Link, Set<SI.SetCAServerLdapInfoList>(f => IF.SetCAServerLdapInfoList_Result(f.Invoke), () => IF.SetCAServerLdapInfoList("102", new List<SI.LdapInfo> { ldap })));
+            var got = Wait<SI.LdapInfoListResult>(f => IF.GetCAServerLdapInfo_Result(f.Invoke), () => IF.GetCAServerLdapInfo("102")).ldapInfoList.Single();
+            Assert.Equal(new object[] { "ldap://localhost", "sales" }, new object[] { got.ldapAddress, got.userName });
         }
         #endregion
 
@@ -322,7 +325,7 @@ namespace ClientEngine.Tests
                 CDataStructCallControl.MakeCall call = Wait<CDataStructCallControl.MakeCall>(f => IF.MakeCall_Result(f.Invoke), () => IF.MakeCall("103", "102", "", ""));
                 Assert.True(IF.ClearConnection("103", 0, call.CallID));
             }
-            Assert.Equal(CDataStrucMain.CALoginError.OK, Login(() => IF.CAServerLogin("5678", Network, "127.0.0.1", 33333, "1.0", Net)).enumLoginResult);
+            Assert.Equal(CDataStrucMain.CALoginError.OK, Login(() => IF.CAServerLogin("5678", Basic, "127.0.0.1", 33333, "1.0", Net)).enumLoginResult);
             SI.GetCAServerMissedCall missed = MissedCalls(() => IF.GetCAServerMissedCall("102", Net));
             Assert.Equal(before + 51, missed.listMissedCall.Count);
             Assert.Equal(Net, missed.ascId);
@@ -332,7 +335,7 @@ namespace ClientEngine.Tests
         public void RequestsGoToTheAssociationTheyName()
         {
             Assert.False(IF.GetCAServerFunctionList("101", Net));
-            Login(() => IF.CAServerLogin("5678", Network, "127.0.0.1", 33333, "1.0", Net));
+            Login(() => IF.CAServerLogin("5678", Basic, "127.0.0.1", 33333, "1.0", Net));
             Assert.Equal(Net, Wait<SI.GetCAServerFunctionList>(f => IF.GetCAServerFunctionList_Result(f.Invoke), () => IF.GetCAServerFunctionList("101", Net)).ascId);
         }
         #endregion

@@ -13,7 +13,7 @@ namespace ClientEngine.Tests
         public void LoginCallEventsLogout()
         {
             CDataStrucPBXControl.CALogin login = Wait<CDataStrucPBXControl.CALogin>(f => CClientEngineClientIF.CALogin_Result(f.Invoke),
-                () => CClientEngineClientIF.CALogin("101", "1234", CDataStrucMain.AppTitle.CA_Pro, "127.0.0.1", 33333));
+                () => CClientEngineClientIF.CALogin("101", "1234", CDataStrucMain.AppTitle.CA_Basic, "127.0.0.1", 33333));
             Assert.Equal(CDataStrucMain.CALoginError.OK, login.enumLoginResult);
             Wait<CDataStrucPBXControl.StartMonitor>(f => CClientEngineClientIF.StartMonitor_Result(f.Invoke), () => CClientEngineClientIF.StartMonitor("101"));
 
@@ -40,8 +40,17 @@ namespace ClientEngine.Tests
         public void WrongPasswordGivesTheLoginError()
         {
             CDataStrucPBXControl.CALogin login = Wait<CDataStrucPBXControl.CALogin>(f => CClientEngineClientIF.CALogin_Result(f.Invoke),
-                () => CClientEngineClientIF.CALogin("102", "9999", CDataStrucMain.AppTitle.CA_Pro, "127.0.0.1", 33333));
+                () => CClientEngineClientIF.CALogin("102", "9999", CDataStrucMain.AppTitle.CA_Basic, "127.0.0.1", 33333));
             Assert.Equal(CDataStrucMain.CALoginError.Invalid_password, login.enumLoginResult);
+        }
+
+        [Fact]
+        public void ATitleThatNeedsALicenceIsRefused()
+        {
+            CDataStrucPBXControl.CALogin login = Wait<CDataStrucPBXControl.CALogin>(f => CClientEngineClientIF.CALogin_Result(f.Invoke),
+                () => CClientEngineClientIF.CALogin("101", "1234", CDataStrucMain.AppTitle.CA_Pro, "127.0.0.1", 33333));
+            Assert.Equal(CDataStrucMain.CALoginError.License_notEnough, login.enumLoginResult);
+            Assert.False(CClientEngineClientIF.MakeCall("101", "102", "", ""));
         }
     }
 }

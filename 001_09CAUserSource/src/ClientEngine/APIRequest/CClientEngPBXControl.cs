@@ -153,7 +153,6 @@ namespace ClientEngine.APIRequest
                 = new ClientEngine.APIRequestDataStrucDefine.PBXControl.SReqStartCAMonitor();
 
             pbxParam.orgCallNumber = orgCallNumber;
-            pbxParam.ascId = CDataStrucServerInfor.serverType.ownServer;
 
             CAPIReqController.GetInstance.RegisterAPIQueue(pbxParam);
 

@@ -827,6 +827,12 @@ namespace ClientEngine.Controller
                         this.m_CBPBXEvent.LocationStatusEvent(clsAbsEvent);
                         break;
                     #endregion
+
+                    case KXCstaAPI.EventType.SpeedDialChangeEvent:
+                    #region "SPEED_DIAL_CHANGE"
+                        this.m_CBPBXEvent.SpeedDialChangeEvent(clsAbsEvent);
+                        break;
+                    #endregion
                     
                     case KXCstaAPI.EventType.EventLastEvent:
                     #region "Unknow"

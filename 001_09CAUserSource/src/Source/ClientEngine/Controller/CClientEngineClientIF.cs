@@ -1934,6 +1934,13 @@ namespace ClientEngine.Controller
                 return m_EngServerInfor.SetCAServerFunctionList(extNumber, lstUpdateFuncList);
             }
         }
+        public static bool SetCAServerLdapInfoList(string extNumber, List<CDataStrucServerInfor.LdapInfo> lstLDAPInfo)
+        {
+            lock (locker)
+            {
+                return m_EngServerInfor.SetCAServerLdapInfoList(extNumber, lstLDAPInfo);
+            }
+        }
         public static bool SetCAServerScheduleList(string extNumber, List<CDataStrucServerInfor.ServerScheduleList> lstUpdatedScheduleList, bool blendFunctionName, string endFunctionName)
         {
             lock (locker)
