@@ -5,7 +5,7 @@
 // CheckLicense is the maker's native code: its stand-in refuses every code.
 // Class ModuleNative: the C runtime (free, memcmp) and winmm (sndPlaySoundA, here System.Media.SoundPlayer) behind
 // the externs of module.cs that the settings dialog reaches.
-// Members that no job reaches yet throw NotSupportedException.
+// Members that no job reaches throw NotSupportedException.
 
 using System;
 using System.Globalization;

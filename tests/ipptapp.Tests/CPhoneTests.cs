@@ -211,6 +211,57 @@ namespace ipptapp.Tests
         }
 
         [Fact]
+        public void AutomaticRecordingRecordsACallFromOffHookToOnHook()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "ippt-rec-" + Guid.NewGuid().ToString("N"));
+            WithSettings("AutoRecording=1\nRecordingFolder=" + folder + "\n", () =>
+            {
+                IpptGui gui = Open(0);
+                try
+                {
+                    Click(gui, "phoneHook");                                   // off hook: the call starts
+                    Click(gui, "keyDial3");
+                    Assert.True(Until(() => Led(gui, "userRecord") == IBaseControl.ELedColors.Red));
+                    string file = Directory.GetFiles(folder).Single();
+                    Assert.True(Until(() => new FileInfo(file).Length > 4096));
+                    Click(gui, "phoneHook");                                   // on hook: the call ends
+                    Assert.True(Until(() => Led(gui, "userRecord") == IBaseControl.ELedColors.Off));
+                    Assert.Equal(new FileInfo(file).Length - 44, BitConverter.ToInt32(File.ReadAllBytes(file), 40));   // closed
+                }
+                finally
+                {
+                    Close(gui);
+                    Directory.Delete(folder, true);
+                }
+            });
+        }
+
+        [Fact]
+        public void PasteDialsTheClipboardsNumberModifiedByTheTableOrAsItIsWithTheOptionOff()
+        {
+            Clipboard.SetText("03-1234-5678");
+            WithSettings("DialPasteAutoDial=1\nDialPasteMinDigits=4\nDialPasteLeading1=03\nDialPasteAdded1=6\nDialPasteOutsideLine=9\n", () =>
+            {
+                IpptGui gui = Open(0);
+                try
+                {
+                    Click(gui, "userPaste");
+                    Assert.True(Until(() => Row(gui, 0) == "9612345678"));    // outside line 9, 03 -> 6
+                    Click(gui, "funcSpphone");
+                    Assert.True(Until(() => LineLed(gui, 0) == IBaseControl.ELedColors.Off));
+
+                    CSettingsFile.SetString("DialPasteAutoDial", "0");
+                    Click(gui, "userPaste");
+                    Assert.True(Until(() => Row(gui, 0) == "0312345678"));
+                }
+                finally
+                {
+                    Close(gui);
+                }
+            });
+        }
+
+        [Fact]
         public void WindowKeysSwitchLayoutAndClose()
         {
             IpptGui gui = Open(0);
@@ -274,6 +325,49 @@ namespace ipptapp.Tests
             Assert.Equal(2, licenceDialogs);
             Assert.True(first.IsDisposed);
             Assert.True(second.IsDisposed);
+        }
+
+        [Fact]
+        public void ReconnectFromTheOptionMenuBringsThePhoneBackIdleWithTheEngineRunning()
+        {
+            IpptGui first = null, second = null;
+            string idle = null, dialled = null;
+            Timer user = new Timer { Interval = 100 };
+            user.Tick += (s, e) =>
+            {
+                Application.OpenForms.OfType<LicenseType1>().FirstOrDefault()?.Close();
+                IpptGui gui = Application.OpenForms.OfType<IpptGui>().FirstOrDefault();
+                if (gui == null || Get<bool>(gui, "mConnecting") || Row(gui, 0).Length == 0)
+                {
+                    return;
+                }
+                if (first == null)
+                {
+                    first = gui;
+                    Click(gui, "keyDial1");                                    // a call when Reconnect is chosen
+                    Get<MenuItem>(gui, "mContext_Reconnect").PerformClick();
+                }
+                else if (gui != first && idle == null)
+                {
+                    second = gui;
+                    idle = Row(gui, 0);
+                    Click(gui, "keyDial5");
+                }
+                else if (gui == second && Row(gui, 0) == "5")
+                {
+                    user.Stop();
+                    dialled = Row(gui, 0);
+                    Click(gui, "sysClose");
+                }
+            };
+            user.Start();
+
+            RunMain();
+            user.Dispose();
+
+            Assert.True(first.IsDisposed);
+            Assert.Matches(@"^ [A-Z]{3} \d\d [A-Z]{3}  \d\d:\d\d$", idle);
+            Assert.Equal("5", dialled);
         }
 
         /* ==================== Rules */

@@ -306,23 +306,34 @@ namespace ipptapp.Tests
         }
 
         [Fact]
-        public void OkRefusesAFileThatIsNoLanguageFile()
+        public void AfterARefusedLanguageFileTheDialogStaysOpenWithTheUsersValuesAndOkThenStores()
         {
             string notLanguage = Path.GetTempFileName();
             File.WriteAllText(notLanguage, "<language><other/></language>");
-            using (NetworkConfigUI config = new NetworkConfigUI(mLang) { mVolController = new VolController() })
+            System.Collections.Generic.List<string> boxes = null;
+            bool openAfterRefusal = false;
+
+            WithPhone(gui => OpenSettings(gui, config =>
             {
-                config.Show();
+                Get<CheckBox>(config, "chk_Ping").Checked = false;
+                ShowTab(config, "display");
                 Get<RadioButton>(config, "rdoLangAdd").Checked = true;
                 Get<TextBox>(config, "txtLangPath").Text = notLanguage;
-
-                var boxes = AnswerMessageBoxes(() => Click(config, "button_Ok"));
-
-                Assert.Equal(mLang.GetItem("main_gui", "J3") + ": " + mLang.GetItem("main_gui", "J20"), Assert.Single(boxes));
-                Assert.Equal(DialogResult.None, config.DialogResult);
-                Assert.Equal(string.Empty, CSettingsFile.GetString("LanguageFile", string.Empty));
-            }
+                boxes = AnswerMessageBoxes(() => Click(config, "button_Ok"));
+                config.BeginInvoke(new MethodInvoker(() =>                 // after the dialog's own loop has run
+                {
+                    openAfterRefusal = config.Visible && !Get<CheckBox>(config, "chk_Ping").Checked;
+                    Get<RadioButton>(config, "rdoLang").Checked = true;
+                    Click(config, "button_Ok");
+                }));
+            }));
             File.Delete(notLanguage);
+
+            Assert.Equal(mLang.GetItem("main_gui", "J3") + ": " + mLang.GetItem("main_gui", "J20"), Assert.Single(boxes));
+            Assert.True(openAfterRefusal);
+            CSettingsFile.Load();
+            Assert.Equal(0, CSettingsFile.GetInt("PingEnabled", 1));
+            Assert.NotEqual(notLanguage, CSettingsFile.GetString("LanguageFile", notLanguage));
         }
 
         [Fact]

@@ -51,6 +51,8 @@ namespace software_ippt
             Module.CPingAgent_InitFrequency(mPing);
             //! Recorder
             mRecorder = Module.CRecorder_CRecorder((CRecorder*)Module.@new(232u));
+            //! Dial paste
+            mPasteDial = new PasteDial();
 
             //! Timers
             mPingTimer = new System.Timers.Timer(kPingInterval);
@@ -303,6 +305,7 @@ namespace software_ippt
             this.mContext_Settings.Text = "Settings...";
             this.mContext_Reconnect.Text = "Reconnect";
             this.mContext_Settings.Click += new EventHandler(Events_OptionClick);
+            this.mContext_Reconnect.Click += new EventHandler(Events_OptionClick);
             //
             // Events
             //

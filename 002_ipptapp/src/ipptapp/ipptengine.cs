@@ -159,7 +159,7 @@ namespace software_ippt
             return 0;
         }
 
-        //! Audio poll thread: no audio in this GUI yet
+        //! Audio poll thread: the GUI polls no audio
         public unsafe UInt32 cb_thread_poll_audio(void* in_pData)
         {
             return 0;

@@ -72,10 +72,21 @@ namespace software_ippt
             {
                 ShowSettings();
             }
+            else if (sender == mContext_Reconnect)
+            {
+                RestartApp();
+            }
             else if (0 != (mFeatureBits & 0x00008000))
             {
                 //! Restricted license: no dial paste, no recording
                 EventsCommon_BlockedClick(sender, e);
+            }
+            else if (sender == userPaste)
+            {
+                foreach (Char key in mPasteDial.GetNumber(Clipboard.GetText()))
+                {
+                    SendKey(sender, key);
+                }
             }
             else if (sender == userRecord)
             {
@@ -122,7 +133,8 @@ namespace software_ippt
             ReadSettings();
         }
 
-        //! Stored settings of the window: ping, incoming call notice, minimize to tray, microphone level, PBX to ping
+        //! Stored settings of the window: ping, incoming call notice, minimize to tray, microphone level, PBX to ping,
+        //! automatic recording (not with the restricted license)
         private unsafe void ReadSettings()
         {
             IpptTools.CSettingsFile.Load();
@@ -133,6 +145,7 @@ namespace software_ippt
             mIsMinimize = (1 == IpptTools.CSettingsFile.GetInt("MinimizeToTray", 0));
             ShowInTaskbar = !mIsMinimize;
             mVolController.setMicValue(IpptTools.CSettingsFile.GetInt("MicLevel", 5));
+            mAutoRecDisabled = (1 != IpptTools.CSettingsFile.GetInt("AutoRecording", 0)) || (0 != (mFeatureBits & 0x00008000));
             System.Net.IPAddress pbx;
             if (System.Net.IPAddress.TryParse(IpptTools.CSettingsFile.GetString("PbxAddress", "127.0.0.1"), out pbx) && (mPbxIp != BitConverter.ToUInt32(pbx.GetAddressBytes(), 0)))
             {
@@ -185,7 +198,7 @@ namespace software_ippt
 
         /* ==================== Display */
         //! Set the LED of a key (UI thread)
-        protected void StateLed(UInt32 key, UInt32 state)
+        protected unsafe void StateLed(UInt32 key, UInt32 state)
         {
             IBaseControl control = GetControlRef(key);
             if (null != control)
@@ -199,6 +212,19 @@ namespace software_ippt
             {
                 flexibleKeys.SetLed(line, (IBaseControl.ELedColors)state);
                 phoneHook.OffHook &= (0 != state);         //! the engine released the line: the handset is back on hook
+                //! A call starts when a line lamp lights and ends when it goes off: automatic recording from start to end
+                if (!mAutoRecDisabled && (mIsCallInProgress != (0 != state)))
+                {
+                    if (0 != state)
+                    {
+                        gui_start_recording();
+                    }
+                    else if (1 == Module.CRecorder_GetRecordingState(mRecorder))
+                    {
+                        gui_stop_recording();
+                    }
+                }
+                mIsCallInProgress = (0 != state);
             }
         }
 

@@ -1,6 +1,3 @@
-//! ipptrecord.cs names IBaseControl without importing IpptCtrl
-global using IpptCtrl;
-
 using System;
 using System.IO;
 using System.Windows.Forms;

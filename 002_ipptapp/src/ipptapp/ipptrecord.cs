@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 
+using IpptCtrl;
 using ipptext;
 
 namespace software_ippt

@@ -542,7 +542,6 @@ namespace software_ippt
 			this.button_Ok.Location = new Point(264, 436);
 			this.button_Ok.Size = new Size(80, 24);
 			this.button_Ok.Text = "OK";
-			this.button_Ok.DialogResult = DialogResult.OK;
 			this.button_Cancel.Location = new Point(352, 436);
 			this.button_Cancel.Size = new Size(80, 24);
 			this.button_Cancel.Text = "Cancel";
@@ -679,13 +678,12 @@ namespace software_ippt
 			}
 		}
 
-		//! OK: store the settings (a language file must pass the language check)
+		//! OK: store the settings and close (a language file must pass the language check; the dialog stays open if not)
 		private unsafe void button_Ok_Click(object sender, EventArgs e)
 		{
 			if (rdoLangAdd.Checked && !VerifyPath(txtLangPath.Text))
 			{
 				MessageBox.Show(this, mLangController.GetItem("main_gui", "J20"), mLangController.GetItem("main_gui", "J3"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				DialogResult = DialogResult.None;
 				return;
 			}
 
@@ -734,6 +732,7 @@ namespace software_ippt
 			CSettingsFile.SetString("IPExtMenu", chkIPExtMenu.Checked ? "1" : "0");
 
 			Module.SaveSettings(settings);
+			DialogResult = DialogResult.OK;
 		}
 		#endregion
 

@@ -77,7 +77,7 @@ namespace software_ippt
 		}
 	}
 
-// Licence mapping state and feature mapping (only declared as field types so far)
+// Licence mapping state and feature mapping (field types of the dialog, without members)
 	class c
 	{
 	}
