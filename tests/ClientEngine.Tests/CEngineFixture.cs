@@ -27,6 +27,14 @@ namespace ClientEngine.Tests
             return answer;
         }
 
+        //! Logs out the session of an association when one is open and waits for the answer
+        public static void LogoutIfOpen(int ascId)
+        {
+            ManualResetEventSlim done = new ManualResetEventSlim(false);
+            CClientEngineClientIF.CALogout_Result(r => done.Set());
+            if (CClientEngineClientIF.CALogout(ascId, false)) { done.Wait(5000); }
+        }
+
         //! Collects every answer that a delegate gets while an action runs, until the count is reached
         public static System.Collections.Generic.List<T> Collect<T>(Action<Action<T>> register, int count, Action action, int timeout = 5000)
         {

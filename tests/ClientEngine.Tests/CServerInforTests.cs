@@ -28,12 +28,8 @@ namespace ClientEngine.Tests
 
         public void Dispose()
         {
-            foreach (int ascId in new[] { Own, Net })
-            {
-                ManualResetEventSlim done = new ManualResetEventSlim(false);
-                IF.CALogout_Result(r => done.Set());
-                if (IF.CALogout(ascId, false)) { done.Wait(5000); }
-            }
+            LogoutIfOpen(Own);
+            LogoutIfOpen(Net);
         }
 
         static CDataStrucPBXControl.CALogin Login(Func<bool> request) => Wait<CDataStrucPBXControl.CALogin>(f => IF.CALogin_Result(f.Invoke), request);

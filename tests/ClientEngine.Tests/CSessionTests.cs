@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Threading;
 using ClientEngine.Controller;
 using ClientEngine.DataStructure;
 using Xunit;
@@ -49,9 +48,7 @@ namespace ClientEngine.Tests
         public void ATitleThatNeedsALicenceIsRefused()
         {
             // a session that an earlier test left open would take the call below
-            ManualResetEventSlim loggedOut = new ManualResetEventSlim(false);
-            CClientEngineClientIF.CALogout_Result(r => loggedOut.Set());
-            if (CClientEngineClientIF.CALogout(false)) { loggedOut.Wait(5000); }
+            LogoutIfOpen(CDataStrucServerInfor.serverType.ownServer);
             CDataStrucPBXControl.CALogin login = Wait<CDataStrucPBXControl.CALogin>(f => CClientEngineClientIF.CALogin_Result(f.Invoke),
                 () => CClientEngineClientIF.CALogin("101", "1234", CDataStrucMain.AppTitle.CA_Pro, "127.0.0.1", 33333));
             Assert.Equal(CDataStrucMain.CALoginError.License_notEnough, login.enumLoginResult);
