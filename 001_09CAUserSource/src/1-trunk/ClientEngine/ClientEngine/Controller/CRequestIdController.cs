@@ -277,6 +277,23 @@ namespace ClientEngine.Controller
             {
                 m_HtStringCollection.Clear();
             }
+
+            if (m_HtRequestTypeCollection != null)
+            {
+                m_HtRequestTypeCollection.Clear();
+            }
+        }
+
+        private static void RemoveEntriesNotPending(System.Collections.Hashtable table)
+        {
+            System.Collections.Hashtable tempHashtable = (System.Collections.Hashtable)table.Clone();
+            foreach (object id in tempHashtable.Keys)
+            {
+                if (!m_HtReqIdCollection.ContainsKey(id))
+                {
+                    table.Remove(id);
+                }
+            }
         }
 
         /// <summary>
@@ -306,12 +323,17 @@ namespace ClientEngine.Controller
 
                 if (m_HtExtensionNumCollection != null)
                 {
-                    m_HtExtensionNumCollection.Clear();
+                    RemoveEntriesNotPending(m_HtExtensionNumCollection);
                 }
 
                 if (m_HtStringCollection != null)
                 {
-                    m_HtStringCollection.Clear();
+                    RemoveEntriesNotPending(m_HtStringCollection);
+                }
+
+                if (m_HtRequestTypeCollection != null)
+                {
+                    RemoveEntriesNotPending(m_HtRequestTypeCollection);
                 }
 
                 if (m_HTReqIdServerBaseCollector != null && m_HTReqIdServerBaseCollector.Count > 0)
@@ -359,6 +381,9 @@ namespace ClientEngine.Controller
                         {
                             m_HtReqIdCollection.Remove(id);
                             m_HTReqIdServerBaseCollector.Remove(id);
+                            m_HtExtensionNumCollection.Remove(id);
+                            m_HtStringCollection.Remove(id);
+                            m_HtRequestTypeCollection.Remove(id);
                         }
                     }
 
