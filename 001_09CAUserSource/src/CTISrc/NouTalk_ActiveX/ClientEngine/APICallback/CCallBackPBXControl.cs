@@ -479,6 +479,7 @@ namespace ClientEngine.APICallBack
         {
             PBXEventArgs pbxEvent = new PBXEventArgs();
             pbxEvent.reqResult = reqResult;
+            pbxEvent.reqId = reqID;
             CEngineLog.writeInfo("[APIResponse][SetConfGroupFlowStatus_CallBack] reqID: " + reqID);
             CEngineLog.writeInfo("[APIResponse][SetConfGroupFlowStatus_CallBack] reqResult: " + reqResult);
             CRequestIdController.RemoveFunctionID(reqID);
