@@ -305,6 +305,7 @@ namespace ClientEngine.APICallBack
         {
             Console.WriteLine("[CAServerVerifyLogin]CAServerCOSManagerSetting_CallBack");
             CDataStrucServerInfor.CAServerCOSManagerSetting Result = new CDataStrucServerInfor.CAServerCOSManagerSetting();
+            Result.reqResult = reqResult;
             Result.ascId = CRequestIdController.GetServerType(reqID);
 
             CEngineLog.writeInfo("[APIResponse][CAServerCOSManagerSetting_CallBack] reqID: " + reqID);
