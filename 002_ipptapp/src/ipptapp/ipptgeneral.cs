@@ -312,6 +312,7 @@ namespace software_ippt
             }
             else
             {
+                StateLed(key, state);
                 return 0;
             }
         }
