@@ -114,7 +114,7 @@ public class VolController:IDisposable
 		// for V3.0.0.0 - SPK and handset should be amplified separately & increase 8->12 level
 	public unsafe bool IncomingVolumeAmplifier(byte* in_buffer, int in_len, int SP_PHONE_STATUS)
 	{
-		if( (null != in_buffer) && (in_len > 0) && (SP_PHONE_STATUS > -1 && SP_PHONE_STATUS < 4))
+		if( (null != in_buffer) && (null != ptr_ToneTableRef) && (in_len > 0) && (SP_PHONE_STATUS > -1 && SP_PHONE_STATUS < 4))
 		{
 			float _flValue;
 			short* ptr_ShortBuffer;
