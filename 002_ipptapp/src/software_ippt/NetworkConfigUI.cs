@@ -211,7 +211,7 @@ namespace software_ippt
 				mVolController.Dispose();
 				mVolController = null;
 			}
-			if(null != *(void**)mDCstruct)
+			if(null != mDCstruct && null != *(void**)mDCstruct)
 			{
 				Module.free(*(void**)mDCstruct);
 				*(void**)mDCstruct = null;
