@@ -380,7 +380,9 @@ namespace ClientEngine.Tests
                 Seen<PE.ConfGroupStatusEvent>(e => e.GroupNo == 1 && e.Status == CDataStrucMain.ConfGroupStatus.Occupied);
                 CDataStructGetListMember.ConfGroupAttendee attending = attendee();
                 Assert.Equal(new object[] { "101", callID }, new object[] { attending.DialingNumber, attending.CallID });
-                Assert.Equal(Link, Wait<PBXEventArgs>(f => IF.SetConfGroupFlowStatus_Result(f.Invoke), () => IF.SetConfGroupFlowStatus(1, callID, CDataStrucMain.ConfFlowStatus.Hold)).reqResult);
+                PBXEventArgs flow = Wait<PBXEventArgs>(f => IF.SetConfGroupFlowStatus_Result(f.Invoke), () => IF.SetConfGroupFlowStatus(1, callID, CDataStrucMain.ConfFlowStatus.Hold));
+                Assert.Equal(Link, flow.reqResult);
+                Assert.NotEqual(0, flow.reqId);                                // the answer names its request
                 Seen<PE.ConfGroupFlowStatusEvent>(e => e.groupNo == 1 && e.callID == callID && e.deviceNumber == "701" && e.flowStatus == CDataStrucMain.ConfFlowStatus.Hold);
                 Assert.Equal(CDataStrucMain.ConfFlowStatus.Hold, attendee().confFlowStatus);
                 Clear("101", callID);
