@@ -735,7 +735,7 @@ namespace ClientEngine.APICallBack
         {
             try
             {
-                if (ascId > 1) 
+                if (ascId > CDataStrucServerInfor.serverType.ownServer) 
                 { 
                     CRequestIdController.ClearIdCollectorListLANDisconnected(ascId);
                     return;

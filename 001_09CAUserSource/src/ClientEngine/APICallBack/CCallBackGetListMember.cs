@@ -101,7 +101,7 @@ namespace ClientEngine.APICallBack
                 {
                     #region[Set Tenant No Base For Trunk Group List]
                     objTrunkGroupList = new CDataStructGetListMember.TrunkGroupList();
-                    objTrunkGroupList.tenantNo = (int)trunkList.tenantNo;
+                    objTrunkGroupList.tenantNo = trunkList.tenantNo;
                     CEngineLog.writeInfo("[APIResponse][GetTrunkGroupList_CallBack] tenantNo: " + trunkList.tenantNo);
                     #endregion
 
@@ -111,7 +111,7 @@ namespace ClientEngine.APICallBack
                     #endregion
 
                     #region[Set Trunk Group No For Trunk Group List]
-                    objTrunkGroupList.trunkGroupNo = (int)trunkList.trunkGroupNo;
+                    objTrunkGroupList.trunkGroupNo = trunkList.trunkGroupNo;
                     CEngineLog.writeInfo("[APIResponse][GetTrunkGroupList_CallBack] trunkGroupNo: " + trunkList.trunkGroupNo);
                     #endregion
 
@@ -1525,41 +1525,41 @@ namespace ClientEngine.APICallBack
             {
                 GetFwdDNDListResult ResultFwdDndList = (GetFwdDNDListResult)clsAbsReply;
                 CDataStructGetListMember.GetFwdDnd FwdDndStatus = null;
-                foreach (GetFwdDndResult AbsMsgList in ResultFwdDndList.FwdDNDList)
+                foreach (GetFwdDndResult fwdDnd in ResultFwdDndList.FwdDNDList)
                 {
                     #region[Get Ext Fwd. Dialling No For Data Forward Not Disturb]
                     FwdDndStatus = new CDataStructGetListMember.GetFwdDnd();
-                    FwdDndStatus.extFwdDiallingNo = AbsMsgList.extFwdDiallingNo;
+                    FwdDndStatus.extFwdDiallingNo = fwdDnd.extFwdDiallingNo;
                     CEngineLog.writeInfo("[APIResponse][GetAllFwdDnd_CallBack] extFwdDiallingNo: " + FwdDndStatus.extFwdDiallingNo);
                     #endregion
 
                     #region[Get Ext Fwd. Status For Data Forward Not Disturb]
-                    FwdDndStatus.extFwdStatus = AbsMsgList.extFwdStatus;
+                    FwdDndStatus.extFwdStatus = fwdDnd.extFwdStatus;
                     CEngineLog.writeInfo("[APIResponse][GetAllFwdDnd_CallBack] extFwdStatus: " + FwdDndStatus.extFwdStatus);
                     #endregion
 
                     #region[Get Ext Type For Data Forward Not Disturb]
-                    FwdDndStatus.extType = AbsMsgList.extType;
+                    FwdDndStatus.extType = fwdDnd.extType;
                     CEngineLog.writeInfo("[APIResponse][GetAllFwdDnd_CallBack] extType: " + FwdDndStatus.extType);
                     #endregion
 
                     #region[Get Int Fwd. Dialling No For Data Forward Not Disturb]
-                    FwdDndStatus.intFwdDiallingNo = AbsMsgList.intFwdDiallingNo;
+                    FwdDndStatus.intFwdDiallingNo = fwdDnd.intFwdDiallingNo;
                     CEngineLog.writeInfo("[APIResponse][GetAllFwdDnd_CallBack] intFwdDiallingNo: " + FwdDndStatus.intFwdDiallingNo);
                     #endregion
 
                     #region[Get Int Fwd. Status For Data Forward Not Disturb]
-                    FwdDndStatus.intFwdStatus = AbsMsgList.intFwdStatus;
+                    FwdDndStatus.intFwdStatus = fwdDnd.intFwdStatus;
                     CEngineLog.writeInfo("[APIResponse][GetAllFwdDnd_CallBack] intFwdStatus: " + FwdDndStatus.intFwdStatus);
                     #endregion
 
                     #region[Get Int Type For Data Forward Not Disturb]
-                    FwdDndStatus.intType = AbsMsgList.intType;
+                    FwdDndStatus.intType = fwdDnd.intType;
                     CEngineLog.writeInfo("[APIResponse][GetAllFwdDnd_CallBack] intType: " + FwdDndStatus.intType);
                     #endregion
 
                     #region[Get Extension Number For Data Forward Not Disturb]
-                    FwdDndStatus.extensionNumber = AbsMsgList.extNumber;
+                    FwdDndStatus.extensionNumber = fwdDnd.extNumber;
                     CEngineLog.writeInfo("[APIResponse][GetAllFwdDnd_CallBack] extensionNumber: " + FwdDndStatus.extensionNumber);
                     #endregion
 

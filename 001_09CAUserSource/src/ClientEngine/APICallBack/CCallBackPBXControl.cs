@@ -45,13 +45,13 @@ namespace ClientEngine.APICallBack
             if (absReply != null)
             {
                 ClientEngine.DataStructure.CDataStrucPBXControl.CALoginState item = null;
-                foreach (KXCstaAPI.CALoginState state2 in ((GetCALoginStateResult)absReply).listCALoginState)
+                foreach (KXCstaAPI.CALoginState loginState in ((GetCALoginStateResult)absReply).listCALoginState)
                 {
                     item = new ClientEngine.DataStructure.CDataStrucPBXControl.CALoginState();
-                    item.solbetorExtNumber = state2.kmeExtNumber;
-                    CEngineLog.writeInfo("[APIResponse][GetCALoginState_CallBack] kmeExtNumber: " + state2.kmeExtNumber);
-                    item.solbetorCaType = state2.kmeCaType;
-                    CEngineLog.writeInfo("[APIResponse][GetCALoginState_CallBack] kmeCaType: " + state2.kmeCaType);
+                    item.solbetorExtNumber = loginState.kmeExtNumber;
+                    CEngineLog.writeInfo("[APIResponse][GetCALoginState_CallBack] kmeExtNumber: " + loginState.kmeExtNumber);
+                    item.solbetorCaType = loginState.kmeCaType;
+                    CEngineLog.writeInfo("[APIResponse][GetCALoginState_CallBack] kmeCaType: " + loginState.kmeCaType);
                     getCALoginState.listCALoginState.Add(item);
                 }
             }
@@ -187,7 +187,7 @@ namespace ClientEngine.APICallBack
             calogoutEvent.abortType = ((KXCstaAPI.CALogoutEvent)eventResult).abortType;
             calogoutEvent.ascId = ((KXCstaAPI.CALogoutEvent)eventResult).serverType;
             CEngineLog.writeInfo("[APIResponse][CALogoutEvent_Event] abortType: " + calogoutEvent.abortType);
-            if (calogoutEvent.ascId <= 1)
+            if (calogoutEvent.ascId <= CDataStrucServerInfor.serverType.ownServer)
             {
                 CRequestIdController.ClearIdCollectorList();
             }
@@ -203,16 +203,16 @@ namespace ClientEngine.APICallBack
             CEngineLog.writeInfo("[APIResponse][CALogout_CallBack] reqID: " + reqID);
             CEngineLog.writeInfo("[APIResponse][CALogout_CallBack] reqResult: " + reqResult);
             CRequestIdController.RemoveFunctionID(reqID);
-            DeviceLineStatusEvent event2 = new DeviceLineStatusEvent();
-            if (calogoutOutData.ascId == 1)
+            DeviceLineStatusEvent deviceLineStatusEvent = new DeviceLineStatusEvent();
+            if (calogoutOutData.ascId == CDataStrucServerInfor.serverType.ownServer)
             {
-                event2.RemoveAllDataOfPrevDeviceLineStatusMap();
+                deviceLineStatusEvent.RemoveAllDataOfPrevDeviceLineStatusMap();
             }
             else
             {
-                event2.RemoveDataOfPrevDeviceLineStatusMap(calogoutOutData.ascId);
+                deviceLineStatusEvent.RemoveDataOfPrevDeviceLineStatusMap(calogoutOutData.ascId);
             }
-            event2 = null;
+            deviceLineStatusEvent = null;
             CClientEngineClientIF.m_CALogoutReturn(calogoutOutData);
         }
 
@@ -231,16 +231,16 @@ namespace ClientEngine.APICallBack
             calogoutOutData.reqId = 0;
             CEngineLog.writeInfo("[APIResponse][CALogout_CallBack] ascId: " + ascId);
             CEngineLog.writeInfo("[APIResponse][CALogout_CallBack] reqResult: " + calogoutOutData.reqResult);
-            DeviceLineStatusEvent event2 = new DeviceLineStatusEvent();
-            if (calogoutOutData.ascId == 1)
+            DeviceLineStatusEvent deviceLineStatusEvent = new DeviceLineStatusEvent();
+            if (calogoutOutData.ascId == CDataStrucServerInfor.serverType.ownServer)
             {
-                event2.RemoveAllDataOfPrevDeviceLineStatusMap();
+                deviceLineStatusEvent.RemoveAllDataOfPrevDeviceLineStatusMap();
             }
             else
             {
-                event2.RemoveDataOfPrevDeviceLineStatusMap(calogoutOutData.ascId);
+                deviceLineStatusEvent.RemoveDataOfPrevDeviceLineStatusMap(calogoutOutData.ascId);
             }
-            event2 = null;
+            deviceLineStatusEvent = null;
             CClientEngineClientIF.m_CALogoutReturn(calogoutOutData);
         }
 
@@ -354,13 +354,13 @@ namespace ClientEngine.APICallBack
 
         public void SetSystemSpeedDial_CallBack(int reqID, CDataStrucMain.RequestCommonResult reqResult)
         {
-            SetSystemSpeedDial getSystemSpeedDial = new SetSystemSpeedDial();
-            getSystemSpeedDial.reqResult = reqResult;
-            getSystemSpeedDial.reqId = reqID;
+            SetSystemSpeedDial setSystemSpeedDialOutData = new SetSystemSpeedDial();
+            setSystemSpeedDialOutData.reqResult = reqResult;
+            setSystemSpeedDialOutData.reqId = reqID;
             CEngineLog.writeInfo("[APIResponse][SetSystemSpeedDial_CallBack] reqID: " + reqID);
             CEngineLog.writeInfo("[APIResponse][SetSystemSpeedDial_CallBack] reqResult: " + reqResult);
             CRequestIdController.RemoveFunctionID(reqID);
-            CClientEngineClientIF.m_SetSystemSpeedDialReturn(getSystemSpeedDial);
+            CClientEngineClientIF.m_SetSystemSpeedDialReturn(setSystemSpeedDialOutData);
         }
 
         public void SetTimeService_CallBack(int reqID, CDataStrucMain.RequestCommonResult reqResult)
@@ -497,8 +497,7 @@ namespace ClientEngine.APICallBack
                 CEngineLog.writeInfo("[APIResponse][GetSystemDataSxdpMaster_CallBack] reqResult: " + reqResult);
                 if (clsAbsReply != null)
                 {
-                    GetSystemDataInfoSxdpMasterResult getSystemDataInfoSxdpMasterResult = (GetSystemDataInfoSxdpMasterResult)clsAbsReply;
-                    getSystemSxdpMasterReturn.SxdpMasterExtNumber = getSystemDataInfoSxdpMasterResult.SxdpMasterExtension;
+                    getSystemSxdpMasterReturn.SxdpMasterExtNumber = ((GetSystemDataInfoSxdpMasterResult)clsAbsReply).SxdpMasterExtension;
                     CEngineLog.writeInfo("[APIResponse][GetSystemDataSxdpMaster_CallBack] SxdpMasterExtNumber: " + getSystemSxdpMasterReturn.SxdpMasterExtNumber);
                     getSystemSxdpMasterReturn.ExtNumber = CRequestIdController.GetExtensionNumber(reqID);
                     CEngineLog.writeInfo("[APIResponse][GetSystemDataSxdpMaster_CallBack] extensionNumber: " + getSystemSxdpMasterReturn.ExtNumber);
@@ -526,13 +525,13 @@ namespace ClientEngine.APICallBack
             if (clsAbsReply != null)
             {
                 GetSxdpMaster getSxdpMaster = null;
-                foreach (GetAllSxdpMasterResult state2 in ((GetAllSxdpMasterListResult)clsAbsReply).SxdpMasterList)
+                foreach (GetAllSxdpMasterResult sxdpMaster in ((GetAllSxdpMasterListResult)clsAbsReply).SxdpMasterList)
                 {
                     getSxdpMaster = new GetSxdpMaster();
-                    getSxdpMaster.extensionNumber = state2.extensionNumber;
-                    CEngineLog.writeInfo("[APIResponse][GetAllSxdpMaster_CallBack] extensionNumber: " + state2.extensionNumber);
-                    getSxdpMaster.sxdpMasterExtension = state2.SxdpMasterExtension;
-                    CEngineLog.writeInfo("[APIResponse][GetAllSxdpMaster_CallBack] SxdpMasterExtension: " + state2.SxdpMasterExtension);
+                    getSxdpMaster.extensionNumber = sxdpMaster.extensionNumber;
+                    CEngineLog.writeInfo("[APIResponse][GetAllSxdpMaster_CallBack] extensionNumber: " + sxdpMaster.extensionNumber);
+                    getSxdpMaster.sxdpMasterExtension = sxdpMaster.SxdpMasterExtension;
+                    CEngineLog.writeInfo("[APIResponse][GetAllSxdpMaster_CallBack] SxdpMasterExtension: " + sxdpMaster.SxdpMasterExtension);
                     getAllSxdpMasterReturn.listSxdpMaster.Add(getSxdpMaster);
                 }
             }

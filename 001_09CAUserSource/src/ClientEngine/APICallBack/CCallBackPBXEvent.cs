@@ -30,7 +30,7 @@ namespace ClientEngine.APICallBack
                 LoggerIF.CEngineLog.writeInfo("[APIResponse][SystemDataChangedEvent] dialingNumber: " + objAPIClspSystemDataChangedEvent.dialingNumber);
                 systemDataChangedEvent.systemData = objAPIClspSystemDataChangedEvent.systemData;
                 LoggerIF.CEngineLog.writeInfo("[APIResponse][SystemDataChangedEvent] systemData: " + objAPIClspSystemDataChangedEvent.systemData);
-                systemDataChangedEvent.ascId = (int)(objAPIClspSystemDataChangedEvent.asscID);
+                systemDataChangedEvent.ascId = objAPIClspSystemDataChangedEvent.asscID;
                 LoggerIF.CEngineLog.writeInfo("[APIResponse][SystemDataChangedEvent] serverType: " + objAPIClspSystemDataChangedEvent.asscID);
             }
             CClientEngineClientIF.m_SystemDataChangedEvent(systemDataChangedEvent);
@@ -45,18 +45,18 @@ namespace ClientEngine.APICallBack
             if (clsAbsEvent != null)
             {
                 //内部構造体を用準備
-                CDataStrucPBXEvent.DeviceLineStatusEvent systemDataChangedEvent = new CDataStrucPBXEvent.DeviceLineStatusEvent();
+                CDataStrucPBXEvent.DeviceLineStatusEvent deviceLineStatusEvent = new CDataStrucPBXEvent.DeviceLineStatusEvent();
                 DeviceLineStatusEvent objAPIClspDeviceLineStatusEvent = (DeviceLineStatusEvent)clsAbsEvent;
-                systemDataChangedEvent.SetLineStatusResult(objAPIClspDeviceLineStatusEvent.lineStatusSegment, objAPIClspDeviceLineStatusEvent.lineInfo, objAPIClspDeviceLineStatusEvent.asscID);
+                deviceLineStatusEvent.SetLineStatusResult(objAPIClspDeviceLineStatusEvent.lineStatusSegment, objAPIClspDeviceLineStatusEvent.lineInfo, objAPIClspDeviceLineStatusEvent.asscID);
                 LoggerIF.CEngineLog.writeInfo("[APIResponse][DeviceLineStatusEvent] lineStatusSegment: " + objAPIClspDeviceLineStatusEvent.lineStatusSegment);
                 LoggerIF.CEngineLog.writeInfo("[APIResponse][DeviceLineStatusEvent] lineInfo: " + objAPIClspDeviceLineStatusEvent.lineInfo);
                 LoggerIF.CEngineLog.writeInfo("[APIResponse][DeviceLineStatusEvent] asscID: " + objAPIClspDeviceLineStatusEvent.asscID);
 
                 //ICDGroupの回線数が1増えて連続通知されてしまう為、
                 //呼出先/リストに登録されていない場合は通知を行わない
-                if (systemDataChangedEvent.listLineStatusEvent.Count > 0)
+                if (deviceLineStatusEvent.listLineStatusEvent.Count > 0)
                 {
-                    CClientEngineClientIF.m_DeviceLineStatusEvent(systemDataChangedEvent);
+                    CClientEngineClientIF.m_DeviceLineStatusEvent(deviceLineStatusEvent);
                 }
             }
         }
@@ -252,7 +252,7 @@ namespace ClientEngine.APICallBack
                 
                 //ハートビート切断の場合回線情報をClearする。
                 CDataStrucPBXEvent.DeviceLineStatusEvent deviceLineStatusEvent = new CDataStrucPBXEvent.DeviceLineStatusEvent();
-                if (objLANDisconnectedEvent.ascId == 1)
+                if (objLANDisconnectedEvent.ascId == CDataStrucServerInfor.serverType.ownServer)
                 {
                     deviceLineStatusEvent.RemoveAllDataOfPrevDeviceLineStatusMap();         //回線状態MAPを解除する。
                 }
@@ -479,7 +479,7 @@ namespace ClientEngine.APICallBack
                 
                 //PBX接続イベント時も回線情報をClearする。
                 CDataStrucPBXEvent.DeviceLineStatusEvent deviceLineStatusEvent = new CDataStrucPBXEvent.DeviceLineStatusEvent();
-                if (caServerPBXConnectEvent.ascId > 1)
+                if (caServerPBXConnectEvent.ascId > CDataStrucServerInfor.serverType.ownServer)
                 {
                     deviceLineStatusEvent.RemoveDataOfPrevDeviceLineStatusMap(caServerPBXConnectEvent.ascId);        //回線状態MAPを解除する。
                 }
@@ -631,15 +631,15 @@ namespace ClientEngine.APICallBack
             //Class -> 構造体
             if (clsAbsEvent != null)
             {
-                ConfGroupFlowStatusEvent objAPIClspHuntGroupFlowStatusEvent = (ConfGroupFlowStatusEvent)clsAbsEvent;
-                objConfGroupFlowStatusEvent.groupNo = objAPIClspHuntGroupFlowStatusEvent.confGroupNo;
-                LoggerIF.CEngineLog.writeInfo("[APIResponse][ConfGroupFlowStatusEvent] confGroupNo: " + objAPIClspHuntGroupFlowStatusEvent.confGroupNo);
-                objConfGroupFlowStatusEvent.deviceNumber = objAPIClspHuntGroupFlowStatusEvent.deviceNumber;
-                LoggerIF.CEngineLog.writeInfo("[APIResponse][ConfGroupFlowStatusEvent] deviceNumber: " + objAPIClspHuntGroupFlowStatusEvent.deviceNumber);
-                objConfGroupFlowStatusEvent.callID = objAPIClspHuntGroupFlowStatusEvent.callID;
-                LoggerIF.CEngineLog.writeInfo("[APIResponse][ConfGroupFlowStatusEvent] callID: " + objAPIClspHuntGroupFlowStatusEvent.callID);
-                objConfGroupFlowStatusEvent.flowStatus = (CDataStrucMain.ConfFlowStatus)objAPIClspHuntGroupFlowStatusEvent.flowStatus;
-                LoggerIF.CEngineLog.writeInfo("[APIResponse][ConfGroupFlowStatusEvent] flowStatus: " + objAPIClspHuntGroupFlowStatusEvent.flowStatus);
+                ConfGroupFlowStatusEvent objAPIClspConfGroupFlowStatusEvent = (ConfGroupFlowStatusEvent)clsAbsEvent;
+                objConfGroupFlowStatusEvent.groupNo = objAPIClspConfGroupFlowStatusEvent.confGroupNo;
+                LoggerIF.CEngineLog.writeInfo("[APIResponse][ConfGroupFlowStatusEvent] confGroupNo: " + objAPIClspConfGroupFlowStatusEvent.confGroupNo);
+                objConfGroupFlowStatusEvent.deviceNumber = objAPIClspConfGroupFlowStatusEvent.deviceNumber;
+                LoggerIF.CEngineLog.writeInfo("[APIResponse][ConfGroupFlowStatusEvent] deviceNumber: " + objAPIClspConfGroupFlowStatusEvent.deviceNumber);
+                objConfGroupFlowStatusEvent.callID = objAPIClspConfGroupFlowStatusEvent.callID;
+                LoggerIF.CEngineLog.writeInfo("[APIResponse][ConfGroupFlowStatusEvent] callID: " + objAPIClspConfGroupFlowStatusEvent.callID);
+                objConfGroupFlowStatusEvent.flowStatus = (CDataStrucMain.ConfFlowStatus)objAPIClspConfGroupFlowStatusEvent.flowStatus;
+                LoggerIF.CEngineLog.writeInfo("[APIResponse][ConfGroupFlowStatusEvent] flowStatus: " + objAPIClspConfGroupFlowStatusEvent.flowStatus);
             }
             if (CClientEngineClientIF.m_ConfGroupFlowStatusEvent != null)
             {

@@ -83,7 +83,7 @@ namespace ClientEngine.APICallBack
         {
             CDataStrucServerInfor.SetCAServerWebLogonSecurity Result = new CDataStrucServerInfor.SetCAServerWebLogonSecurity();
             Result.reqResult = reqResult;
-            Result.ascId = CRequestIdController.GetServerType(reqID); ;
+            Result.ascId = CRequestIdController.GetServerType(reqID);
             CEngineLog.writeInfo("[APIResponse][SetCAServerWebLogonSecurity] reqID: " + reqID);
             CEngineLog.writeInfo("[APIResponse][SetCAServerWebLogonSecurity] reqResult: " + reqResult);
             CRequestIdController.RemoveFunctionID(reqID);
@@ -134,7 +134,7 @@ namespace ClientEngine.APICallBack
         {
             CDataStrucServerInfor.SetCAServerUserProfile Result = new CDataStrucServerInfor.SetCAServerUserProfile();
             Result.reqResult = reqResult;
-            Result.ascId = CRequestIdController.GetServerType(reqID); ;
+            Result.ascId = CRequestIdController.GetServerType(reqID);
             CEngineLog.writeInfo("[APIResponse][SetCAServerUserProfile] reqID: " + reqID);
             CEngineLog.writeInfo("[APIResponse][SetCAServerUserProfile] reqResult: " + reqResult);
 
@@ -225,7 +225,7 @@ namespace ClientEngine.APICallBack
         {
             CDataStrucServerInfor.SetCAServerFunctionName Result = new CDataStrucServerInfor.SetCAServerFunctionName();
             Result.reqResult = reqResult;
-            Result.ascId = CRequestIdController.GetServerType(reqID); ;
+            Result.ascId = CRequestIdController.GetServerType(reqID);
             CEngineLog.writeInfo("[APIResponse][SetCAServerFunctionName] reqID: " + reqID);
             CEngineLog.writeInfo("[APIResponse][SetCAServerFunctionName] reqResult: " + reqResult);
 
@@ -243,7 +243,7 @@ namespace ClientEngine.APICallBack
         {
             CDataStrucServerInfor.SetCAServerScheduleList Result = new CDataStrucServerInfor.SetCAServerScheduleList();
             Result.reqResult = reqResult;
-            Result.ascId = CRequestIdController.GetServerType(reqID); ;
+            Result.ascId = CRequestIdController.GetServerType(reqID);
             CEngineLog.writeInfo("[APIResponse][SetCAServerScheduleList] reqID: " + reqID);
             CEngineLog.writeInfo("[APIResponse][SetCAServerScheduleList] reqResult: " + reqResult);
 
@@ -261,7 +261,7 @@ namespace ClientEngine.APICallBack
         {
             CDataStrucServerInfor.SetCAServerLdapInfoList Result = new CDataStrucServerInfor.SetCAServerLdapInfoList();
             Result.reqResult = reqResult;
-            Result.ascId = CRequestIdController.GetServerType(reqID); ;
+            Result.ascId = CRequestIdController.GetServerType(reqID);
             CEngineLog.writeInfo("[APIResponse][SetCAServerLdapInfoList] reqID: " + reqID);
             CEngineLog.writeInfo("[APIResponse][SetCAServerLdapInfoList] reqResult: " + reqResult);
 
@@ -342,7 +342,7 @@ namespace ClientEngine.APICallBack
         {
             CDataStrucServerInfor.GetCAServerComContactList Result = new CDataStrucServerInfor.GetCAServerComContactList();
             Result.reqResult = reqResult;
-            Result.ascId = CRequestIdController.GetServerType(reqID); ;
+            Result.ascId = CRequestIdController.GetServerType(reqID);
             Result.reqId = reqID;
 
             CEngineLog.writeInfo("[APIResponse][GetCAServerComContactList_CallBack] reqID: " + reqID);
@@ -377,7 +377,7 @@ namespace ClientEngine.APICallBack
             result.reqResult = reqResult;
 
             result.reqId = reqID;
-            result.ascId = CRequestIdController.GetServerType(reqID); ;
+            result.ascId = CRequestIdController.GetServerType(reqID);
 
             CEngineLog.writeInfo("[APIResponse][GetExchangeScheduleKeywordResult] reqID: " + reqID);
             CEngineLog.writeInfo("[APIResponse][GetExchangeScheduleKeywordResult] reqResult: " + reqResult);
@@ -420,7 +420,7 @@ namespace ClientEngine.APICallBack
             Result.reqResult = reqResult;
 
             Result.reqId = reqID;
-            Result.ascId = CRequestIdController.GetServerType(reqID); ;
+            Result.ascId = CRequestIdController.GetServerType(reqID);
 
             CEngineLog.writeInfo("[APIResponse][GetCAServerUserProfile] reqID: " + reqID);
             CEngineLog.writeInfo("[APIResponse][GetCAServerUserProfile] reqResult: " + reqResult);
@@ -578,7 +578,7 @@ namespace ClientEngine.APICallBack
                 CEngineLog.writeInfo("[APIResponse][getCAServerUserProfileResult] extensionArea.version: " + recvedData.extensionArea.version);
                 Result.extensionArea.presenceWindow.blextension = recvedData.extensionArea.presenceWindow.blextension;
                 CEngineLog.writeInfo("[APIResponse][getCAServerUserProfileResult] extensionArea.presenceWindow.blextension: " + recvedData.extensionArea.presenceWindow.blextension);
-                Result.extensionArea.presenceWindow.duration = (int)recvedData.extensionArea.presenceWindow.duration;
+                Result.extensionArea.presenceWindow.duration = recvedData.extensionArea.presenceWindow.duration;
                 CEngineLog.writeInfo("[APIResponse][getCAServerUserProfileResult] extensionArea.presenceWindow.duration: " + recvedData.extensionArea.presenceWindow.duration);
                 Result.extensionArea.presenceWindow.extensionNo = recvedData.extensionArea.presenceWindow.extensionNo;
                 CEngineLog.writeInfo("[APIResponse][getCAServerUserProfileResult] extensionArea.presenceWindow.extensionNo: " + recvedData.extensionArea.presenceWindow.extensionNo);
@@ -1106,8 +1106,8 @@ namespace ClientEngine.APICallBack
 
                             if (dataTemp.blmemo
                              && dataTemp.blcallerNumber
-                             && dataTemp.memo.additionalData.CallType != (KXCstaAPI.CallType)0 // CA_CALL_TYPE_INTERNAL
-                             && dataTemp.memo.additionalData.CallType != (KXCstaAPI.CallType)4 // CA_CALL_TYPE_UNKOWN 
+                             && dataTemp.memo.additionalData.CallType != KXCstaAPI.CallType.CA_CALL_TYPE_INTERNAL
+                             && dataTemp.memo.additionalData.CallType != KXCstaAPI.CallType.CA_CALL_TYPE_UNKOWN
                              && !dataTemp.callerNumber.StartsWith("0") //for internal number call
                                )
                             {
@@ -1198,7 +1198,7 @@ namespace ClientEngine.APICallBack
             CDataStrucServerInfor.GetCAServerOtherCAServersInfo result = new CDataStrucServerInfor.GetCAServerOtherCAServersInfo();
             result.reqResult = reqResult;
 
-            result.ascId = CRequestIdController.GetServerType(reqID); ;
+            result.ascId = CRequestIdController.GetServerType(reqID);
 
             CEngineLog.writeInfo("[APIResponse][GetCAServerOtherCAServersInfo_CallBack] reqID: " + reqID);
             CEngineLog.writeInfo("[APIResponse][GetCAServerOtherCAServersInfo_CallBack] reqResult: " + reqResult);
