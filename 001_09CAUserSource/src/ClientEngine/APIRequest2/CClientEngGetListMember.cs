@@ -285,7 +285,7 @@ namespace ClientEngine.APIRequest2
             {
                 iNumberCount = 50;
             }
-            for (int iTenant = 1; iTenant <= 32; iTenant++)
+            for (int iTenant = 1; iTenant <= ClientEngine.DataStructure.CDataStrucMain.MAX_TENANT_NO; iTenant++)
             {
                 for (int iStartNumber = 0; iStartNumber < 1000; iStartNumber += iNumberCount)
                 {
@@ -310,10 +310,10 @@ namespace ClientEngine.APIRequest2
                 iNumberCount = 50;
             }
             string[] strTenants = strReqTenant.Split(',');
-            foreach (string strDev in strTenants)
+            foreach (string strTenant in strTenants)
             {
                 int iTenant = 0;
-                bool bIsNum = int.TryParse(strDev, out iTenant);
+                bool bIsNum = int.TryParse(strTenant, out iTenant);
 
                 if (bIsNum && iTenant < 9)
                 {
@@ -328,7 +328,7 @@ namespace ClientEngine.APIRequest2
                     }
                 }
             }
-            for (int iTenant = 9; iTenant <= 32; iTenant++)
+            for (int iTenant = 9; iTenant <= ClientEngine.DataStructure.CDataStrucMain.MAX_TENANT_NO; iTenant++)
             {
                 for (int iStartNumber = 0; iStartNumber < 1000; iStartNumber += iNumberCount)
                 {

@@ -21,7 +21,7 @@ namespace ClientEngine.APIRequest2
             }
             else
             {
-                CRequestIdController.RemoveFunctionID((int)requestId);
+                CRequestIdController.RemoveFunctionID(requestId);
                 return false;
             }
         }
@@ -41,7 +41,7 @@ namespace ClientEngine.APIRequest2
             }
             else
             {
-                CRequestIdController.RemoveFunctionID((int)requestId);
+                CRequestIdController.RemoveFunctionID(requestId);
                 return false;
             }
         }
@@ -60,7 +60,7 @@ namespace ClientEngine.APIRequest2
             }
             else
             {
-                CRequestIdController.RemoveFunctionID((int)requestId);
+                CRequestIdController.RemoveFunctionID(requestId);
                 return false;
             }
         }
@@ -80,7 +80,7 @@ namespace ClientEngine.APIRequest2
             }
             else
             {
-                CRequestIdController.RemoveFunctionID((int)requestId);
+                CRequestIdController.RemoveFunctionID(requestId);
                 return false;
             }
         }
@@ -100,7 +100,7 @@ namespace ClientEngine.APIRequest2
             }
             else
             {
-                CRequestIdController.RemoveFunctionID((int)requestId);
+                CRequestIdController.RemoveFunctionID(requestId);
                 return false;
             }
         }
@@ -119,7 +119,7 @@ namespace ClientEngine.APIRequest2
             }
             else
             {
-                CRequestIdController.RemoveFunctionID((int)requestId);
+                CRequestIdController.RemoveFunctionID(requestId);
                 return false;
             }
         }
@@ -138,7 +138,7 @@ namespace ClientEngine.APIRequest2
             }
             else
             {
-                CRequestIdController.RemoveFunctionID((int)requestId);
+                CRequestIdController.RemoveFunctionID(requestId);
                 return false;
             }
         }
@@ -157,7 +157,7 @@ namespace ClientEngine.APIRequest2
             }
             else
             {
-                CRequestIdController.RemoveFunctionID((int)requestId);
+                CRequestIdController.RemoveFunctionID(requestId);
                 return false;
             }
         }
@@ -176,7 +176,7 @@ namespace ClientEngine.APIRequest2
             }
             else
             {
-                CRequestIdController.RemoveFunctionID((int)requestId);
+                CRequestIdController.RemoveFunctionID(requestId);
                 return false;
             }
         }

@@ -10,7 +10,7 @@ namespace ClientEngine.APIRequest2
         public bool LogIn(string orgCallNumber, string password, ClientEngine.DataStructure.CDataStrucMain.AppTitle appTitle,
                           string ipAddress, int port, int ascId)
         {
-            int intFuncID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.CALogin, (Int32)ascId);
+            int intFuncID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.CALogin, ascId);
             ErrorCode errCode = KXCstaAPILibrary.CALogin(orgCallNumber, password, appTitle, ipAddress, port, intFuncID);
             CClientEngineLogFileController.APIRequestLog("LogIn", intFuncID.ToString(), errCode.ToString() , orgCallNumber, "****", appTitle.ToString(), ipAddress, port.ToString()); 
             CClientEngineDataBuffer.GetInstance.IsPBXMode = true;
@@ -45,7 +45,7 @@ namespace ClientEngine.APIRequest2
 
         public bool GetSystemID(int ascId)
         {
-            int intFuncID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.GetSystemID, (Int32)ascId);
+            int intFuncID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.GetSystemID, ascId);
             ErrorCode errCode = KXCstaAPILibrary.GetSystemID(intFuncID, ascId);
             CClientEngineLogFileController.APIRequestLog("GetSystemID", intFuncID.ToString(), errCode.ToString());
             if (errCode == ErrorCode.OK)
@@ -77,7 +77,7 @@ namespace ClientEngine.APIRequest2
 
         public bool GetTimeService(int tenantNo, int ascId)
         {
-            int intFuncID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.GetTimeService, (Int32)ascId);
+            int intFuncID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.GetTimeService, ascId);
             ErrorCode errCode = KXCstaAPILibrary.GetTimeService(tenantNo, intFuncID, ascId);
             CClientEngineLogFileController.APIRequestLog("GetTimeService", intFuncID.ToString(), errCode.ToString(), tenantNo.ToString());
             if (errCode == ErrorCode.OK)
@@ -316,7 +316,7 @@ namespace ClientEngine.APIRequest2
 
         public bool GetCAIPAddress(string targetCallNo, int ascId)
         {
-            int intFuncID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.GetCAIPAddress, (Int32)ascId);
+            int intFuncID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.GetCAIPAddress, ascId);
             ErrorCode errCode = KXCstaAPILibrary.GetCAIPAddress(targetCallNo, intFuncID, ascId);
             CClientEngineLogFileController.APIRequestLog("GetCAIPAddress", intFuncID.ToString(), errCode.ToString(), targetCallNo); 
             if (errCode == ErrorCode.OK)
@@ -332,7 +332,7 @@ namespace ClientEngine.APIRequest2
 
         public bool GetSystemSpeedDialRevision(int ascId)
         {
-            int intFuncID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.GetAllTenantSpeedDialRevision, (Int32)ascId);
+            int intFuncID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.GetAllTenantSpeedDialRevision, ascId);
             ErrorCode errCode = KXCstaAPILibrary.GetAllTenantSpeedDialRevision(intFuncID, ascId);
             CClientEngineLogFileController.APIRequestLog("GetAllTenantSpeedDialRevision", intFuncID.ToString(), errCode.ToString());
             if (errCode == ErrorCode.OK)
@@ -354,7 +354,7 @@ namespace ClientEngine.APIRequest2
 
         public bool GetSystemDataInfoCOS(string extNumber, int ascId)
         {
-            int intFuncID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.GetSystemDataInfoCOS, (Int32)ascId);
+            int intFuncID = CRequestIdController.RegisterFunctionID(CDataStrucMain.APIFunctonList.GetSystemDataInfoCOS, ascId);
             ErrorCode errCode = KXCstaAPILibrary.GetSystemDataInfoCOS(extNumber, intFuncID, ascId);
             CClientEngineLogFileController.APIRequestLog("GetSsystemDataCOS", intFuncID.ToString(), errCode.ToString(), extNumber, ascId.ToString());
             if (errCode == ErrorCode.OK)
@@ -464,7 +464,7 @@ namespace ClientEngine.APIRequest2
 
                 lstDataConfGroupFunction.Add(data);
 
-                if (confGroupFunc.GroupType == 0x00)
+                if (confGroupFunc.GroupType == CDataStrucMain.CONFGROUPTYPE.GROUPNAME)
                 {
                     LoggerIF.CEngineLog.writeInfo("[APIRequest][SetConfGroupFunctionList] GroupNo: " + confGroupFunc.GroupNo + ", GroupName: " + confGroupFunc.GroupName);
                 }

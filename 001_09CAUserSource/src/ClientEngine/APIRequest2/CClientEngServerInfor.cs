@@ -586,10 +586,8 @@ namespace ClientEngine.APIRequest2
             ErrorCode errorCode = KXCstaAPILibrary.SetSystemDataPasswordClearList(functionID, devCallNumber, targetDeviceNumber);
       
 
-            string[] strTemp = targetDeviceNumber.ToArray();
-
             CClientEngineLogFileController.APIRequestLog("SetSystemDataPasswordClearList", 
-                functionID.ToString(),errorCode.ToString(), strTemp);
+                functionID.ToString(),errorCode.ToString(), targetDeviceNumber.ToArray());
       
             if (errorCode == ErrorCode.KXOK)
             {

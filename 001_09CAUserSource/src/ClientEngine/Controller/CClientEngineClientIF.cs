@@ -1619,8 +1619,7 @@ namespace ClientEngine.Controller
         {
             lock (locker)
             {
-                int iAssocID = 1;
-                return m_EngCallControl.GetCallInfo(devCallNumber, iAssocID);
+                return m_EngCallControl.GetCallInfo(devCallNumber, CDataStrucServerInfor.serverType.ownServer);
             }
         }
         public static bool GetCallInfo(string devCallNumber, int asscID)

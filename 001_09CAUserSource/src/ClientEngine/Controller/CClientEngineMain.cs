@@ -594,7 +594,7 @@ namespace ClientEngine.Controller
                 Console.WriteLine("[CClientEngineMain]Event_CallBackEvent --> " + eventType.ToString());
                 CEngineLog.writeInfo("[CClientEngineMain]Event_CallBackEvent --> " + eventType.ToString());
 
-                int iNumber;
+                int ascId;
                 switch (eventType)
                 {
                     case KXCstaAPI.EventType.ServerUpdateInternalEndEvent:
@@ -675,8 +675,8 @@ namespace ClientEngine.Controller
 
                     case KXCstaAPI.EventType.LanDisconnectedEvent:
                     #region "CA_LAN_DISCONNECTED"
-                        iNumber = this.m_CBPBXEvent.LANDisconnectedEvent(clsAbsEvent);
-                        m_CBGeneral.ClearAllAPIRequestConnect(iNumber);
+                        ascId = this.m_CBPBXEvent.LANDisconnectedEvent(clsAbsEvent);
+                        m_CBGeneral.ClearAllAPIRequestConnect(ascId);
                         break;
                     #endregion
 

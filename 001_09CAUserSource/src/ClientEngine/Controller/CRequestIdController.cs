@@ -121,18 +121,18 @@ namespace ClientEngine.Controller
         /// <summary>
         /// 追加メソッド: Register function for request as have second string. (BatchFeatureControl)
         /// </summary>
-        public static int RegisterFunctionID(CDataStrucMain.APIFunctonList funcName, string string1, string callNumber, CDataStrucMain.RequestType requestType)
+        public static int RegisterFunctionID(CDataStrucMain.APIFunctonList funcName, string savedString, string callNumber, CDataStrucMain.RequestType requestType)
         {
             int funcId = GetFuncID();
             m_HtReqIdCollection.Add(funcId, funcName);
             m_HtExtensionNumCollection.Add(funcId, callNumber);
-            m_HtStringCollection.Add(funcId, string1);
+            m_HtStringCollection.Add(funcId, savedString);
 
             #region For K#
             m_HtRequestTypeCollection.Add(funcId, requestType);
             #endregion
 
-            System.Console.WriteLine("[Add List]ID:" + funcId + " funcName" + funcName + " string1:" + string1 + " callNumber:" + callNumber + " requestType:" + requestType.ToString());
+            System.Console.WriteLine("[Add List]ID:" + funcId + " funcName" + funcName + " string1:" + savedString + " callNumber:" + callNumber + " requestType:" + requestType.ToString());
             return funcId;
         }
 

@@ -7,11 +7,11 @@ namespace ClientEngine.Controller
     {
         private static PBXExtensionNumberCollector m_this;
         private Hashtable m_HTExtCollector;
-        private Dictionary<int, Hashtable> m_dictionary;
+        private Dictionary<int, Hashtable> m_ExtCollectorsByAscId;
         
         public PBXExtensionNumberCollector()
         {
-            m_dictionary = new Dictionary<int, Hashtable>();
+            m_ExtCollectorsByAscId = new Dictionary<int, Hashtable>();
         }
 
         public static PBXExtensionNumberCollector GetInstance
@@ -28,9 +28,9 @@ namespace ClientEngine.Controller
 
         public Hashtable GetExtensionCollector(int ascId)
         {
-            if (m_dictionary.ContainsKey(ascId) == true)
+            if (m_ExtCollectorsByAscId.ContainsKey(ascId) == true)
             {
-                return m_dictionary[ascId];
+                return m_ExtCollectorsByAscId[ascId];
             }
             return null;
         }
@@ -41,9 +41,9 @@ namespace ClientEngine.Controller
         /// <param name="List"></param>
         public void RegisterPBXExtension(List<CDataStructGetListMember.ExtensionGroupMember> listExtDev, int ascId)
         {
-            if (m_dictionary.ContainsKey(ascId) == true)
+            if (m_ExtCollectorsByAscId.ContainsKey(ascId) == true)
             {
-                m_HTExtCollector = m_dictionary[ascId];
+                m_HTExtCollector = m_ExtCollectorsByAscId[ascId];
             }
             else
             {
@@ -61,7 +61,7 @@ namespace ClientEngine.Controller
                 }
             }
 
-            m_dictionary[ascId] = m_HTExtCollector;
+            m_ExtCollectorsByAscId[ascId] = m_HTExtCollector;
             m_HTExtCollector = null;
         }
 
@@ -71,9 +71,9 @@ namespace ClientEngine.Controller
         /// <param name="List"></param>
         public void RegisterPBXExtension(Dictionary<string, CDataStructGetListMember.ExtensionGroupMember> listExtDev, int ascId)
         {
-            if (m_dictionary.ContainsKey(ascId) == true)
+            if (m_ExtCollectorsByAscId.ContainsKey(ascId) == true)
             {
-                m_HTExtCollector = m_dictionary[ascId];
+                m_HTExtCollector = m_ExtCollectorsByAscId[ascId];
             }
             else
             {
@@ -91,7 +91,7 @@ namespace ClientEngine.Controller
                     m_HTExtCollector[extInfor.deviceNo] = extInfor.deviceNumber;
                 }
             }
-            m_dictionary[ascId] = m_HTExtCollector;
+            m_ExtCollectorsByAscId[ascId] = m_HTExtCollector;
             m_HTExtCollector = null;
         }
 
@@ -101,9 +101,9 @@ namespace ClientEngine.Controller
         /// <param name="List"></param>
         public void RegisterPBXExtension(List<CDataStructGetListMember.TrunkGroupMember> trunkList, int ascId)
         {
-            if (m_dictionary.ContainsKey(ascId) == true)
+            if (m_ExtCollectorsByAscId.ContainsKey(ascId) == true)
             {
-                m_HTExtCollector = m_dictionary[ascId];
+                m_HTExtCollector = m_ExtCollectorsByAscId[ascId];
             }
             else
             {
@@ -120,7 +120,7 @@ namespace ClientEngine.Controller
 					m_HTExtCollector[tgInfor.deviceNumber] = tgInfor.coNo;
                 }
             }
-            m_dictionary[ascId] = m_HTExtCollector;
+            m_ExtCollectorsByAscId[ascId] = m_HTExtCollector;
             m_HTExtCollector = null;
         }
 
@@ -132,14 +132,14 @@ namespace ClientEngine.Controller
 
             if (ascId == CDataStrucServerInfor.serverType.ownServer)
             {
-                if (m_dictionary != null)
+                if (m_ExtCollectorsByAscId != null)
                 {
-                    m_dictionary.Clear();
+                    m_ExtCollectorsByAscId.Clear();
                 }
             }
             else
             {
-                m_dictionary.Remove(ascId);
+                m_ExtCollectorsByAscId.Remove(ascId);
             }
         }
 

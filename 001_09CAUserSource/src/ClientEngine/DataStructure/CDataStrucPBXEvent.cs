@@ -182,7 +182,7 @@ namespace ClientEngine.DataStructure
                     int iDeviceNumber = 0;
                     int iLineCode = 0;
                     bool bSaveChanged = false;
-                    bool bIsLinestatusChanged = true;
+                    bool bInDeviceRange = true;
                     lineStatusSegment = segType;
                     lineStatusAscId = ascId;                    //ASCID格納
 
@@ -207,7 +207,7 @@ namespace ClientEngine.DataStructure
 
                     iDeviceNumber = devRange.min;
 
-                    for (int i = 0; bIsLinestatusChanged && i < lineInfor.Length; i++)
+                    for (int i = 0; bInDeviceRange && i < lineInfor.Length; i++)
                     {
                         byte LineData = lineInfor[i];
                         if (bSaveChanged || (_prevDeviceLineStatusMap[ascId][segType] != null && ((LineData ^ _prevDeviceLineStatusMap[ascId][segType][i]) > 0)))
@@ -215,11 +215,11 @@ namespace ClientEngine.DataStructure
                             for (int j = 0, tempMask = SEGMENTONEMASK; j < SEGMENTSIZE && tempMask <= SEGMENTFOURMASK; j++)
                             {
                                 iLineCode = (LineData & tempMask) >> (2 * j);/// iMaskによってLienDataの二進数文字列の下から二位を取り出す、
-                                int prevDataDeviceLineStatusMap = (_prevDeviceLineStatusMap[ascId][segType][i] & tempMask) >> (2 * j);
+                                int iPrevLineCode = (_prevDeviceLineStatusMap[ascId][segType][i] & tempMask) >> (2 * j);
 
                                 if (ClientEngine.Controller.PBXExtensionNumberCollector.GetInstance.GetExtensionCollector(ascId)[iDeviceNumber] != null)
                                 {
-                                    if (bSaveChanged || iLineCode != prevDataDeviceLineStatusMap)
+                                    if (bSaveChanged || iLineCode != iPrevLineCode)
                                     {//数値が異なる時どきだけ
                                         LineEventMemberData = new LineStatusEventMember();
                                         LineEventMemberData.extNumber = ClientEngine.Controller.PBXExtensionNumberCollector.GetInstance.GetExtensionCollector(ascId)[iDeviceNumber].ToString();
@@ -234,7 +234,7 @@ namespace ClientEngine.DataStructure
 
                                 if (iDeviceNumber > devRange.max)// maxデバイス番号を越えたら処理終了へ
                                 {
-                                    bIsLinestatusChanged = false;
+                                    bInDeviceRange = false;
                                     break;
                                 }
 
@@ -246,11 +246,11 @@ namespace ClientEngine.DataStructure
                         {
                             // 次のデバイス番号へ移動
                             // 1Byte分 4つ
-                            iDeviceNumber += 4;
+                            iDeviceNumber += SEGMENTSIZE;
 
                             if (iDeviceNumber > devRange.max)// maxデバイス番号を越えたら処理終了へ
                             {
-                                bIsLinestatusChanged = false;
+                                bInDeviceRange = false;
                             }
                         }
                     }
