@@ -392,7 +392,7 @@ internal partial class Module
         return (sbyte*)memmove((void*)_First1, (void*)_First2, _Count);
     }
 
-    public static unsafe std.allocator_unsigned_char* std_allocator_unsigned_char__operator_assign(std.allocator_unsigned_char* pThis, std.allocator_unsigned_char* __unnamed000)
+    public static unsafe std.allocator_unsigned_char* std_allocator_unsigned_char__operator_assign(std.allocator_unsigned_char* pThis, std.allocator_unsigned_char* _Right)
     {
         return pThis;
     }
@@ -449,9 +449,9 @@ internal partial class Module
         return IpptGui.GetInstance().cb_func_state_led(key, state);
     }
 
-    public static void CCommunicator_FirstPtapAckReceived([MarshalAs(UnmanagedType.U1)] bool flag)
+    public static void CCommunicator_FirstPtapAckReceived([MarshalAs(UnmanagedType.U1)] bool in_received)
     {
-        mFirstPtapAckReceived = flag;
+        mFirstPtapAckReceived = in_received;
     }
 
     public static void CCommunicator_RestartApplication()
@@ -526,7 +526,7 @@ internal partial class Module
         return pThis;
     }
 
-    public static unsafe std.allocator_char* std_string__String_base__operator_assign(std.allocator_char* pThis, std.allocator_char* __unnamed000)
+    public static unsafe std.allocator_char* std_string__String_base__operator_assign(std.allocator_char* pThis, std.allocator_char* _Right)
     {
         return pThis;
     }
@@ -558,8 +558,7 @@ internal partial class Module
 
     public static unsafe sbyte* std_allocator_char__allocate(std.allocator_char* pThis, uint _Count)
     {
-        sbyte* pResult = (sbyte*)@new(_Count);
-        return pResult;
+        return (sbyte*)@new(_Count);
     }
 
     public static unsafe uint std_allocator_char__max_size(std.allocator_char* pThis)
@@ -736,7 +735,7 @@ internal partial class Module
         return 0;
     }
 
-    public static uint stub_toneplaytone(int __unnamed000, int __unnamed001, int __unnamed002)
+    public static uint stub_toneplaytone(int in_tone, int in_duration, int in_volume)
     {
         return 0;
     }
@@ -1019,8 +1018,7 @@ internal partial class Module
     {
         try
         {
-            int status = 0;
-            status = Convert.ToInt32(CCommunicator_FindVariableValue(pThis, in_cmdline, "-MultiStartUp"));
+            int status = Convert.ToInt32(CCommunicator_FindVariableValue(pThis, in_cmdline, "-MultiStartUp"));
 
             if (status == 1)
             {
@@ -1253,11 +1251,11 @@ internal partial class Module
 
         EnterCriticalSection(section);
 
-        uint err_hdl = (uint)(*(int*)pThis);
+        uint icmpHandle = (uint)(*(int*)pThis);
 
-        if (err_hdl != 0)
+        if (icmpHandle != 0)
         {
-            IcmpCloseHandle((void*)err_hdl);
+            IcmpCloseHandle((void*)icmpHandle);
             *(int*)pThis = 0;
         }
 
@@ -1271,11 +1269,11 @@ internal partial class Module
         _RTL_CRITICAL_SECTION* section = (_RTL_CRITICAL_SECTION*)((nint)pThis + 1060);
         EnterCriticalSection(section);
 
-        uint err_hdl = (uint)(*(int*)pThis);
+        uint icmpHandle = (uint)(*(int*)pThis);
 
-        if (err_hdl != 0)
+        if (icmpHandle != 0)
         {
-            IcmpCloseHandle((void*)err_hdl);
+            IcmpCloseHandle((void*)icmpHandle);
             *(int*)pThis = 0;
         }
 
@@ -1327,7 +1325,7 @@ internal partial class Module
         QueryPerformanceCounter(pCurrent);
 
         float diffTiming = (*(long*)pCurrent - *(long*)((nint)pThis + 1048)) * *(float*)((nint)pThis + 1040);
-        result = (int)(double)diffTiming;
+        result = (int)diffTiming;
 
         LeaveCriticalSection(section);
 
@@ -1389,27 +1387,27 @@ internal partial class Module
         return bars;
     }
 
-    public static unsafe string CPingAgent_BuildReply(CPingAgent* pThis, int rtt, string string_level, string in_timeOut)
+    public static unsafe string CPingAgent_BuildReply(CPingAgent* pThis, int rtt, string in_format, string in_timeOut)
     {
         _RTL_CRITICAL_SECTION* section = (_RTL_CRITICAL_SECTION*)((nint)pThis + 1060);
         EnterCriticalSection(section);
 
-        int LB_ERR;
+        int placeholderIndex;
 
         var stringBuilder = new System.Text.StringBuilder();
 
         if (rtt < 0)
         {
-            LB_ERR = string_level.IndexOf("{0}");
-            if (LB_ERR >= 0)
+            placeholderIndex = in_format.IndexOf("{0}");
+            if (placeholderIndex >= 0)
             {
-                string_level = string_level.Remove(LB_ERR, string_level.Length - LB_ERR);
-                stringBuilder.AppendFormat("{0}{1}", string_level, in_timeOut);
+                in_format = in_format.Remove(placeholderIndex, in_format.Length - placeholderIndex);
+                stringBuilder.AppendFormat("{0}{1}", in_format, in_timeOut);
             }
         }
         else
         {
-            stringBuilder.AppendFormat(string_level, rtt);
+            stringBuilder.AppendFormat(in_format, rtt);
         }
 
         LeaveCriticalSection(section);
@@ -1433,28 +1431,28 @@ internal partial class Module
     {
         EnterCriticalSection((_RTL_CRITICAL_SECTION*)pThis);
 
-        uint cur_time = (uint)(*(int*)((nint)pThis + 24));
+        uint handle = (uint)(*(int*)((nint)pThis + 24));
 
-        if (0 != cur_time)
+        if (0 != handle)
         {
-            CloseHandle((void*)cur_time);
+            CloseHandle((void*)handle);
             *(int*)((nint)pThis + 24) = 0;
             *(int*)((nint)pThis + 28) = 0;
         }
 
-        uint prev_time = (uint)(*(int*)((nint)pThis + 220));
+        uint buffer = (uint)(*(int*)((nint)pThis + 220));
 
-        if (0 != prev_time)
+        if (0 != buffer)
         {
-            operator_delete_array((void*)prev_time);
+            operator_delete_array((void*)buffer);
             *(int*)((nint)pThis + 220) = 0;
         }
 
-        uint last_time = (uint)(*(int*)((nint)pThis + 224));
+        uint returnFolder = (uint)(*(int*)((nint)pThis + 224));
 
-        if (0 != last_time)
+        if (0 != returnFolder)
         {
-            operator_delete_array((void*)last_time);
+            operator_delete_array((void*)returnFolder);
             *(int*)((nint)pThis + 224) = 0;
         }
 
@@ -1514,8 +1512,7 @@ internal partial class Module
             uint time_check = (uint)(*(int*)((nint)CRecorder_instance + 0x1C));
             if (0 != time_check)
             {
-                uint v3 = time_check;
-                while ((int)v3 == *(int*)((nint)CRecorder_instance + 0x1C))
+                while ((int)time_check == *(int*)((nint)CRecorder_instance + 0x1C))
                 {
                     Sleep(50u);
                     if (!(0 != (nint)CRecorder_instance))
@@ -1534,8 +1531,7 @@ internal partial class Module
 
     public static unsafe sbyte* String_AcquireData(string in_string)
     {
-        IntPtr alloc_str = Marshal.StringToHGlobalAnsi(in_string);
-        return (sbyte*)alloc_str.ToPointer();
+        return (sbyte*)Marshal.StringToHGlobalAnsi(in_string).ToPointer();
     }
 
     public static unsafe void String_ReleaseData(sbyte** inout_pstring)
@@ -1546,10 +1542,7 @@ internal partial class Module
 
             if (0u != alloc_ptr)
             {
-                nint alloc_str;
-                alloc_str = default(nint);
-                alloc_str = new IntPtr(alloc_ptr);
-                Marshal.FreeHGlobal(alloc_str);
+                Marshal.FreeHGlobal(new IntPtr(alloc_ptr));
                 *(int*)inout_pstring = 0;
             }
         }
@@ -1557,8 +1550,7 @@ internal partial class Module
 
     public static unsafe ushort* String_AcquireDataW(string in_string)
     {
-        IntPtr alloc_str = Marshal.StringToHGlobalUni(in_string);
-        return (ushort*)alloc_str.ToPointer();
+        return (ushort*)Marshal.StringToHGlobalUni(in_string).ToPointer();
     }
 
     public static unsafe void String_ReleaseDataW(ushort** inout_pstring)
@@ -1569,10 +1561,7 @@ internal partial class Module
 
             if (0u != alloc_ptr)
             {
-                nint alloc_str;
-                alloc_str = default(nint);
-                alloc_str = new IntPtr(alloc_ptr);
-                Marshal.FreeHGlobal(alloc_str);
+                Marshal.FreeHGlobal(new IntPtr(alloc_ptr));
                 *(int*)inout_pstring = 0;
             }
         }
@@ -1580,8 +1569,7 @@ internal partial class Module
 
     public static unsafe byte* String_AcquireDataU(string in_string)
     {
-        IntPtr alloc_str = Marshal.StringToHGlobalUni(in_string);
-        return (byte*)alloc_str.ToPointer();
+        return (byte*)Marshal.StringToHGlobalUni(in_string).ToPointer();
     }
 
     public static unsafe void String_ReleaseDataU(byte** inout_pstring)
@@ -1592,10 +1580,7 @@ internal partial class Module
 
             if (0u != alloc_ptr)
             {
-                nint alloc_str;
-                alloc_str = default(nint);
-                alloc_str = new IntPtr(alloc_ptr);
-                Marshal.FreeHGlobal(alloc_str);
+                Marshal.FreeHGlobal(new IntPtr(alloc_ptr));
                 *(int*)inout_pstring = 0;
             }
         }
