@@ -1,4 +1,4 @@
-// Stand-in for the user32.dll window helpers that ipptgui2.cs imports (Win32, absent under Mono).
+// Stand-in for the user32.dll window helpers that ipptwindow.cs imports (Win32, absent under Mono).
 // The same work is done on the program's own Windows Forms windows: the foreground window is the active form,
 // a window handle is found back as its Control, and "thread input" is the UI thread's, which is always attached.
 using System;

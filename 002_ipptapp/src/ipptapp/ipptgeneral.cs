@@ -27,19 +27,19 @@ namespace software_ippt
             {
                 case 0x0E00:
                     return diodeMW;
-                case 0x0A00:
+                case ptap.KEY_AUTOANS:
                     return statAutoAns;
-                case 0x0A01:
+                case ptap.KEY_SPPHONE:
                     return funcSpphone;
-                case 0x0A02:
+                case ptap.KEY_CONF:
                     return statConf;
-                case 0x0A03:
+                case ptap.KEY_FWDDND:
                     return statFwdDnd;
-                case 0x0A04:
+                case ptap.KEY_AUTODIAL:
                     return statAutoDial;
-                case 0x0A05:
+                case ptap.KEY_INTERCOM:
                     return statIntercom;
-                case 0x0A06:
+                case ptap.KEY_MESSAGE:
                     return diodeMW;
                 default:
                     return null;
@@ -51,13 +51,13 @@ namespace software_ippt
         private Int32 GetLineControlRef(uint key)
         {
             /* Check in or not the range */
-            if ((key < 0x0C00) || (key > (0x0C00 + 47)))
+            if ((key < ptap.KEY_LINE) || (key > (ptap.KEY_LINE + 47)))
             {
                   /* Number invalid value */
                 return -1;
             }
 
-            return ((int)key - 0x0C00);
+            return ((int)key - (int)ptap.KEY_LINE);
 
         }
 
@@ -65,7 +65,7 @@ namespace software_ippt
         {
             if ((0 <= in_index) && (in_index <= flexibleKeys.MaxKeyCount))
             {  /* In range */
-                return (uint)(0x0C00 + in_index);
+                return ptap.KEY_LINE + (uint)in_index;
             }
             else
             {
@@ -220,7 +220,7 @@ namespace software_ippt
             funcOnHook.Visible = false;
             
             mLcdMatrix.Location = new System.Drawing.Point(176, 45);
-            mLcdMatrix.RowCount = (Int32)6;
+            mLcdMatrix.RowCount = 6;
             sysToLayoutCompact.Location = new Point(440, 19);
             sysMinimize.Location = new Point(478, 19);
             sysClose.Location = new Point(494, 19);
@@ -282,7 +282,7 @@ namespace software_ippt
             funcOnHook.Visible = true;
             
             mLcdMatrix.Location = new System.Drawing.Point(17, 43);
-            mLcdMatrix.RowCount = (Int32)2;
+            mLcdMatrix.RowCount = 2;
             sysToLayoutNormal.Location = new Point(244, 19);
             sysMinimize.Location = new Point(263, 19);
             sysClose.Location = new Point(279, 19);
@@ -303,11 +303,9 @@ namespace software_ippt
                 return 0;
             }
 
-            StateLedDel sld;
             if (funcSpphone.InvokeRequired)
             {
-                sld = new StateLedDel(StateLed);
-                funcSpphone.Invoke(sld, new object[] { key, state });
+                funcSpphone.Invoke(new StateLedDel(StateLed), new object[] { key, state });
                 return 0;
             }
             else

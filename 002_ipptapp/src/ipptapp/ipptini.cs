@@ -14,10 +14,10 @@ namespace software_ippt
         //! Run once
         private unsafe bool RunOnce()
         {
-            notifyBalloon* sp = (notifyBalloon*)singletone.SYSTEM_new(984u);
-            if (sp != null)
+            notifyBalloon* balloon = (notifyBalloon*)singletone.SYSTEM_new(984u);
+            if (balloon != null)
             {
-                mSoftPhoneIcon = singletone.CreateNotifyBalloon(sp);
+                mSoftPhoneIcon = singletone.CreateNotifyBalloon(balloon);
             }
             else
             {
@@ -25,8 +25,7 @@ namespace software_ippt
             }
             singletone.SetNotifyBalloonState(mSoftPhoneIcon, 0);
 
-            IntPtr myHandle = Handle;
-            this.notifyBalloonHWND = (HWND__*)myHandle.ToPointer();
+            this.notifyBalloonHWND = (HWND__*)Handle.ToPointer();
             singletone.InitNotifyBalloon(mSoftPhoneIcon, this.notifyBalloonHWND, mLangController.GetItem("main_gui", "X1"), mLangController.GetItem("main_gui", "Y7"));
 
             return true;

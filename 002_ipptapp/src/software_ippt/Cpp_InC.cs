@@ -81,27 +81,27 @@ public class VolController:IDisposable
 				do
 				{
 					_tmpBuffer = *ptr_ShortBuf;
-					_flValue = (float)(_tmpBuffer) * nVol;
+					_flValue = _tmpBuffer * nVol;
 					
 					if(_tmpBuffer > 0)
 					{
 						if(_flValue < 32767)
 						{
 							if(0 > _flValue)
-								*ptr_ShortBuf = (short)((double)0);
+								*ptr_ShortBuf = (short)0;
 							else *ptr_ShortBuf = (short)((double)_flValue);
 						}
-						else *ptr_ShortBuf = (short)((double)32767);
+						else *ptr_ShortBuf = (short)32767;
 					}
 					else
 					{
 						if(_flValue > -32768)
 						{
 							if(0 < _flValue)
-								*ptr_ShortBuf = (short)((double)0);
+								*ptr_ShortBuf = (short)0;
 							else *ptr_ShortBuf = (short)((double)_flValue);
 						}
-						else *ptr_ShortBuf = (short)((double)-32768);
+						else *ptr_ShortBuf = (short)-32768;
 					}
 					ptr_ShortBuf = (short*)( (byte*)ptr_ShortBuf + 2);
 					indx--;
@@ -176,22 +176,22 @@ public class VolController:IDisposable
 						if(_flValue < 32767)
 						{
 							if(0 > _flValue)
-								*ptr_ShortBuffer = (short)((double)0);
+								*ptr_ShortBuffer = (short)0;
 							else					
 								*ptr_ShortBuffer = (short)((double)_flValue);
 						}
-						else	*ptr_ShortBuffer = (short)((double)32767);
+						else	*ptr_ShortBuffer = (short)32767;
 					}
 					else
 					{
 						if(_flValue > -32768)
 						{
 							if(0 < _flValue)
-								*ptr_ShortBuffer = (short)((double)0);
+								*ptr_ShortBuffer = (short)0;
 							else					
 								*ptr_ShortBuffer = (short)((double)_flValue);
 						}
-						else	*ptr_ShortBuffer = (short)((double)-32768);
+						else	*ptr_ShortBuffer = (short)-32768;
 					}
 					ptr_ShortBuffer = (short*)( (byte*)ptr_ShortBuffer + 2);
 					indx--;

@@ -234,11 +234,9 @@ namespace software_ippt
 			if(null != leadingControl)
 			{
 				leadingControl = null;
-				leadingControl = null;
 			}
 			if(null != addedControl)
 			{
-				addedControl = null;
 				addedControl = null;
 			}
 			base.Dispose(disposing);
@@ -333,22 +331,22 @@ namespace software_ippt
 			if (!e.Control) 
 			{
 				int key = (int)e.KeyCode;
-				if (((key < 48) 
-					|| (key > 57)) 
+				if (((key < (int)Keys.D0) 
+					|| (key > (int)Keys.D9)) 
 					|| e.Shift) 
 				{
-					if (((key < 96) 
-						|| (key > 105)) &&	// Number Pad numbers
-						((key != 0x2E) &&	// Period
-						(key != 8) &&		// Backspace
-						(key != 110)))		// Number Pad period
+					if (((key < (int)Keys.NumPad0) 
+						|| (key > (int)Keys.NumPad9)) &&	// Number Pad numbers
+						((key != (int)Keys.Delete) &&	// Delete
+						(key != (int)Keys.Back) &&		// Backspace
+						(key != (int)Keys.Decimal)))		// Number Pad period
 					{
-						if (((key == 190) 
+						if (((key == (int)Keys.OemPeriod) 
 							&& !e.Shift)) 
 						{
 							return;
 						}
-						if ((key < 37) || (key > 40)) 
+						if ((key < (int)Keys.Left) || (key > (int)Keys.Down)) 
 						{
 							// Left Arrow, Up Arrow, Right Arrow, Down Arrow
 							this.InvalidInput = true;
@@ -397,12 +395,12 @@ namespace software_ippt
 		[return: MarshalAs(UnmanagedType.U1)]
 		private bool VerifyPath(string in_path)
 		{
-			if( ( (string)in_path != (string)string.Empty ) &&
+			if( ( in_path != string.Empty ) &&
 			  (in_path.Length > 0) )
 			{
 				if( System.IO.File.Exists(in_path) )
 				{
-					return ((this.mLangController.InitializeTest(in_path) == true) ? 1 : 0) != 0;
+					return this.mLangController.InitializeTest(in_path);
 				}
 			}
 			return false;
@@ -466,11 +464,11 @@ namespace software_ippt
 			{
 				if(mLangController.InitializeTest(dialog.FileName) == true)
 				{
-					this.txtLangPath.Text = (string)dialog.FileName;
+					this.txtLangPath.Text = dialog.FileName;
 				}
 				else
 				{
-					MessageBox.Show(this, (string)this.mLangController.GetItem("main_gui", "J20"), (string)this.mLangController.GetItem("main_gui", "J3"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(this, this.mLangController.GetItem("main_gui", "J20"), this.mLangController.GetItem("main_gui", "J3"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 			}
 		}
@@ -535,7 +533,7 @@ namespace software_ippt
 		
 		private void combo_ToneFile_Assign()
 		{			
-			string toneTableKey = System.Convert.ToString( lst_Tone.SelectedIndex + 20); 
+			string toneTableKey = System.Convert.ToString( lst_Tone.SelectedIndex + kToneFirst); 
 			this.ToneDataTable[toneTableKey] = combo_ToneFile.Text;
 			
 			combo_ToneFile_PlayToneBtnCheck();
@@ -543,10 +541,8 @@ namespace software_ippt
 		
 		private void lst_Tone_SelectedValueChanged(object sender, System.EventArgs e) 
 		{
-			string WaveFileName ;
-			string toneTableKey = System.Convert.ToString( lst_Tone.SelectedIndex + 20); 
-			WaveFileName = System.Convert.ToString( this.ToneDataTable[toneTableKey] );
-			combo_ToneFile.Text = WaveFileName;	
+			string toneTableKey = System.Convert.ToString( lst_Tone.SelectedIndex + kToneFirst); 
+			combo_ToneFile.Text = System.Convert.ToString( this.ToneDataTable[toneTableKey] );	
 			
 			this.combo_ToneFile.Enabled = true;
 			this.btn_ToneFileBrowse.Enabled = true;
@@ -581,7 +577,7 @@ namespace software_ippt
 		
 		private unsafe void btn_StopToneFile_Click(object sender, System.EventArgs e) 
 		{			
-			Module.sndPlaySoundA((sbyte*)0, 1U);
+			Module.sndPlaySoundA((sbyte*)0, SND_ASYNC);
 		}
 		
 		private void NetworkConfigUI_Closed(object sender, EventArgs e)
@@ -620,7 +616,7 @@ namespace software_ippt
 		  
 		  if((senderTextBox != null) && (senderTextBox.Text.Length > 0) && (senderTextBox.Enabled == IsSelectAble))
 		  {
-			  ((TextBoxBase)senderTextBox).SelectAll();
+			  senderTextBox.SelectAll();
 		 }
 		}
 		private void text_SelectAllClick(object sender, MouseEventArgs e)
@@ -672,8 +668,7 @@ namespace software_ippt
 		[return: MarshalAs(UnmanagedType.U1)]
 		private bool check_integer_format(string inText)
 		{
-			Match _match = this.mRegex.Match(inText);
-			return _match.Success;
+			return this.mRegex.Match(inText).Success;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		private bool check_duplicate_item(int itemNo)
