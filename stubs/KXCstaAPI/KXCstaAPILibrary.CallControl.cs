@@ -196,7 +196,7 @@ namespace KXCstaAPI
 
         // Consultation (PrepareTransfer / PrepareConference): starts a new call, answers by the result resultOf makes of
         // it, holds the existing call and dials the consulted device on the new call.
-        private static ErrorCode Consult(string existingCallNo, string callID, string consultedNumber, int m_FuncID,
+        private static ErrorCode Consult(string existingCallNo, string callID, string consultedNumber, int requestId,
                                          ResultType resultType, Func<CStubCall, CClsAbstractResult> resultOf)
         {
             CStubCall heldCall;
@@ -213,10 +213,10 @@ namespace KXCstaAPI
             }
             if (!IsTalking(heldCall, heldParty))
             {
-                return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                return Refuse(requestId, FailureOperation, OperationInvalidState);
             }
             CStubCall consultation = NewCall(existingCallNo);
-            Result(m_FuncID, resultType, resultOf(consultation));
+            Result(requestId, resultType, resultOf(consultation));
             Hold(heldCall, heldParty, CDataStrucCallStatusEvent.HoldType.Consultation, CDataStrucCallStatusEvent.EventCause.Pbxconsultation);
             Dial(consultation, consultation.Parties[0], consultedNumber);
             return ErrorCode.OK;
@@ -315,7 +315,7 @@ namespace KXCstaAPI
 
         // ListenIn / BusyOverride / TakeOver: the result resultOf makes of the target's call, then the intrusion; on a
         // TakeOver the target leaves its call
-        private static ErrorCode Intrusion(string orgCallNumber, string targetCallNumber, string failedCallID, int m_FuncID, bool takeOver,
+        private static ErrorCode Intrusion(string orgCallNumber, string targetCallNumber, string failedCallID, int requestId, bool takeOver,
                                            ResultType resultType, Func<CStubCall, CClsAbstractResult> resultOf)
         {
             ErrorCode error;
@@ -326,9 +326,9 @@ namespace KXCstaAPI
             }
             if (targetCall == null)
             {
-                return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                return Refuse(requestId, FailureOperation, OperationInvalidState);
             }
-            Result(m_FuncID, resultType, resultOf(targetCall));
+            Result(requestId, resultType, resultOf(targetCall));
             Intrude(orgCallNumber, failedCallID, targetCall);
             if (takeOver)
             {
@@ -339,7 +339,7 @@ namespace KXCstaAPI
 
         // a request the PBX carries out on the device's connection without changing the call (call waiting tone,
         // flash, door opener): LinkResult when the connection is in that state, else refused
-        private static ErrorCode LinkInState(string callID, string number, CDataStrucMain.LocalConnectionState state, int m_FuncID)
+        private static ErrorCode LinkInState(string callID, string number, CDataStrucMain.LocalConnectionState state, int requestId)
         {
             CStubCall call;
             CStubParty party;
@@ -350,9 +350,9 @@ namespace KXCstaAPI
             }
             if (party.State != state)
             {
-                return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                return Refuse(requestId, FailureOperation, OperationInvalidState);
             }
-            return Link(m_FuncID);
+            return Link(requestId);
         }
 
         private static bool IsOffHookAlone(CStubCall call, CStubParty party)
@@ -362,7 +362,7 @@ namespace KXCstaAPI
         #endregion
 
         #region Make / answer / clear
-        public static ErrorCode MakeCall(string orgCallNumber, string calledNumber, string followMeNumber, string reserve, int m_FuncID)
+        public static ErrorCode MakeCall(string orgCallNumber, string calledNumber, string followMeNumber, string reserve, int requestId)
         {
             lock (m_Lock)
             {
@@ -373,25 +373,25 @@ namespace KXCstaAPI
                 }
                 if (IsBusy(orgCallNumber))
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
                 CStubCall call = NewCall(orgCallNumber);
                 MakeCallResult result = new MakeCallResult();
                 result.CallID = call.CallID;
-                Result(m_FuncID, ResultType.MakeCallResult, result);
+                Result(requestId, ResultType.MakeCallResult, result);
                 Dial(call, call.Parties[0], calledNumber);
                 return ErrorCode.OK;
             }
         }
 
         // MakeCall on a call the device has already started (off hook, CallID); without CallID a new call
-        public static ErrorCode SetMakeCall(string orgCallNumber, string CallID, string calledNumber, string followMeNumber, string reserve, int m_FuncID)
+        public static ErrorCode SetMakeCall(string orgCallNumber, string CallID, string calledNumber, string followMeNumber, string reserve, int requestId)
         {
             lock (m_Lock)
             {
                 if (String.IsNullOrEmpty(CallID))
                 {
-                    return MakeCall(orgCallNumber, calledNumber, followMeNumber, reserve, m_FuncID);
+                    return MakeCall(orgCallNumber, calledNumber, followMeNumber, reserve, requestId);
                 }
                 ErrorCode error = CheckDial(orgCallNumber, calledNumber);
                 if (error != ErrorCode.OK)
@@ -407,17 +407,17 @@ namespace KXCstaAPI
                 }
                 if (!IsOffHookAlone(call, caller))
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
                 MakeCallResult result = new MakeCallResult();
                 result.CallID = call.CallID;
-                Result(m_FuncID, ResultType.MakeCallResult, result);
+                Result(requestId, ResultType.MakeCallResult, result);
                 Dial(call, caller, calledNumber);
                 return ErrorCode.OK;
             }
         }
 
-        public static ErrorCode DialDigits(string orgCallNumber, string callID, string dialNumber, int m_FuncID)
+        public static ErrorCode DialDigits(string orgCallNumber, string callID, string dialNumber, int requestId)
         {
             lock (m_Lock)
             {
@@ -434,20 +434,20 @@ namespace KXCstaAPI
                 }
                 if (IsOffHookAlone(call, party))
                 {
-                    Link(m_FuncID);
+                    Link(requestId);
                     Dial(call, party, dialNumber);
                     return ErrorCode.OK;
                 }
                 // on a connected call the digits go down the line
                 if (party.State != CDataStrucMain.LocalConnectionState.Connected)
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
-                return Link(m_FuncID);
+                return Link(requestId);
             }
         }
 
-        public static ErrorCode AnswerCall(string orgCallNumber, string callID, int m_FuncID)
+        public static ErrorCode AnswerCall(string orgCallNumber, string callID, int requestId)
         {
             lock (m_Lock)
             {
@@ -460,16 +460,16 @@ namespace KXCstaAPI
                 }
                 if (party.State != CDataStrucMain.LocalConnectionState.Alarting || IsBusy(orgCallNumber))
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
                 party.State = CDataStrucMain.LocalConnectionState.Connected;
-                Link(m_FuncID);
+                Link(requestId);
                 RaiseCallEvent(call, CallStatusEvent.CallStatusEstablished, party, CDataStrucCallStatusEvent.EventCause.PbxnewCall, null, null);
                 return ErrorCode.OK;
             }
         }
 
-        public static ErrorCode ClearConnection(string clrCallNumber, int clrDeviceID, string callID, int m_FuncID)
+        public static ErrorCode ClearConnection(string clrCallNumber, int clrDeviceID, string callID, int requestId)
         {
             lock (m_Lock)
             {
@@ -491,7 +491,7 @@ namespace KXCstaAPI
                 {
                     return error;
                 }
-                Link(m_FuncID);
+                Link(requestId);
                 DropParty(call, party, CDataStrucCallStatusEvent.EventCause.EventCause_normalClearing);
                 return ErrorCode.OK;
             }
@@ -499,7 +499,7 @@ namespace KXCstaAPI
         #endregion
 
         #region Hold / retrieve / split
-        public static ErrorCode HoldCall(string orgCallNumber, string callID, int m_FuncID)
+        public static ErrorCode HoldCall(string orgCallNumber, string callID, int requestId)
         {
             lock (m_Lock)
             {
@@ -512,15 +512,15 @@ namespace KXCstaAPI
                 }
                 if (!IsTalking(call, party))
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
-                Link(m_FuncID);
+                Link(requestId);
                 Hold(call, party, CDataStrucCallStatusEvent.HoldType.Normal, CDataStrucCallStatusEvent.EventCause.EventCause_normal);
                 return ErrorCode.OK;
             }
         }
 
-        public static ErrorCode RetrieveCall(string retrieveCallNo, string retrieveCallID, int m_FuncID)
+        public static ErrorCode RetrieveCall(string retrieveCallNo, string retrieveCallID, int requestId)
         {
             lock (m_Lock)
             {
@@ -533,9 +533,9 @@ namespace KXCstaAPI
                 }
                 if (party.State != CDataStrucMain.LocalConnectionState.Hold || IsBusy(retrieveCallNo))
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
-                Link(m_FuncID);
+                Link(requestId);
                 Retrieve(call, party);
                 return ErrorCode.OK;
             }
@@ -543,7 +543,7 @@ namespace KXCstaAPI
 
         // alternates between a held and the active call of one device; on a conference it made (the active call)
         // with the call it held before (heldCallID), it splits the conference back into the two calls
-        public static ErrorCode SplitCall(string heldCallNo, string heldCallID, string activeCallNo, string activeCallID, int m_FuncID)
+        public static ErrorCode SplitCall(string heldCallNo, string heldCallID, string activeCallNo, string activeCallID, int requestId)
         {
             lock (m_Lock)
             {
@@ -551,7 +551,7 @@ namespace KXCstaAPI
                 if (IsLoggedIn && CallOf(heldCallID) == null && activeCallID != null &&
                     m_Conferences.TryGetValue(activeCallID, out joined) && joined.HeldCall.CallID == heldCallID)
                 {
-                    return Unconference(heldCallNo, activeCallNo, activeCallID, joined, m_FuncID);
+                    return Unconference(heldCallNo, activeCallNo, activeCallID, joined, requestId);
                 }
                 CStubCall heldCall, activeCall;
                 CStubParty heldParty, activeParty;
@@ -563,9 +563,9 @@ namespace KXCstaAPI
                 }
                 if (heldParty.State != CDataStrucMain.LocalConnectionState.Hold || !IsTalking(activeCall, activeParty))
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
-                Link(m_FuncID);
+                Link(requestId);
                 Hold(activeCall, activeParty, CDataStrucCallStatusEvent.HoldType.Consultation, CDataStrucCallStatusEvent.EventCause.Pbxalternate);
                 Retrieve(heldCall, heldParty);
                 return ErrorCode.OK;
@@ -584,7 +584,7 @@ namespace KXCstaAPI
 
         // The conferencing device takes the parties of its former held call out of the conference again: the held call
         // comes back (held by the device), the device keeps talking on the conference call. Unconferenced.
-        private static ErrorCode Unconference(string heldCallNo, string activeCallNo, string conferenceCallID, CStubJoin joined, int m_FuncID)
+        private static ErrorCode Unconference(string heldCallNo, string activeCallNo, string conferenceCallID, CStubJoin joined, int requestId)
         {
             CStubCall conference = CallOf(conferenceCallID);
             if (conference == null)
@@ -601,14 +601,14 @@ namespace KXCstaAPI
             {
                 if (!conference.Parties.Contains(member))
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
             }
             if (!IsTalking(conference, party) || conference.Parties.Count <= 2)
             {
-                return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                return Refuse(requestId, FailureOperation, OperationInvalidState);
             }
-            Link(m_FuncID);
+            Link(requestId);
             m_Conferences.Remove(conferenceCallID);
             CStubCall heldCall = joined.HeldCall;
             heldCall.Parties.Clear();
@@ -637,11 +637,11 @@ namespace KXCstaAPI
         #endregion
 
         #region Transfer / conference
-        public static ErrorCode PrepareTransfer(string existingCallNo, string callID, string devCallNumber, int m_FuncID)
+        public static ErrorCode PrepareTransfer(string existingCallNo, string callID, string devCallNumber, int requestId)
         {
             lock (m_Lock)
             {
-                return Consult(existingCallNo, callID, devCallNumber, m_FuncID, ResultType.PrepareTransferResult, delegate(CStubCall consultation)
+                return Consult(existingCallNo, callID, devCallNumber, requestId, ResultType.PrepareTransferResult, delegate(CStubCall consultation)
                 {
                     PrepareTransferResult result = new PrepareTransferResult();
                     result.initiatedCallInfo = consultation.CallID;
@@ -650,11 +650,11 @@ namespace KXCstaAPI
             }
         }
 
-        public static ErrorCode PrepareConference(string existingCallNo, string callID, string consultedDevCallNo, int m_FuncID)
+        public static ErrorCode PrepareConference(string existingCallNo, string callID, string consultedDevCallNo, int requestId)
         {
             lock (m_Lock)
             {
-                return Consult(existingCallNo, callID, consultedDevCallNo, m_FuncID, ResultType.PrepareConferenceResult, delegate(CStubCall consultation)
+                return Consult(existingCallNo, callID, consultedDevCallNo, requestId, ResultType.PrepareConferenceResult, delegate(CStubCall consultation)
                 {
                     PrepareConferenceResult result = new PrepareConferenceResult();
                     result.initiatedCallInfo = consultation.CallID;
@@ -664,7 +664,7 @@ namespace KXCstaAPI
         }
 
         // The transferring device leaves; the party it held and the party of its active call talk on the active call.
-        public static ErrorCode TransferCall(string heldCallNo, string heldCallID, string activeCallNo, string activeCallID, int m_FuncID)
+        public static ErrorCode TransferCall(string heldCallNo, string heldCallID, string activeCallNo, string activeCallID, int requestId)
         {
             lock (m_Lock)
             {
@@ -679,7 +679,7 @@ namespace KXCstaAPI
                 List<CStubParty> consulted = OthersOf(activeCall, activeParty);
                 if (heldParty.State != CDataStrucMain.LocalConnectionState.Hold || consulted.Count == 0 || OthersOf(heldCall, heldParty).Count == 0)
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
                 List<CStubParty> transferred = OthersOf(heldCall, heldParty);
                 Join(heldCall, heldParty, activeCall);
@@ -691,7 +691,7 @@ namespace KXCstaAPI
                 result.CallID = activeCall.CallID;
                 result.transferredCallNo = consulted[0].Number;
                 result.transferredDeviceNo = consulted[0].DeviceNo;
-                Result(m_FuncID, ResultType.TransferCallResult, result);
+                Result(requestId, ResultType.TransferCallResult, result);
                 RaiseCallEvent(activeCall, CallStatusEvent.CallStatusTransferred, heldParty, CDataStrucCallStatusEvent.EventCause.EventCause_transfer, activeParty,
                                delegate(CallStatusChangedEvent status)
                                {
@@ -723,7 +723,7 @@ namespace KXCstaAPI
         }
 
         // The conferencing device and the parties of its held and its active call talk together on the active call.
-        public static ErrorCode ConferenceCall(string heldCallNo, string heldCallID, string activeCallNo, string activeCallID, int m_FuncID)
+        public static ErrorCode ConferenceCall(string heldCallNo, string heldCallID, string activeCallNo, string activeCallID, int requestId)
         {
             lock (m_Lock)
             {
@@ -737,7 +737,7 @@ namespace KXCstaAPI
                 }
                 if (heldParty.State != CDataStrucMain.LocalConnectionState.Hold || !IsTalking(activeCall, activeParty) || OthersOf(heldCall, heldParty).Count == 0)
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
                 CStubJoin joined = new CStubJoin();
                 joined.HeldCall = heldCall;
@@ -749,7 +749,7 @@ namespace KXCstaAPI
                 ConferenceCallResult result = new ConferenceCallResult();
                 result.conferenceCallID = activeCall.CallID;
                 result.orgCallNumber = activeCallNo;
-                Result(m_FuncID, ResultType.ConferenceCallResult, result);
+                Result(requestId, ResultType.ConferenceCallResult, result);
                 List<CStubParty> members = activeCall.Parties;
                 RaiseCallEvent(activeCall, CallStatusEvent.CallStatusConferenced, activeParty, CDataStrucCallStatusEvent.EventCause.Pbxconference, null,
                                delegate(CallStatusChangedEvent status)
@@ -783,7 +783,7 @@ namespace KXCstaAPI
         }
 
         // The device's partner is passed to a voice mail group; the device leaves the call.
-        public static ErrorCode TransferToVM(string existingCallNo, string callID, string consultedDevCallNo, string MailBoxNo, int m_FuncID)
+        public static ErrorCode TransferToVM(string existingCallNo, string callID, string consultedDevCallNo, string MailBoxNo, int requestId)
         {
             lock (m_Lock)
             {
@@ -800,7 +800,7 @@ namespace KXCstaAPI
                 }
                 if (OthersOf(call, party).Count == 0)
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
                 CStubParty voiceMail = NewParty(consultedDevCallNo, CDataStrucMain.LocalConnectionState.Connected);
                 call.Parties.Remove(party);
@@ -811,7 +811,7 @@ namespace KXCstaAPI
                 result.CallID = call.CallID;
                 result.transferredCallNo = voiceMail.Number;
                 result.transferredDeviceNo = voiceMail.DeviceNo;
-                Result(m_FuncID, ResultType.TransferToVMResult, result);
+                Result(requestId, ResultType.TransferToVMResult, result);
                 RaiseCallEvent(call, CallStatusEvent.CallStatusTransferred, party, CDataStrucCallStatusEvent.EventCause.EventCause_transfer, party,
                                delegate(CallStatusChangedEvent status)
                                {
@@ -824,7 +824,7 @@ namespace KXCstaAPI
         #endregion
 
         #region Pickup / redirect / park
-        public static ErrorCode CallPickup(string pickedUpCallNo, string callID, string requestingCallNo, int m_FuncID)
+        public static ErrorCode CallPickup(string pickedUpCallNo, string callID, string requestingCallNo, int requestId)
         {
             lock (m_Lock)
             {
@@ -841,9 +841,9 @@ namespace KXCstaAPI
                 }
                 if (ringing.State != CDataStrucMain.LocalConnectionState.Alarting || IsBusy(requestingCallNo))
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
-                Link(m_FuncID);
+                Link(requestId);
                 call.Parties.Remove(ringing);
                 ringing.State = CDataStrucMain.LocalConnectionState.Null;
                 CStubParty picker = NewParty(requestingCallNo, CDataStrucMain.LocalConnectionState.Connected);
@@ -855,7 +855,7 @@ namespace KXCstaAPI
             }
         }
 
-        public static ErrorCode RedirectCall(string divertedCallNo, string destinationNumber, bool flg, string callID, int m_FuncID)
+        public static ErrorCode RedirectCall(string divertedCallNo, string destinationNumber, bool flg, string callID, int requestId)
         {
             lock (m_Lock)
             {
@@ -873,9 +873,9 @@ namespace KXCstaAPI
                 List<CStubParty> callers = OthersOf(call, ringing);
                 if (ringing.State != CDataStrucMain.LocalConnectionState.Alarting || callers.Count == 0)
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
-                Link(m_FuncID);
+                Link(requestId);
                 call.Parties.Remove(ringing);
                 ringing.State = CDataStrucMain.LocalConnectionState.Null;
                 RaiseCallEvent(call, CallStatusEvent.CallStatusDiverted, ringing, CDataStrucCallStatusEvent.EventCause.Pbxredirected, ringing,
@@ -890,7 +890,7 @@ namespace KXCstaAPI
         }
 
         // the parking device leaves; its partner waits on the park device (parkToDeviceNo, 0 = the first free one)
-        public static ErrorCode ParkCall(string parkingCallNo, string parkingCallID, int parkToDeviceNo, int m_FuncID)
+        public static ErrorCode ParkCall(string parkingCallNo, string parkingCallID, int parkToDeviceNo, int requestId)
         {
             lock (m_Lock)
             {
@@ -917,20 +917,20 @@ namespace KXCstaAPI
                         park = candidate;
                         if (inUse)
                         {
-                            return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                            return Refuse(requestId, FailureOperation, OperationInvalidState);
                         }
                         break;
                     }
                 }
                 if (park == null)
                 {
-                    return parkToDeviceNo == 0 ? Refuse(m_FuncID, FailureOperation, OperationInvalidState) : ErrorCode.InvalidParameter;
+                    return parkToDeviceNo == 0 ? Refuse(requestId, FailureOperation, OperationInvalidState) : ErrorCode.InvalidParameter;
                 }
                 if (!IsTalking(call, parker))
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
-                Link(m_FuncID);
+                Link(requestId);
                 CStubParty parked = new CStubParty();
                 parked.Number = Str(park, "area");
                 parked.DeviceNo = Int(park, "device");
@@ -948,7 +948,7 @@ namespace KXCstaAPI
             }
         }
 
-        public static ErrorCode ParkRetrieve(int pickedUpDevNo, string pickedUpCallID, string requestingCallNo, int m_FuncID)
+        public static ErrorCode ParkRetrieve(int pickedUpDevNo, string pickedUpCallID, string requestingCallNo, int requestId)
         {
             lock (m_Lock)
             {
@@ -975,9 +975,9 @@ namespace KXCstaAPI
                 }
                 if (IsBusy(requestingCallNo))
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
-                Link(m_FuncID);
+                Link(requestId);
                 call.Parties.Remove(parked);
                 CStubParty requester = NewParty(requestingCallNo, CDataStrucMain.LocalConnectionState.Connected);
                 call.Parties.Add(requester);
@@ -988,7 +988,7 @@ namespace KXCstaAPI
         #endregion
 
         #region Busy target: call back / call waiting / DND override / intrusion
-        public static ErrorCode CallBack(string orgCallNumber, string callID, int m_FuncID)
+        public static ErrorCode CallBack(string orgCallNumber, string callID, int requestId)
         {
             lock (m_Lock)
             {
@@ -1001,13 +1001,13 @@ namespace KXCstaAPI
                 }
                 if (party.State != CDataStrucMain.LocalConnectionState.Fail || Extension(call.Called) == null)
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
                 XmlElement callBackSet = AddChild(Extension(call.Called), "CallBack");
                 Put(callBackSet, "from", orgCallNumber);
                 CallBackResult result = new CallBackResult();
                 result.targetCallNumber = call.Called;
-                Result(m_FuncID, ResultType.CallBackResult, result);
+                Result(requestId, ResultType.CallBackResult, result);
                 CallBackMessageEvent message = new CallBackMessageEvent();
                 message.targetCallNo = call.Called;
                 message.originatingCallNo = orgCallNumber;
@@ -1019,7 +1019,7 @@ namespace KXCstaAPI
         }
 
         // the call back the PBX offers (reqDev asked for trDev) is taken up: reqDev calls trDev again
-        public static ErrorCode CallBackInvoke(string reqDev, string trDev, int cbid, int m_FuncID, int emergencyButtonId)
+        public static ErrorCode CallBackInvoke(string reqDev, string trDev, int cbid, int requestId, int emergencyButtonId)
         {
             lock (m_Lock)
             {
@@ -1030,7 +1030,7 @@ namespace KXCstaAPI
                 }
                 if (IsBusy(reqDev))
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
                 XmlElement target = Extension(trDev);
                 if (target != null)
@@ -1043,22 +1043,22 @@ namespace KXCstaAPI
                         }
                     }
                 }
-                Link(m_FuncID);
+                Link(requestId);
                 CStubCall call = NewCall(reqDev);
                 Dial(call, call.Parties[0], trDev);
                 return ErrorCode.OK;
             }
         }
 
-        public static ErrorCode CallWaiting(string orgCallNumber, string callID, int m_FuncID)
+        public static ErrorCode CallWaiting(string orgCallNumber, string callID, int requestId)
         {
             lock (m_Lock)
             {
-                return LinkInState(callID, orgCallNumber, CDataStrucMain.LocalConnectionState.Fail, m_FuncID);
+                return LinkInState(callID, orgCallNumber, CDataStrucMain.LocalConnectionState.Fail, requestId);
             }
         }
 
-        public static ErrorCode DNDOverride(string orgCallNumber, string callID, int m_FuncID)
+        public static ErrorCode DNDOverride(string orgCallNumber, string callID, int requestId)
         {
             lock (m_Lock)
             {
@@ -1072,19 +1072,19 @@ namespace KXCstaAPI
                 XmlElement target = Extension(call.Called);
                 if (party.State != CDataStrucMain.LocalConnectionState.Fail || target == null || !IsDoNotDisturb(target) || IsBusy(call.Called))
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
-                Link(m_FuncID);
+                Link(requestId);
                 Deliver(call, party, call.Called, true);
                 return ErrorCode.OK;
             }
         }
 
-        public static ErrorCode ListenIn(string orgCallNumber, bool flg, string targetCallNumber, string failedCallID, int m_FuncID)
+        public static ErrorCode ListenIn(string orgCallNumber, bool flg, string targetCallNumber, string failedCallID, int requestId)
         {
             lock (m_Lock)
             {
-                return Intrusion(orgCallNumber, targetCallNumber, failedCallID, m_FuncID, false, ResultType.ListenInResult, delegate(CStubCall targetCall)
+                return Intrusion(orgCallNumber, targetCallNumber, failedCallID, requestId, false, ResultType.ListenInResult, delegate(CStubCall targetCall)
                 {
                     ListenInResult result = new ListenInResult();
                     result.intrudeCallID = targetCall.CallID;
@@ -1094,11 +1094,11 @@ namespace KXCstaAPI
             }
         }
 
-        public static ErrorCode BusyOverride(string orgCallNumber, bool flg, string targetCallNumber, string failedCallID, int m_FuncID)
+        public static ErrorCode BusyOverride(string orgCallNumber, bool flg, string targetCallNumber, string failedCallID, int requestId)
         {
             lock (m_Lock)
             {
-                return Intrusion(orgCallNumber, targetCallNumber, failedCallID, m_FuncID, false, ResultType.BusyOverrideResult, delegate(CStubCall targetCall)
+                return Intrusion(orgCallNumber, targetCallNumber, failedCallID, requestId, false, ResultType.BusyOverrideResult, delegate(CStubCall targetCall)
                 {
                     BusyOverrideResult result = new BusyOverrideResult();
                     result.intrudeCallID = targetCall.CallID;
@@ -1109,11 +1109,11 @@ namespace KXCstaAPI
         }
 
         // the calling device takes the target's place in its conversation
-        public static ErrorCode TakeOver(string orgCallNumber, bool flg, string targetCallNumber, string failedCallID, int m_FuncID)
+        public static ErrorCode TakeOver(string orgCallNumber, bool flg, string targetCallNumber, string failedCallID, int requestId)
         {
             lock (m_Lock)
             {
-                return Intrusion(orgCallNumber, targetCallNumber, failedCallID, m_FuncID, true, ResultType.TakeOverResult, delegate(CStubCall targetCall)
+                return Intrusion(orgCallNumber, targetCallNumber, failedCallID, requestId, true, ResultType.TakeOverResult, delegate(CStubCall targetCall)
                 {
                     TakeOverResult result = new TakeOverResult();
                     result.CallID = targetCall.CallID;
@@ -1126,7 +1126,7 @@ namespace KXCstaAPI
 
         #region Messages, in-call operations
         // the device leaves a message waiting indication on its partner in the call
-        public static ErrorCode LeaveMessageWaiting(string orgCallNumber, string callID, int m_FuncID)
+        public static ErrorCode LeaveMessageWaiting(string orgCallNumber, string callID, int requestId)
         {
             lock (m_Lock)
             {
@@ -1141,7 +1141,7 @@ namespace KXCstaAPI
                 XmlElement targetExt = Extension(target);
                 if (targetExt == null)
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
                 bool left = false;
                 foreach (XmlElement messageWaiting in Items(targetExt, "MessageWaiting"))
@@ -1154,14 +1154,14 @@ namespace KXCstaAPI
                 }
                 LeaveMessageWaitingResult result = new LeaveMessageWaitingResult();
                 result.tergetCallNo = target;
-                Result(m_FuncID, ResultType.LeaveMessageWaitingResult, result);
+                Result(requestId, ResultType.LeaveMessageWaitingResult, result);
                 RaiseMessageWaiting(target, orgCallNumber, true);
                 return ErrorCode.OK;
             }
         }
 
         // orgCallNumber takes back the message waiting indication it left on targetCallNumber
-        public static ErrorCode DeleteMessageWaiting(string orgCallNumber, string targetCallNumber, int m_FuncID)
+        public static ErrorCode DeleteMessageWaiting(string orgCallNumber, string targetCallNumber, int requestId)
         {
             lock (m_Lock)
             {
@@ -1184,10 +1184,10 @@ namespace KXCstaAPI
                 }
                 if (left == null)
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
                 targetExt.RemoveChild(left);
-                Link(m_FuncID);
+                Link(requestId);
                 RaiseMessageWaiting(targetCallNumber, orgCallNumber, false);
                 return ErrorCode.OK;
             }
@@ -1202,7 +1202,7 @@ namespace KXCstaAPI
             Event(EventType.MessageWaitingEvent, messageWaiting);
         }
 
-        public static ErrorCode SendDTMF(string connectionCallNo, int connectionDevNo, string callID, string sendCharacter, int m_FuncID)
+        public static ErrorCode SendDTMF(string connectionCallNo, int connectionDevNo, string callID, string sendCharacter, int requestId)
         {
             lock (m_Lock)
             {
@@ -1219,21 +1219,21 @@ namespace KXCstaAPI
                 }
                 if (party.State != CDataStrucMain.LocalConnectionState.Connected)
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
-                return Link(m_FuncID);
+                return Link(requestId);
             }
         }
 
-        public static ErrorCode SendFlash(string connectionCallNo, string callID, int m_FuncID)
+        public static ErrorCode SendFlash(string connectionCallNo, string callID, int requestId)
         {
             lock (m_Lock)
             {
-                return LinkInState(callID, connectionCallNo, CDataStrucMain.LocalConnectionState.Connected, m_FuncID);
+                return LinkInState(callID, connectionCallNo, CDataStrucMain.LocalConnectionState.Connected, requestId);
             }
         }
 
-        public static ErrorCode TollChange(string orgCallNumber, string callID, int tolLevel, int m_FuncID)
+        public static ErrorCode TollChange(string orgCallNumber, string callID, int tolLevel, int requestId)
         {
             lock (m_Lock)
             {
@@ -1248,12 +1248,12 @@ namespace KXCstaAPI
                 {
                     return ErrorCode.InvalidParameter;
                 }
-                return Link(m_FuncID);
+                return Link(requestId);
             }
         }
 
         // two-way recording of the device's conversation into a voice mail group
-        public static ErrorCode TwoWayRec(string connectionCallNo, string callID, string vmGroupExtNo, int m_FuncID)
+        public static ErrorCode TwoWayRec(string connectionCallNo, string callID, string vmGroupExtNo, int requestId)
         {
             lock (m_Lock)
             {
@@ -1270,22 +1270,22 @@ namespace KXCstaAPI
                 }
                 if (!IsTalking(call, party))
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
-                return Link(m_FuncID);
+                return Link(requestId);
             }
         }
 
-        public static ErrorCode DoorOpen(string orgCallNumber, string callID, int m_FuncID)
+        public static ErrorCode DoorOpen(string orgCallNumber, string callID, int requestId)
         {
             lock (m_Lock)
             {
-                return LinkInState(callID, orgCallNumber, CDataStrucMain.LocalConnectionState.Connected, m_FuncID);
+                return LinkInState(callID, orgCallNumber, CDataStrucMain.LocalConnectionState.Connected, requestId);
             }
         }
 
         // a button of the telephone is pressed; the PBX reports it to the device's monitor
-        public static ErrorCode ButtonPress(string buttonPressExtNo, int button, int m_FuncID)
+        public static ErrorCode ButtonPress(string buttonPressExtNo, int button, int requestId)
         {
             lock (m_Lock)
             {
@@ -1294,7 +1294,7 @@ namespace KXCstaAPI
                 {
                     return error;
                 }
-                Link(m_FuncID);
+                Link(requestId);
                 if (m_MonitoredDevices.Contains(buttonPressExtNo))
                 {
                     ButtonPressEvent pressed = new ButtonPressEvent();
@@ -1307,7 +1307,7 @@ namespace KXCstaAPI
         }
 
         // the calls of a device, one entry per connection
-        public static ErrorCode GetCallInfo(string devCallNumber, int m_FuncID, int asscID)
+        public static ErrorCode GetCallInfo(string devCallNumber, int requestId, int asscID)
         {
             lock (m_Lock)
             {
@@ -1332,7 +1332,7 @@ namespace KXCstaAPI
                         reply.listCallInfo.Add(info);
                     }
                 }
-                return Reply(m_FuncID, ReplyType.GetCallInfoReply, reply);
+                return Reply(requestId, ReplyType.GetCallInfoReply, reply);
             }
         }
         #endregion

@@ -52,7 +52,7 @@ namespace KXCstaAPI
             }
         }
 
-        public static ErrorCode CALogin(string orgCallNumber, string password, CDataStrucMain.AppTitle appTitle, string ipAddress, int port, int m_FuncID)
+        public static ErrorCode CALogin(string orgCallNumber, string password, CDataStrucMain.AppTitle appTitle, string ipAddress, int port, int requestId)
         {
             lock (m_Lock)
             {
@@ -61,11 +61,11 @@ namespace KXCstaAPI
                 {
                     return ErrorCode.NoSuchDevice;
                 }
-                return LogIn(m_FuncID, OwnAssociation, orgCallNumber, appTitle, ipAddress, port, resultCode.Value);
+                return LogIn(requestId, OwnAssociation, orgCallNumber, appTitle, ipAddress, port, resultCode.Value);
             }
         }
 
-        public static ErrorCode CALogout(int m_FuncID, int ascId)
+        public static ErrorCode CALogout(int requestId, int ascId)
         {
             lock (m_Lock)
             {
@@ -75,7 +75,7 @@ namespace KXCstaAPI
                     return ErrorCode.NotLoggedIn;
                 }
                 CloseSession(session);
-                Link(m_FuncID);
+                Link(requestId);
                 if (Extension(session.Extension) != null)
                 {
                     RaiseCALoginState(session.Extension, ascId);
@@ -100,7 +100,7 @@ namespace KXCstaAPI
         }
 
         // CA login state of one extension, or of all when orgCallNumber is empty
-        public static ErrorCode GetCALoginState(string orgCallNumber, int m_FuncID, int ascId)
+        public static ErrorCode GetCALoginState(string orgCallNumber, int requestId, int ascId)
         {
             lock (m_Lock)
             {
@@ -123,11 +123,11 @@ namespace KXCstaAPI
                         reply.listCALoginState.Add(state);
                     }
                 }
-                return Reply(m_FuncID, ReplyType.GetCALoginStateReply, reply);
+                return Reply(requestId, ReplyType.GetCALoginStateReply, reply);
             }
         }
 
-        public static ErrorCode ChangeLoginPassword(string orgCallNumber, string oldPassword, string newPassword, int m_FuncID)
+        public static ErrorCode ChangeLoginPassword(string orgCallNumber, string oldPassword, string newPassword, int requestId)
         {
             lock (m_Lock)
             {
@@ -139,18 +139,18 @@ namespace KXCstaAPI
                 XmlElement ext = Extension(orgCallNumber);
                 if (Str(ext, "password") != oldPassword)
                 {
-                    return Refuse(m_FuncID, FailureSecurity, OperationWrongPassword);
+                    return Refuse(requestId, FailureSecurity, OperationWrongPassword);
                 }
                 if (String.IsNullOrEmpty(newPassword))
                 {
-                    return Refuse(m_FuncID, FailureSecurity, OperationPasswordCondition);
+                    return Refuse(requestId, FailureSecurity, OperationPasswordCondition);
                 }
                 Put(ext, "password", newPassword);
-                return Link(m_FuncID);
+                return Link(requestId);
             }
         }
 
-        public static ErrorCode SetCAIPAddress(string orgCallNumber, string ipAddress, int port, int m_FuncID)
+        public static ErrorCode SetCAIPAddress(string orgCallNumber, string ipAddress, int port, int requestId)
         {
             lock (m_Lock)
             {
@@ -162,12 +162,12 @@ namespace KXCstaAPI
                 XmlElement ext = Extension(orgCallNumber);
                 Put(ext, "caIpAddress", ipAddress);
                 Put(ext, "caPort", port);
-                return Link(m_FuncID);
+                return Link(requestId);
             }
         }
 
         // the address the CA of an extension registered (at login or by SetCAIPAddress)
-        public static ErrorCode GetCAIPAddress(string targetCallNo, int m_FuncID, int ascId)
+        public static ErrorCode GetCAIPAddress(string targetCallNo, int requestId, int ascId)
         {
             lock (m_Lock)
             {
@@ -179,13 +179,13 @@ namespace KXCstaAPI
                 XmlElement ext = Extension(targetCallNo);
                 if (!ext.HasAttribute("caIpAddress"))
                 {
-                    return Refuse(m_FuncID, FailureOperation, OperationInvalidState);
+                    return Refuse(requestId, FailureOperation, OperationInvalidState);
                 }
                 GetCAIPAddressResult result = new GetCAIPAddressResult();
                 result.ipAddress = Str(ext, "caIpAddress");
                 result.port = Int(ext, "caPort");
                 result.targetCallNo = targetCallNo;
-                return Result(m_FuncID, ResultType.GetCAIPAddressResult, result);
+                return Result(requestId, ResultType.GetCAIPAddressResult, result);
             }
         }
 
@@ -217,7 +217,7 @@ namespace KXCstaAPI
             }
         }
 
-        public static ErrorCode StartMonitor(string orgCallNumber, int m_FuncID)
+        public static ErrorCode StartMonitor(string orgCallNumber, int requestId)
         {
             lock (m_Lock)
             {
@@ -230,7 +230,7 @@ namespace KXCstaAPI
                 {
                     m_MonitoredDevices.Add(orgCallNumber);
                 }
-                return Link(m_FuncID);
+                return Link(requestId);
             }
         }
 
@@ -266,7 +266,7 @@ namespace KXCstaAPI
             Event(EventType.SystemDataChangedEvent, changed);
         }
 
-        public static ErrorCode GetSystemID(int m_FuncID, int ascId)
+        public static ErrorCode GetSystemID(int requestId, int ascId)
         {
             lock (m_Lock)
             {
@@ -277,11 +277,11 @@ namespace KXCstaAPI
                 }
                 GetSystemIDResult reply = new GetSystemIDResult();
                 reply.systemID = Int(Item("System"), "id");
-                return Reply(m_FuncID, ReplyType.GetSystemIDReply, reply);
+                return Reply(requestId, ReplyType.GetSystemIDReply, reply);
             }
         }
 
-        public static ErrorCode GetSystemInformation(int m_FuncID)
+        public static ErrorCode GetSystemInformation(int requestId)
         {
             lock (m_Lock)
             {
@@ -297,7 +297,7 @@ namespace KXCstaAPI
                 reply.rivision = Str(system, "revision");
                 reply.softwareVersion = Str(system, "softwareVersion");
                 reply.time = TimeOf(DateTime.Now);
-                return Reply(m_FuncID, ReplyType.GetSystemInfoReply, reply);
+                return Reply(requestId, ReplyType.GetSystemInfoReply, reply);
             }
         }
 
@@ -321,7 +321,7 @@ namespace KXCstaAPI
             }
         }
 
-        public static ErrorCode SetTimeService(int tenantNo, CDataStrucMain.TimeServiceMode mode, int m_FuncID)
+        public static ErrorCode SetTimeService(int tenantNo, CDataStrucMain.TimeServiceMode mode, int requestId)
         {
             lock (m_Lock)
             {
@@ -335,14 +335,14 @@ namespace KXCstaAPI
                     return ErrorCode.InvalidParameter;
                 }
                 Put(tenant, "timeService", mode);
-                Link(m_FuncID);
+                Link(requestId);
                 RaiseSystemDataChanged(CDataStrucMain.SystemDataChangedType.SystemData, CDataStrucMain.SystemDataType.DayNightMode, 0, null);
                 return ErrorCode.OK;
             }
         }
 
         // stores a system speed dial of the tenant of orgCallNumber; empty digits delete it
-        public static ErrorCode SetSystemSpeedDial(string orgCallNumber, int serialNumber, string registeredDigits, CDataStrucMain.CharacterType characterType, string speedDialName, int m_FuncID)
+        public static ErrorCode SetSystemSpeedDial(string orgCallNumber, int serialNumber, string registeredDigits, CDataStrucMain.CharacterType characterType, string speedDialName, int requestId)
         {
             lock (m_Lock)
             {
@@ -374,7 +374,7 @@ namespace KXCstaAPI
                 }
                 XmlElement system = Item("System");
                 Put(system, "speedDialRevision", Int(system, "speedDialRevision") + 1);
-                Link(m_FuncID);
+                Link(requestId);
                 RaiseSystemDataChanged(CDataStrucMain.SystemDataChangedType.SystemData, CDataStrucMain.SystemDataType.SpeedDial, 0, null);
                 Event(EventType.SpeedDialChangeEvent, null);
                 return ErrorCode.OK;
@@ -506,7 +506,7 @@ namespace KXCstaAPI
         }
 
         public static ErrorCode SetFwdDnd(string orgCallNumber, CDataStrucMain.IntFwdDNDType intFwdType, string intFwdDiallingNumber, bool intActivateFwd,
-                                          CDataStrucMain.ExtFwdDNDType extFwdType, string extFwdDiallingNumber, bool extActivateFwd, int m_FuncID)
+                                          CDataStrucMain.ExtFwdDNDType extFwdType, string extFwdDiallingNumber, bool extActivateFwd, int requestId)
         {
             lock (m_Lock)
             {
@@ -523,7 +523,7 @@ namespace KXCstaAPI
                 Put(fwdDnd, "extType", extFwdType);
                 Put(fwdDnd, "extNumber", extFwdDiallingNumber);
                 Put(fwdDnd, "extOn", extActivateFwd ? "true" : "false");
-                Link(m_FuncID);
+                Link(requestId);
                 RaiseSystemDataChanged(CDataStrucMain.SystemDataChangedType.DeviceData, 0, CDataStrucMain.DeviceDatatype.ForwardDND, ext);
                 return ErrorCode.OK;
             }
@@ -576,7 +576,7 @@ namespace KXCstaAPI
 
         #region ICD supervisor report
         // counts of an ICD group since its report was last reset
-        public static ErrorCode GetSupervisorReport(string icdGroupDialNumber, int m_FuncID)
+        public static ErrorCode GetSupervisorReport(string icdGroupDialNumber, int requestId)
         {
             lock (m_Lock)
             {
@@ -600,7 +600,7 @@ namespace KXCstaAPI
                 result.totalLostCalls = Int(group, "totalLostCalls");
                 result.totalOverflow = Int(group, "totalOverflow");
                 result.averageAnswerTime = Int(group, "averageAnswerTime");
-                return Result(m_FuncID, ResultType.GetSupervisorReportResult, result);
+                return Result(requestId, ResultType.GetSupervisorReportResult, result);
             }
         }
 

@@ -347,7 +347,7 @@ namespace KXCstaAPI
 
         #region State: CA sessions, monitored devices
         // association CALogin opens (CAServerLogin names its own)
-        private const int OwnAssociation = 1;
+        private const int OwnAssociation = CDataStrucServerInfor.serverType.ownServer;
 
         private class CStubSession
         {
