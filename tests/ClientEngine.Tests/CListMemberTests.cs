@@ -29,55 +29,55 @@ namespace ClientEngine.Tests
             Assert.Equal(CDataStrucMain.CALoginError.OK, login.enumLoginResult);
         }
 
-        static string J<T>(IEnumerable<T> items, Func<T, object> field) => string.Join(",", items.Select(field));
+        static string Join<T>(IEnumerable<T> items, Func<T, object> field) => string.Join(",", items.Select(field));
 
         #region Lists and members: one row per job
         public static TheoryData<string, Func<string>, string> Lists => new TheoryData<string, Func<string>, string>
         {
-            { "features", () => J(Wait<L.GetFeatureList>(f => IF.GetFeatureList_Result(f.Invoke), IF.GetFeatureList).listFeatureList,
+            { "features", () => Join(Wait<L.GetFeatureList>(f => IF.GetFeatureList_Result(f.Invoke), IF.GetFeatureList).listFeatureList,
                 x => x.featureNo + ":" + x.featureDigits + ":" + x.flg), "1:*710:True,2:*711:False" },
-            { "trunk groups", () => J(Wait<L.GetTrunkGroupList>(f => IF.GetTrunkGroupList_Result(f.Invoke), IF.GetTrunkGroupList).listTrunkGroupList,
+            { "trunk groups", () => Join(Wait<L.GetTrunkGroupList>(f => IF.GetTrunkGroupList_Result(f.Invoke), IF.GetTrunkGroupList).listTrunkGroupList,
                 x => x.trunkGroupNo + ":" + x.trunkGroupName + ":" + x.tenantNo), "1:Local lines:1,2:Branch lines:2" },
-            { "trunk members", () => J(Wait<L.GetTrunkGroupMember>(f => IF.GetTrunkGroupMember_Result(f.Invoke), () => IF.GetTrunkGroupMember(1)).listTrunkGroupMember,
+            { "trunk members", () => Join(Wait<L.GetTrunkGroupMember>(f => IF.GetTrunkGroupMember_Result(f.Invoke), () => IF.GetTrunkGroupMember(1)).listTrunkGroupMember,
                 x => x.coNo + ":" + x.deviceNumber + ":" + x.memberName), "1:501:CO 1,2:502:CO 2" },
-            { "extension groups", () => J(Wait<L.GetExtensionGroupList>(f => IF.GetExtensionGroupList_Result(f.Invoke), IF.GetExtensionGropList).listExtensionGroupList,
+            { "extension groups", () => Join(Wait<L.GetExtensionGroupList>(f => IF.GetExtensionGroupList_Result(f.Invoke), IF.GetExtensionGropList).listExtensionGroupList,
                 x => x.extGroupNo + ":" + x.extGroupName), "1:Front office,2:Back office,3:Branch" },
-            { "extension members", () => J(Wait<L.GetExtensionGroupMember>(f => IF.GetExtensionGroupMember_Result(f.Invoke), () => IF.GetExtensionGroupMember(1)).listExtensionGroupMemberList,
+            { "extension members", () => Join(Wait<L.GetExtensionGroupMember>(f => IF.GetExtensionGroupMember_Result(f.Invoke), () => IF.GetExtensionGroupMember(1)).listExtensionGroupMemberList,
                 x => x.deviceNumber + ":" + x.memberName), "101:Reception,102:Sales" },
-            { "incoming groups", () => J(Wait<L.GetIncomingGroupList>(f => IF.GetIncomingGroupList_Result(f.Invoke), IF.GetIncomingGroupList).listIncomingGroupList,
+            { "incoming groups", () => Join(Wait<L.GetIncomingGroupList>(f => IF.GetIncomingGroupList_Result(f.Invoke), IF.GetIncomingGroupList).listIncomingGroupList,
                 x => x.extNumber + ":" + x.incomingGroupName + ":" + x.acdMode), "601:Operators:R,602:Hotline:U" },
-            { "incoming members", () => J(Wait<L.GetIncomingGroupMember>(f => IF.GetIncomingGroupMember_Result(f.Invoke), () => IF.GetIncomingGroupMember(602)).listIncomingGroupMember,
+            { "incoming members", () => Join(Wait<L.GetIncomingGroupMember>(f => IF.GetIncomingGroupMember_Result(f.Invoke), () => IF.GetIncomingGroupMember(602)).listIncomingGroupMember,
                 x => x.extNumber), "102,103" },
-            { "VM groups", () => J(Wait<L.GetVMGroupList>(f => IF.GetVMGroupList_Result(f.Invoke), IF.GetVMGroupList).listVMGroupList,
+            { "VM groups", () => Join(Wait<L.GetVMGroupList>(f => IF.GetVMGroupList_Result(f.Invoke), IF.GetVMGroupList).listVMGroupList,
                 x => x.dialingNumber + ":" + x.memberName), "500:Voice mail" },
-            { "VM members", () => J(Wait<L.GetVMGroupMember>(f => IF.GetVMGroupMember_Result(f.Invoke), () => IF.GetVMGroupMember("500")).listVMGroupMember,
+            { "VM members", () => Join(Wait<L.GetVMGroupMember>(f => IF.GetVMGroupMember_Result(f.Invoke), () => IF.GetVMGroupMember("500")).listVMGroupMember,
                 x => x.dialingNumber), "5001,5002" },
-            { "broadcast groups", () => J(Wait<L.GetBroadcastGroupList>(f => IF.GetBroadcastGroupList_Result(f.Invoke), IF.GetBroadcastGroupList).listBroadcastGroupList,
+            { "broadcast groups", () => Join(Wait<L.GetBroadcastGroupList>(f => IF.GetBroadcastGroupList_Result(f.Invoke), IF.GetBroadcastGroupList).listBroadcastGroupList,
                 x => x.broadcastGroupNo + ":" + x.broadcastGroupName), "1:All staff,2:Sales team" },
-            { "broadcast members", () => J(Wait<L.GetBroadcastGroupMember>(f => IF.GetBroadcastGroupMember_Result(f.Invoke), () => IF.GetBroadcastGroupMember(1)).listBroadcastGroupMember,
+            { "broadcast members", () => Join(Wait<L.GetBroadcastGroupMember>(f => IF.GetBroadcastGroupMember_Result(f.Invoke), () => IF.GetBroadcastGroupMember(1)).listBroadcastGroupMember,
                 x => x.dialingNumber), "101,102,103" },
-            { "UM groups", () => J(Wait<L.GetUMGroupList>(f => IF.GetUMGroupList_Result(f.Invoke), IF.GetUMGroupList).listUMGroupList,
+            { "UM groups", () => Join(Wait<L.GetUMGroupList>(f => IF.GetUMGroupList_Result(f.Invoke), IF.GetUMGroupList).listUMGroupList,
                 x => x.dialingNumber + ":" + x.memberName), "510:Unified messaging" },
-            { "UM members", () => J(Wait<L.GetUMGroupMember>(f => IF.GetUMGroupMember_Result(f.Invoke), () => IF.GetUMGroupMember("510")).listUMGroupMember,
+            { "UM members", () => Join(Wait<L.GetUMGroupMember>(f => IF.GetUMGroupMember_Result(f.Invoke), () => IF.GetUMGroupMember("510")).listUMGroupMember,
                 x => x.dialingNumber), "5101,5102" },
-            { "doorphones", () => J(Wait<L.GetDoorphoneList>(f => IF.GetDoorphoneList_Result(f.Invoke), IF.GetDoorPhoneList).listDoorphoneList,
+            { "doorphones", () => Join(Wait<L.GetDoorphoneList>(f => IF.GetDoorphoneList_Result(f.Invoke), IF.GetDoorPhoneList).listDoorphoneList,
                 x => x.doorPhoneNo + ":" + x.deviceNumber + ":" + x.memberName), "1:901:Main entrance,2:902:Delivery gate" },
-            { "external sensors", () => J(Wait<L.GetExternalSensorList>(f => IF.GetExternalSensorList_Result(f.Invoke), IF.GetExternalSensorList).listExternalSensorList,
+            { "external sensors", () => Join(Wait<L.GetExternalSensorList>(f => IF.GetExternalSensorList_Result(f.Invoke), IF.GetExternalSensorList).listExternalSensorList,
                 x => x.sensorNo + ":" + x.deviceNumber + ":" + x.memberName), "1:911:Server room door,2:912:Fire alarm" },
-            { "SVM", () => J(Wait<L.GetSVMList>(f => IF.GetSVMList_Result(f.Invoke), IF.GetSVMList).listSVMList,
+            { "SVM", () => Join(Wait<L.GetSVMList>(f => IF.GetSVMList_Result(f.Invoke), IF.GetSVMList).listSVMList,
                 x => x.dialingNumber), "521,522" },
-            { "paging groups", () => J(Wait<L.GetPagingGroup>(f => IF.GetPagingGroup_Result(f.Invoke), IF.GetPagingGroup).listPagingGroup,
+            { "paging groups", () => Join(Wait<L.GetPagingGroup>(f => IF.GetPagingGroup_Result(f.Invoke), IF.GetPagingGroup).listPagingGroup,
                 x => x.deviceNumber + ":" + x.status), "801:True,802:False" },
-            { "external pager", () => J(Wait<L.GetExternalPager>(f => IF.GetExternalPager_Result(f.Invoke), IF.GetExternalPager).listPagingGroup,
+            { "external pager", () => Join(Wait<L.GetExternalPager>(f => IF.GetExternalPager_Result(f.Invoke), IF.GetExternalPager).listPagingGroup,
                 x => x.extensionNo + ":" + x.status), "811:True" },
-            { "park devices", () => J(Wait<L.GetParkDevice>(f => IF.GetParkDevice_Result(f.Invoke), IF.GetParkDevice).listParkDevice,
+            { "park devices", () => Join(Wait<L.GetParkDevice>(f => IF.GetParkDevice_Result(f.Invoke), IF.GetParkDevice).listParkDevice,
                 x => x.areaNumber + ":" + x.parkDevID), "1:951,2:952" },
             { "extension device data", () =>
                 {
                     var data = Wait<L.GetExtDevData>(f => IF.GetExtDevData_Result(f.Invoke), () => IF.GetExtDevData("102"));
-                    return data.extensionNumber + ":" + data.ExtensionGroup + ":" + data.PhoneProperty.portType + ":" + J(data.listAssocIncomGroup, x => x.assocIncomGroup);
+                    return data.extensionNumber + ":" + data.ExtensionGroup + ":" + data.PhoneProperty.portType + ":" + Join(data.listAssocIncomGroup, x => x.assocIncomGroup);
                 }, "102:1:NewDPT:1,2" },
-            { "network interface devices", () => J(Wait<L.GetNetworkInterfaceDeviceList>(f => IF.GetNetworkInterfaceDeviceList_Result(f.Invoke), IF.GetNetworkInterfaceDeviceList).listNetworkInterfaceDevice,
+            { "network interface devices", () => Join(Wait<L.GetNetworkInterfaceDeviceList>(f => IF.GetNetworkInterfaceDeviceList_Result(f.Invoke), IF.GetNetworkInterfaceDeviceList).listNetworkInterfaceDevice,
                 x => x.deviceNumber + ":" + x.locationID + ":" + x.status), "961:2:True" },
         };
 
@@ -130,7 +130,7 @@ namespace ClientEngine.Tests
         public void GetMessageWaitingListsTheWaitingMessages()
         {
             var waiting = Wait<L.GetMessageWaiting>(f => IF.GetMessageWaiting_Result(f.Invoke), () => IF.GetMessageWaiting("201"));
-            Assert.Equal("201:103", waiting.ownExtNumber + ":" + J(waiting.listMessageWaiting, x => x.diallingNumber));
+            Assert.Equal("201:103", waiting.ownExtNumber + ":" + Join(waiting.listMessageWaiting, x => x.diallingNumber));
         }
         #endregion
 
@@ -157,7 +157,7 @@ namespace ClientEngine.Tests
                 Assert.Equal(int.Parse(revision) + 1, int.Parse(newRevision));
 
                 var own = Wait<L.GetSystemSpeedDial>(f => IF.GetSystemSpeedDial_Result(f.Invoke), IF.GetSystemSpeedDial, 20000);
-                Assert.Equal("0,1,60", J(own.listSystemSpeedDial, x => x.serialNumber));
+                Assert.Equal("0,1,60", Join(own.listSystemSpeedDial, x => x.serialNumber));
                 Assert.Contains(AllTenants(IF.GetAllTenantSystemSpeedDial), x => x.tenantNo == 1 && x.serialNumber == 60 && x.speedDialName == "Night desk");
             }
             finally
@@ -195,28 +195,28 @@ namespace ClientEngine.Tests
 
             Login();
             var dials = Wait<L.GetSystemSpeedDial>(f => IF.GetSystemSpeedDial_Result(f.Invoke), () => IF.GetSystemSpeedDial(0, 50, 2));
-            Assert.Equal("2:0:0655556666:Branch office", dials.tenantNo + ":" + J(dials.listSystemSpeedDial, x => x.serialNumber + ":" + x.registeredDigits + ":" + x.speedDialName));
+            Assert.Equal("2:0:0655556666:Branch office", dials.tenantNo + ":" + Join(dials.listSystemSpeedDial, x => x.serialNumber + ":" + x.registeredDigits + ":" + x.speedDialName));
         }
 
         [Fact]
         public void GetSystemSpeedDialOfARangeAnswersWithTheOwnTenantsEntries()
         {
             var dials = Wait<L.GetSystemSpeedDial>(f => IF.GetSystemSpeedDial_Result(f.Invoke), () => IF.GetSystemSpeedDial(1, 10));
-            Assert.Equal("1:0333334444:Service centre", J(dials.listSystemSpeedDial, x => x.serialNumber + ":" + x.registeredDigits + ":" + x.speedDialName));
+            Assert.Equal("1:0333334444:Service centre", Join(dials.listSystemSpeedDial, x => x.serialNumber + ":" + x.registeredDigits + ":" + x.speedDialName));
         }
 
         [Fact]
         public void AllTenantsRunsFromTenant1To32()
         {
             var dials = AllTenants(IF.GetAllTenantSystemSpeedDial);
-            Assert.Equal("1,1,2,9,32", J(dials, x => x.tenantNo));
+            Assert.Equal("1,1,2,9,32", Join(dials, x => x.tenantNo));
         }
 
         [Fact]
         public void RequestedTenantsComeOnceBesideTenants9To32()
         {
             var dials = AllTenants(() => IF.GetAllTenantSystemSpeedDial("2,9"));
-            Assert.Equal("2,9,32", J(dials, x => x.tenantNo));
+            Assert.Equal("2,9,32", Join(dials, x => x.tenantNo));
         }
 
         [Fact]
@@ -232,7 +232,7 @@ namespace ClientEngine.Tests
         public void GetAgentLoginStatus()
         {
             var status = Wait<ICD.GetAgentLoginStatus>(f => IF.GetAgentLoginStatus_Result(f.Invoke), () => IF.GetAgentLoginStatus("102"));
-            Assert.Equal("601:False,602:True", J(status.listAgentLoginStatus, x => x.icdGroupDialNumber + ":" + x.loggedInState));
+            Assert.Equal("601:False,602:True", Join(status.listAgentLoginStatus, x => x.icdGroupDialNumber + ":" + x.loggedInState));
         }
 
         [Fact]
@@ -250,7 +250,7 @@ namespace ClientEngine.Tests
             Assert.Equal("101:601:Logout", agent.extensionNo + ":" + agent.icdGroupDialNumber + ":" + agent.status);
             Assert.Equal(CDataStrucMain.AgentState.NotReady, all.htAgentState["101"]);
             var state = Wait<L.GetICDGroupLoginLogoutState>(f => IF.GetICDGroupLoginLogoutState_Result(f.Invoke), () => IF.GetICDGroupLoginLogoutState("601"));
-            Assert.Equal("101:False,102:False", J(state.listICDGroupLoginLogoutState, x => x.extNumber + ":" + x.loginState));
+            Assert.Equal("101:False,102:False", Join(state.listICDGroupLoginLogoutState, x => x.extNumber + ":" + x.loginState));
 
             all = change(() => Wait<ICD.ICDGroupLogin>(f => IF.ICDGroupLogin_Result(f.Invoke), () => IF.ICDGroupLogin("101", "601")).reqResult);
             Assert.Equal(CDataStrucMain.AgentLoginStatus.Login, agent.status);

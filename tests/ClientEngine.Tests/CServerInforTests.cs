@@ -33,7 +33,7 @@ namespace ClientEngine.Tests
         }
 
         static CDataStrucPBXControl.CALogin Login(Func<bool> request) => Wait<CDataStrucPBXControl.CALogin>(f => IF.CALogin_Result(f.Invoke), request);
-        static CDataStrucMain.RequestCommonResult Set<T>(Action<Action<T>> register, Func<bool> request) where T : CDataStrucMain.CommonReturn => Wait(register, request).reqResult;
+        static CDataStrucMain.RequestCommonResult ResultOf<T>(Action<Action<T>> register, Func<bool> request) where T : CDataStrucMain.CommonReturn => Wait(register, request).reqResult;
         static SI.GetCAServerUserProfile Profile(string ext) => Wait<SI.GetCAServerUserProfile>(f => IF.GetCAServerUserProfile_Result(f.Invoke), () => IF.GetCAServerUserProfile(ext));
         static SI.GetCAServerMissedCall MissedCalls(Func<bool> request) => Wait<SI.GetCAServerMissedCall>(f => IF.GetCAServerMissedCall_Result(f.Invoke), request);
         static CDataStrucMain.CALoginError LoginError(string ext, string password) => Login(() => IF.CAServerLogin(ext, password, Basic, "127.0.0.1", 33333, "1.0")).enumLoginResult;
@@ -54,22 +54,22 @@ namespace ClientEngine.Tests
         [Fact]
         public void VerifyLoginAcceptsOnlyALoggedInCA()
         {
-            Assert.Equal(Link, Set<SI.CAServerVerifyLogin>(f => IF.CAServerVerifyLogin_Result(f.Invoke), () => IF.CAServerVerifyLogin("101", "127.0.0.1")));
-            Assert.Equal(Fail, Set<SI.CAServerVerifyLogin>(f => IF.CAServerVerifyLogin_Result(f.Invoke), () => IF.CAServerVerifyLogin("102", "127.0.0.1")));
+            Assert.Equal(Link, ResultOf<SI.CAServerVerifyLogin>(f => IF.CAServerVerifyLogin_Result(f.Invoke), () => IF.CAServerVerifyLogin("101", "127.0.0.1")));
+            Assert.Equal(Fail, ResultOf<SI.CAServerVerifyLogin>(f => IF.CAServerVerifyLogin_Result(f.Invoke), () => IF.CAServerVerifyLogin("102", "127.0.0.1")));
         }
 
         [Fact]
         public void WebLogonSecurityNeedsTheOldPasswordAndStoresTheNewOne()
         {
-            Assert.Equal(Fail, Set<SI.SetCAServerWebLogonSecurity>(f => IF.SetCAServerWebLogonSecurity_Result(f.Invoke), () => IF.SetCAServerWebLogonSecurity("201", "0000", "7777")));
-            Assert.Equal(Link, Set<SI.SetCAServerWebLogonSecurity>(f => IF.SetCAServerWebLogonSecurity_Result(f.Invoke), () => IF.SetCAServerWebLogonSecurity("201", "4567", "7777")));
+            Assert.Equal(Fail, ResultOf<SI.SetCAServerWebLogonSecurity>(f => IF.SetCAServerWebLogonSecurity_Result(f.Invoke), () => IF.SetCAServerWebLogonSecurity("201", "0000", "7777")));
+            Assert.Equal(Link, ResultOf<SI.SetCAServerWebLogonSecurity>(f => IF.SetCAServerWebLogonSecurity_Result(f.Invoke), () => IF.SetCAServerWebLogonSecurity("201", "4567", "7777")));
             try
             {
                 Assert.Equal("7777", Profile("201").password);
             }
             finally
             {
-                Set<SI.SetCAServerWebLogonSecurity>(f => IF.SetCAServerWebLogonSecurity_Result(f.Invoke), () => IF.SetCAServerWebLogonSecurity("201", "7777", "4567"));
+                ResultOf<SI.SetCAServerWebLogonSecurity>(f => IF.SetCAServerWebLogonSecurity_Result(f.Invoke), () => IF.SetCAServerWebLogonSecurity("201", "7777", "4567"));
             }
         }
 
@@ -85,7 +85,7 @@ namespace ClientEngine.Tests
         [Fact]
         public void DataRevisionIsAnswered()
         {
-            Assert.Equal(Link, Set<SI.GetCAServerDataRevision>(f => IF.GetCAServerDataRevision_Result(f.Invoke), () => IF.GetCAServerDataRevision("101", 0)));
+            Assert.Equal(Link, ResultOf<SI.GetCAServerDataRevision>(f => IF.GetCAServerDataRevision_Result(f.Invoke), () => IF.GetCAServerDataRevision("101", 0)));
             Assert.False(IF.GetCAServerDataRevision("999", 0));
         }
 
@@ -93,7 +93,7 @@ namespace ClientEngine.Tests
         public void SystemAlarmIsAnsweredAndTheStandingAlarmsFollow()
         {
             var alarms = Collect<CDataStrucPBXEvent.LocalAlarmEvent>(f => IF.LocalAlarmEvent_Event(f.Invoke), 1,
-                () => Assert.Equal(Link, Set<SI.GetCAServerSystemAlarm>(f => IF.GetCAServerSystemAlarm_Result(f.Invoke), () => IF.GetCAServerSystemAlarm())));
+                () => Assert.Equal(Link, ResultOf<SI.GetCAServerSystemAlarm>(f => IF.GetCAServerSystemAlarm_Result(f.Invoke), () => IF.GetCAServerSystemAlarm())));
             Assert.Single(alarms);
         }
 
@@ -120,7 +120,7 @@ namespace ClientEngine.Tests
         public void FunctionListSetThenGet()
         {
             var functions = new List<SI.CAFunction> { new SI.CAFunction { locationNo = 3, functionName = "Holiday", absentMessage = "Back on Monday", blabsentMessage = true, blPMobileAvailable = true } };
-            Assert.Equal(Link, Set<SI.SetCAServerFunctionList>(f => IF.SetCAServerFunctionList_Result(f.Invoke), () => IF.SetCAServerFunctionList("102", functions)));
+            Assert.Equal(Link, ResultOf<SI.SetCAServerFunctionList>(f => IF.SetCAServerFunctionList_Result(f.Invoke), () => IF.SetCAServerFunctionList("102", functions)));
             SI.CAFunction got = Wait<SI.GetCAServerFunctionList>(f => IF.GetCAServerFunctionList_Result(f.Invoke), () => IF.GetCAServerFunctionList("102")).serverFunctionList.Single();
             Assert.Equal(new object[] { 3, "Holiday", "Back on Monday", true }, new object[] { got.locationNo, got.functionName, got.absentMessage, got.blPMobileAvailable });
         }
@@ -129,7 +129,7 @@ namespace ClientEngine.Tests
         public void FunctionNameSetThenGetAndTheChangeIsAnnounced()
         {
             var changed = Collect<SI.CAServerDataChangedEvent>(f => IF.CAServerDataChangedEvent_Event(f.Invoke), 1,
-                () => Assert.Equal(Link, Set<SI.SetCAServerFunctionName>(f => IF.SetCAServerFunctionName_Result(f.Invoke), () => IF.SetCAServerFunctionName("101", "Lunch", 2))));
+                () => Assert.Equal(Link, ResultOf<SI.SetCAServerFunctionName>(f => IF.SetCAServerFunctionName_Result(f.Invoke), () => IF.SetCAServerFunctionName("101", "Lunch", 2))));
             Assert.Equal(new object[] { "101", "Lunch", Own }, new object[] { changed.Single().diallingNumber, changed.Single().functionName, changed.Single().ascId });
             var names = Wait<SI.GetCAServerFunctionName>(f => IF.GetCAServerFunctionName_Result(f.Invoke), () => IF.GetCAServerFunctionName("101")).functionNameList;
             Assert.Equal(new[] { "In office", "Lunch" }, names.OrderBy(n => n.Location).Select(n => n.functionName));
@@ -142,7 +142,7 @@ namespace ClientEngine.Tests
             Assert.Equal("Sales", profile.contactName);
             profile.emailAddress = "sales@example.com";
             profile.blemailAddress = true;
-            Assert.Equal(Link, Set<SI.SetCAServerUserProfile>(f => IF.SetCAServerUserProfile_Result(f.Invoke), () => IF.SetCAServerUserProfile("102", profile)));
+            Assert.Equal(Link, ResultOf<SI.SetCAServerUserProfile>(f => IF.SetCAServerUserProfile_Result(f.Invoke), () => IF.SetCAServerUserProfile("102", profile)));
             Assert.Equal("sales@example.com", Profile("102").emailAddress);
         }
 
@@ -155,7 +155,7 @@ namespace ClientEngine.Tests
             schedule.endTime.hour = 16;
             ManualResetEventSlim reload = new ManualResetEventSlim(false);
             IF.GetScheduleListEvent_Event(() => reload.Set());
-            Assert.Equal(Link, Set<SI.SetCAServerScheduleList>(f => IF.SetCAServerScheduleList_Result(f.Invoke), () => IF.SetCAServerScheduleList("102", new List<SI.ServerScheduleList> { schedule }, true, "In office")));
+            Assert.Equal(Link, ResultOf<SI.SetCAServerScheduleList>(f => IF.SetCAServerScheduleList_Result(f.Invoke), () => IF.SetCAServerScheduleList("102", new List<SI.ServerScheduleList> { schedule }, true, "In office")));
             SI.GetCAServerScheduleList got = Wait<SI.GetCAServerScheduleList>(f => IF.GetCAServerScheduleList_Result(f.Invoke), () => IF.GetCAServerScheduleList("102"));
             Assert.Equal(new object[] { "In office", "Meeting", (short)15, (short)16 }, new object[] { got.endFunctionName, got.ScheduleList.Single().functionName, got.ScheduleList.Single().startTime.hour, got.ScheduleList.Single().endTime.hour });
             Assert.True(reload.Wait(5000));
@@ -168,7 +168,7 @@ namespace ClientEngine.Tests
             var keyword = new SI.SetExchangeScheduleKeyword { priority = 1, blscheduleKeyword = true, bllocationNo = true, locationNo = 3 };
             keyword.scheduleKeyword.Keyword = "Out of office";
             keyword.scheduleKeyword.length = 13;
-            Assert.Equal(Link, Set<SI.SetExchangeScheduleKeywordResult>(f => IF.SetExchangeScheduleKeywordList_Result(f.Invoke), () => IF.SetExchangeScheduleKeywordList("102", new List<SI.SetExchangeScheduleKeyword> { keyword })));
+            Assert.Equal(Link, ResultOf<SI.SetExchangeScheduleKeywordResult>(f => IF.SetExchangeScheduleKeywordList_Result(f.Invoke), () => IF.SetExchangeScheduleKeywordList("102", new List<SI.SetExchangeScheduleKeyword> { keyword })));
             SI.GetExchangeScheduleKeyword got = Wait<SI.GetExchangeScheduleKeywordList>(f => IF.GetExchangeScheduleKeywordList_Result(f.Invoke), () => IF.GetExchangeScheduleKeywordList("102")).getExchangeScheduleKeywordList.Single();
             Assert.Equal(new object[] { "Out of office", 3 }, new object[] { got.scheduleKeyword, got.locationNo });
         }
@@ -177,7 +177,7 @@ namespace ClientEngine.Tests
         public void LdapInfoSetThenGet()
         {
             var ldap = new SI.LdapInfo { locationNo = 1, ldapAddress = "ldap://localhost", userName = "sales" };
-            Assert.Equal(Link, Set<SI.SetCAServerLdapInfoList>(f => IF.SetCAServerLdapInfoList_Result(f.Invoke), () => IF.SetCAServerLdapInfoList("102", new List<SI.LdapInfo> { ldap })));
+            Assert.Equal(Link, ResultOf<SI.SetCAServerLdapInfoList>(f => IF.SetCAServerLdapInfoList_Result(f.Invoke), () => IF.SetCAServerLdapInfoList("102", new List<SI.LdapInfo> { ldap })));
             var got = Wait<SI.LdapInfoListResult>(f => IF.GetCAServerLdapInfo_Result(f.Invoke), () => IF.GetCAServerLdapInfo("102")).ldapInfoList.Single();
             Assert.Equal(new object[] { "ldap://localhost", "sales" }, new object[] { got.ldapAddress, got.userName });
         }
@@ -234,7 +234,7 @@ namespace ClientEngine.Tests
         public void WakeUpSetThenGetAndAll()
         {
             var wakeUp = new SI.GetSystemDataInfoWakeUp { bltime = true, hour = 6, minute = 30, schedule = 1 };
-            Assert.Equal(Link, Set<SI.SetSystemDataInfoWakeUp>(f => IF.SetSystemDataInfoWakeUp_Result(f.Invoke), () => IF.SetSystemDataInfoWakeUp("102", wakeUp) > 0));
+            Assert.Equal(Link, ResultOf<SI.SetSystemDataInfoWakeUp>(f => IF.SetSystemDataInfoWakeUp_Result(f.Invoke), () => IF.SetSystemDataInfoWakeUp("102", wakeUp) > 0));
             SI.GetSystemDataInfoWakeUp got = Wait<SI.GetSystemDataInfoWakeUp>(f => IF.GetSystemDataInfoWakeUp_Result(f.Invoke), () => IF.GetSystemDataInfoWakeUp("102"));
             Assert.Equal(new object[] { "102", (short)6, (short)30 }, new object[] { got.extNumber, got.hour, got.minute });
             var all = Wait<CDataStructGetListMember.GetAllWakeUpListResult>(f => IF.GetAllWakeup_Result(f.Invoke), () => IF.GetAllWakeup(Own)).WakeUpList;
@@ -254,7 +254,7 @@ namespace ClientEngine.Tests
         {
             foreach (bool locked in new[] { false, true })
             {
-                Assert.Equal(Link, Set<SI.SetSystemDataInfoRemoteLock>(f => IF.SetSystemDataInfoRemoteLock_Result(f.Invoke), () => IF.SetSystemDataInfoRemoteLock("103", locked) > 0));
+                Assert.Equal(Link, ResultOf<SI.SetSystemDataInfoRemoteLock>(f => IF.SetSystemDataInfoRemoteLock_Result(f.Invoke), () => IF.SetSystemDataInfoRemoteLock("103", locked) > 0));
                 Assert.Equal(locked, Wait<SI.GetSystemDataInfoRemoteLock>(f => IF.GetSystemDataInfoRemoteLock_Result(f.Invoke), () => IF.GetSystemDataInfoRemoteLock("103")).bLock);
                 Assert.Equal(locked, Wait<CDataStructGetListMember.GetAllRemoteLockResult>(f => IF.GetAllRemoteLock_Result(f.Invoke), () => IF.GetAllRemoteLock(Own)).RemoteLockList.Single(l => l.extNumber == "103").bLock);
             }
@@ -263,7 +263,7 @@ namespace ClientEngine.Tests
         [Fact]
         public void PasswordClearLeavesTheExtensionWithoutPassword()
         {
-            Assert.Equal(Link, Set<SI.SetSystemDataPasswordClear>(f => IF.SetSystemDataPasswordClear_Result(f.Invoke), () => IF.SetSystemDataPasswordClear("201")));
+            Assert.Equal(Link, ResultOf<SI.SetSystemDataPasswordClear>(f => IF.SetSystemDataPasswordClear_Result(f.Invoke), () => IF.SetSystemDataPasswordClear("201")));
             try
             {
                 Assert.Equal(CDataStrucMain.CALoginError.Password_notAssigned, LoginError("201", "4567"));
